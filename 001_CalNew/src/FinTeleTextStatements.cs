@@ -137,13 +137,13 @@ namespace CalNew
             Statements.Add(EnumFinFunctions.BondPeriodType.GetHashCode().ToString(), "dcy");
             // Day-count options. These are stored next to the dcy field in the same way the
             // depreciation methods are stored next to dpm.
-            Statements.Add(EnumBondPeriod.ACT.GetHashCode().ToString(), "ACT");
+            Statements.Add(EnumBondPeriod.ActualCountYear.GetHashCode().ToString(), "ACT");
             Statements.Add(EnumBondPeriod.T360.GetHashCode().ToString(), "360");
             Statements.Add(EnumFinFunctions.BondCompoundType.GetHashCode().ToString(), "cpy");
             // Coupon-frequency options for the cpy field. These labels are the text the user sees
             // while pressing [enter] to step through the choices.
             Statements.Add(EnumBondCompunding.OneCoupon.GetHashCode().ToString(), "1/Y");
-            Statements.Add(EnumBondCompunding.TwoCoupon.GetHashCode().ToString(), "2/Y");
+            Statements.Add(EnumBondCompunding.SemiAnnual.GetHashCode().ToString(), "2/Y");
             Statements.Add(EnumFinFunctions.BondYield.GetHashCode().ToString(), "yld");
             Statements.Add(EnumFinFunctions.BondPri.GetHashCode().ToString(), "pri");
             Statements.Add(EnumFinFunctions.BondAI.GetHashCode().ToString(), "ai");
@@ -225,11 +225,11 @@ namespace CalNew
             HistoryStatements.Add(EnumFinFunctions.BondRDT.GetHashCode().ToString(), "Redemption Date (rdt)");
             HistoryStatements.Add(EnumFinFunctions.BondRV.GetHashCode().ToString(), "Redemption Value (rv)");
             HistoryStatements.Add(EnumFinFunctions.BondPeriodType.GetHashCode().ToString(), "Period Type (dcy)");
-            HistoryStatements.Add(EnumBondPeriod.ACT.GetHashCode().ToString(), "ACT");
+            HistoryStatements.Add(EnumBondPeriod.ActualCountYear.GetHashCode().ToString(), "ACT");
             HistoryStatements.Add(EnumBondPeriod.T360.GetHashCode().ToString(), "360");
             HistoryStatements.Add(EnumFinFunctions.BondCompoundType.GetHashCode().ToString(), "Compounding (cpy)");
             HistoryStatements.Add(EnumBondCompunding.OneCoupon.GetHashCode().ToString(), "1/Y");
-            HistoryStatements.Add(EnumBondCompunding.TwoCoupon.GetHashCode().ToString(), "2/Y");
+            HistoryStatements.Add(EnumBondCompunding.SemiAnnual.GetHashCode().ToString(), "2/Y");
             HistoryStatements.Add(EnumFinFunctions.BondYield.GetHashCode().ToString(), "Yield (yld)");
             HistoryStatements.Add(EnumFinFunctions.BondPri.GetHashCode().ToString(), "Price (pri)");
             HistoryStatements.Add(EnumFinFunctions.BondAI.GetHashCode().ToString(), "Accrued Interest (ai)");
@@ -318,13 +318,13 @@ namespace CalNew
             // example, 100 means redemption at par.
             Descriptions.Add(EnumFinFunctions.BondRV.GetHashCode().ToString(), "Redemption Value (percentage of par value) - Provide value and press [enter]/[compt].");
             Descriptions.Add(EnumFinFunctions.BondPeriodType.GetHashCode().ToString(), "Day-Count Method - Press [enter] to navigate the available period types.");
-            Descriptions.Add(EnumBondPeriod.ACT.GetHashCode().ToString(), "Actual/Actual Day-Count Method - Press [enter] to navigate the available period types.");
+            Descriptions.Add(EnumBondPeriod.ActualCountYear.GetHashCode().ToString(), "Actual/Actual Day-Count Method - Press [enter] to navigate the available period types.");
             Descriptions.Add(EnumBondPeriod.T360.GetHashCode().ToString(), "30/360 Day-Count Method - Press [enter] to navigate the available period types.");
             Descriptions.Add(EnumFinFunctions.BondCompoundType.GetHashCode().ToString(), "Coupons Per Year - Press [enter] to navigate the available compound types.");
             // These texts mention [compt], unlike the day-count options above, which mention only
             // [enter].
             Descriptions.Add(EnumBondCompunding.OneCoupon.GetHashCode().ToString(), "One Coupon Per Year - Provide value and press [enter]/[compt].");
-            Descriptions.Add(EnumBondCompunding.TwoCoupon.GetHashCode().ToString(), "Two Coupons Per Year - Provide value and press [enter]/[compt].");
+            Descriptions.Add(EnumBondCompunding.SemiAnnual.GetHashCode().ToString(), "Two Coupons Per Year - Provide value and press [enter]/[compt].");
             Descriptions.Add(EnumFinFunctions.BondYield.GetHashCode().ToString(), "Yield To Redemption - Provide value and press [enter]/[compt].\n A percent rate such as 5% will be entered as 5.");
             Descriptions.Add(EnumFinFunctions.BondPri.GetHashCode().ToString(), "Price - Compute only.");
             Descriptions.Add(EnumFinFunctions.BondAI.GetHashCode().ToString(), "Accrued Interest - Compute only.");

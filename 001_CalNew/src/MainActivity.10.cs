@@ -31,8 +31,8 @@ namespace CalNew
         int dataX = 0, dataY = 0, CF = 0;
         #endregion
         int CECAC = 0;
-        VelbeVel.EnumBondCompunding bondCompounding = VelbeVel.EnumBondCompunding.Semiannual;
-        VelbeVel.EnumBondPeriod bondPeriodType = VelbeVel.EnumBondPeriod.ACT;
+        VelbeVel.EnumBondCompunding bondCompounding = VelbeVel.EnumBondCompunding.SemiAnnual;
+        VelbeVel.EnumBondPeriod bondPeriodType = VelbeVel.EnumBondPeriod.ActualCountYear;
         bool BondCalculated = false;
         bool ErrorMsg = false;
         SpannableString StandardExpression = new SpannableString(string.Empty);

@@ -357,8 +357,8 @@ namespace CalNew
 				FillBondWorkSheet(); // fill bond worksheet
 				// Every press resets compounding to semiannual, the period to years and
 				// BondCalculated to false, together with a new BondCalculation.
-				bondCompounding = EnumBondCompunding.Semiannully;// initilize semiannually for bond compounding
-				bondPeriodType = EnumBondPeriod.Years;// initilize Years for bond period type
+				bondCompounding = EnumBondCompunding.SemiAnnual;// initilize semiannually for bond compounding
+				bondPeriodType = EnumBondPeriod.ActualCountYear;// initilize Years for bond period type
 				BondCalculated = false;// Bond Calculated set to false
 				currentIndex = GetCurrentIndex(Convert.ToInt32(EnumFinFunctions.BondSDT).ToString());
 			}

@@ -660,16 +660,16 @@ namespace CalNew
         }
 
         /// <summary>
-        /// Returns the next method in the cycle Sl → Db → Soyd → Sl; any other value starts over at
-        /// Sl.
+        /// Returns the next method in the cycle SL → DB → SYD → SL; any other value starts over at
+        /// SL.
         /// </summary>
         private VelbeVel.EnumDeprMethods GetDepreciationMethod(EnumDeprMethods deprmethod)
         {
-            if (deprmethod == EnumDeprMethods.Sl) return EnumDeprMethods.Db;
-            else if (deprmethod == EnumDeprMethods.Db) return EnumDeprMethods.Soyd;
-            else if (deprmethod == EnumDeprMethods.Soyd) return EnumDeprMethods.Sl;
+            if (deprmethod == EnumDeprMethods.SL) return EnumDeprMethods.DB;
+            else if (deprmethod == EnumDeprMethods.DB) return EnumDeprMethods.SYD;
+            else if (deprmethod == EnumDeprMethods.SYD) return EnumDeprMethods.SL;
 
-            else return VelbeVel.EnumDeprMethods.Sl;
+            else return VelbeVel.EnumDeprMethods.SL;
         }
 
         /// <summary>
@@ -690,23 +690,23 @@ namespace CalNew
         }
 
         /// <summary>
-        /// Toggles between the two settings; any other value gives notCompounded.
+        /// Toggles between one and two coupons a year; any other value gives OneCoupon.
         /// </summary>
         private VelbeVel.EnumBondCompunding GetBondCompounding(EnumBondCompunding bondcomp)
         {
-            if (bondcomp == EnumBondCompunding.notCompounded) return EnumBondCompunding.Compounded;
-            else if (bondcomp == EnumBondCompunding.Compounded) return EnumBondCompunding.notCompounded;
-            else return VelbeVel.EnumBondCompunding.notCompounded;
+            if (bondcomp == EnumBondCompunding.OneCoupon) return EnumBondCompunding.SemiAnnual;
+            else if (bondcomp == EnumBondCompunding.SemiAnnual) return EnumBondCompunding.OneCoupon;
+            else return VelbeVel.EnumBondCompunding.OneCoupon;
         }
 
         /// <summary>
-        /// Toggles between annual and semiannual; any other value gives Annually.
+        /// Toggles between the actual and the 360-day count; any other value gives ActualCountYear.
         /// </summary>
         private VelbeVel.EnumBondPeriod GetBondPeriod(EnumBondPeriod bondPeriod)
         {
-            if (bondPeriod == EnumBondPeriod.Annually) return EnumBondPeriod.Semiannually;
-            else if (bondPeriod == EnumBondPeriod.Semiannually) return EnumBondPeriod.Annually;
-            else return VelbeVel.EnumBondPeriod.Annually;
+            if (bondPeriod == EnumBondPeriod.ActualCountYear) return EnumBondPeriod.T360;
+            else if (bondPeriod == EnumBondPeriod.T360) return EnumBondPeriod.ActualCountYear;
+            else return VelbeVel.EnumBondPeriod.ActualCountYear;
         }
 
         /// <summary>

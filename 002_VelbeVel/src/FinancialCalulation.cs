@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using Activity = Android.App.Activity;
 using System.Globalization;
 using Android.App;
 using Android.OS;
