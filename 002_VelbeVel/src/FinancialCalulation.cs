@@ -430,6 +430,7 @@ namespace VelbeVel
                 {
                     // PV
                     n = Convert.ToDecimal(Math.Log(1.0 - Convert.ToDouble(IR * num2 / num1), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR),Math.E));
+                    n *= -1.0M;
                 }
                 else
                 {
@@ -724,6 +725,7 @@ namespace VelbeVel
                 {
                     // PV
                     n = Convert.ToDecimal(Math.Log(Convert.ToDouble(1.0M - IR * num2 / (num1 * (1.0M + IR))), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR), Math.E));
+                    n *= -1.0M;
                 }
             }
             catch (Exception)
