@@ -132,9 +132,9 @@ namespace CalNew
                     double heightInPixels = metric.WidthPixels;
                     if (metric.WidthPixels > metric.HeightPixels)
                     {
-                        double width = metric.HeightPixels;
+                        double shortSide = metric.HeightPixels;
                         widthInPixels = metric.WidthPixels;
-                        heightInPixels = width;
+                        heightInPixels = shortSide;
                     }
 
                     XmlDeclaration xmldecl = doc.CreateXmlDeclaration("1.0", "utf-8", null);

@@ -2,8 +2,6 @@ using Android.App;
 using Android.OS;
 using System;
 using VelbeVel;
-using VelbeVel.DataModel;
-using VelbeVel.BusinessLogic;
 using Android.Util;
 using Android.Text;
 using Android.Graphics;
@@ -11,7 +9,6 @@ using Android.Widget;
 using Android.Views;
 using CalNew.Animations;
 using Android.Content;
-using static CalNew.GlobalDataTypes;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
 

@@ -1055,8 +1055,8 @@ namespace CalNew
 
                 if (StandardExpression.ToString().Length > 0)
                 {
-                    // A "(" directly after a closing bracket is always refused.
-                    if (!Char.IsDigit(StandardExpression.ToString()[StandardExpression.Length() - 1]) && !(StandardExpression.ToString()[StandardExpression.Length() - 1].Equals(CurrentOperation.Per.GetHashCode().ToString())) &&
+                    // A "(" directly after a number or a closing bracket is refused.
+                    if (Char.IsDigit(StandardExpression.ToString()[StandardExpression.Length() - 1]) && !(StandardExpression.ToString()[StandardExpression.Length() - 1].Equals(CurrentOperation.Per.GetHashCode().ToString())) &&
                         !StandardExpression.ToString()[StandardExpression.Length() - 1].Equals(CurrentOperation.FACT.GetHashCode().ToString()) || IsLastClossingBracket(StandardExpression))
                     {
                         RaiseError(new ExceptionInvalidOperation("invalid operation"));

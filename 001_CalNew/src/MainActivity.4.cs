@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Content.PM;
 using System;
 using Android.Text;
-using Android.Support.V7.App;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Media;
@@ -14,10 +13,6 @@ using Android.Views;
 using Android.Views.Animations;
 using VelbeVel;
 using Java.Lang;
-using static CalNew.RadialMenuActivity;
-using static CalNew.SpanableButtons;
-using static Android.Support.V4.App.ActivityCompat;
-using static Android.Support.V4.Content.ContextCompat;
 using System.Linq;
 
 namespace CalNew

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Activity = Android.App.Activity;
 using Android.App;
 using Android.OS;
 using Android.Content;

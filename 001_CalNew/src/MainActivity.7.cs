@@ -7,8 +7,8 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using AutoHideEdittext;
 using VelbeVel;
+using CalNew.Animations;
 using Java.Lang;
 using System;
 using System.Linq;
@@ -552,19 +552,19 @@ namespace CalNew
 				else
 					endColor = Color.ParseColor("#8B3318");
             }
-			else if (a.Id == Resource.Id.backSpaceBtn)
+			else if (a.Id == Resource.Id.DelBtn)
 			{
 				a.SetTextColor(Android.Graphics.Color.LightGray);
 				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				endColor = Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme));
 			}
-			else if(a.Id == Resource.Id.leftParanthesisBtn)
+			else if(a.Id == Resource.Id.OpenBracketBtn)
 			{
 				a.SetTextColor(Android.Graphics.Color.LightGray);
 				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				endColor = Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme));
 			}
-			else if(a.Id == Resource.Id.rightParanthesisBtn)
+			else if(a.Id == Resource.Id.CloseBracketBtn)
 			{
 				a.SetTextColor(Android.Graphics.Color.LightGray);
 				a.SetTypeface(roboRegular, TypefaceStyle.Normal);

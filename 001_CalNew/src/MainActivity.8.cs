@@ -759,7 +759,7 @@ namespace CalNew
             {
                 // In DEG mode the radian result is converted to degrees, so atan(1) = π/4 is shown
                 // as 45.
-                result = TrigMode == EnumTrigModes.DEG ? Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
                     Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.ATAN.ToString().ToLower()}({number})");
 
@@ -770,7 +770,7 @@ namespace CalNew
             {
                 // Math.Acos returns NaN outside -1..1, and converting NaN to decimal throws
                 // OverflowException.
-                result = TrigMode == EnumTrigModes.DEG ? Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
                     Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.ACOS.ToString().ToLower()}({number})");
 
@@ -781,7 +781,7 @@ namespace CalNew
             {
                 // The same -1..1 domain applies to Math.Asin. In DEG mode asin(0.5) gives about
                 // 30.
-                result = TrigMode == EnumTrigModes.DEG ? Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
                     Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.ASIN.ToString().ToLower()}({number})");
 
@@ -793,7 +793,7 @@ namespace CalNew
                 // In DEG mode the input is converted to radians first, so 45 becomes π/4 and tan
                 // gives about 1. Because π/2 is not exact in double, 90 returns a very large
                 // finite value instead of throwing.
-                result = TrigMode == EnumTrigModes.DEG ? Convert.ToDecimal(Math.Tan((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Tan((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
                     Convert.ToDecimal(Math.Tan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.TAN.ToString().ToLower()}({number})");
 
@@ -804,7 +804,7 @@ namespace CalNew
             {
                 // In DEG mode 60 becomes π/3, so cos gives about 0.5, with a small binary rounding
                 // error possible.
-                result = TrigMode == EnumTrigModes.DEG ? Convert.ToDecimal(Math.Cos((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Cos((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
                     Convert.ToDecimal(Math.Cos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.COS.ToString().ToLower()}({number})");
 
@@ -814,7 +814,7 @@ namespace CalNew
             else if (c == CurrentOperation.SIN)
             {
                 // In DEG mode 30 becomes π/6, so sin gives about 0.5.
-                result = TrigMode == EnumTrigModes.DEG ? Convert.ToDecimal(Math.Sin((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Sin((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
                     Convert.ToDecimal(Math.Sin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.SIN.ToString().ToLower()}({number})");
 

@@ -710,6 +710,107 @@ namespace CalNew
         }
 
         /// <summary>
+        /// The enter key. It stores the number on display into the item FinFunction points at, or
+        /// steps an option item to its next choice, records the entry under the item's key, shows
+        /// "label = value" in the strip and puts the entry on display as ▼/▲ do. Dates are typed as
+        /// dd.mm.yyyy. currentIndex does not move, and a compute-only item takes nothing, as CPT
+        /// does nothing for an item it has no branch for.
+        /// </summary>
+        private void EnterBtn_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ShowTopButtonRipple(EnterBtn);
+                SettingsUtil.VibrateOnOff(this, HomeActivity.configApp);
+                SettingsUtil.SoundOnOff(this, HomeActivity.configApp, EnterBtn);
+                CEBtnTextRestore();
+                string key = FinFunction.GetHashCode().ToString(), index = string.Empty, value, shown;
+
+                if (FinFunction == EnumFinFunctions.DeprMethod || FinFunction == EnumFinFunctions.BondCompoundType || FinFunction == EnumFinFunctions.BondPeriodType)
+                {
+                    // An option is stored by name, as the worksheet fills store it, and shown by its
+                    // label in Statements, with its own help text.
+                    Enum option;
+                    if (FinFunction == EnumFinFunctions.DeprMethod) option = DeprecCal.DeprMethod = GetDepreciationMethod(DeprecCal.DeprMethod);
+                    else if (FinFunction == EnumFinFunctions.BondCompoundType) option = BondCal.CompoundingType = GetBondCompounding(BondCal.CompoundingType);
+                    else option = BondCal.PeriodType = GetBondPeriod(BondCal.PeriodType);
+                    value = option.ToString();
+                    shown = FinTeleTextStatements.Statements[option.GetHashCode().ToString()];
+                    Showtooltip(FinTeleTextStatements.Descriptions[option.GetHashCode().ToString()]);
+                }
+                else if (FinFunction == EnumFinFunctions.DeprConv)
+                {
+                    // The conventions have no label in Statements, so they are shown by name.
+                    DeprecCal.DepreConvention = GetDepreciationConvention(DeprecCal.DepreConvention);
+                    value = shown = DeprecCal.DepreConvention.ToString();
+                }
+                else if (FinFunction == EnumFinFunctions.BondSDT || FinFunction == EnumFinFunctions.BondRDT || FinFunction == EnumFinFunctions.DeprDateOfPurchase)
+                {
+                    DateTime date = DateTime.ParseExact(TextViewMain.Text.ToString(), "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    if (FinFunction == EnumFinFunctions.BondSDT) BondCal.SettelementDate = date;
+                    else if (FinFunction == EnumFinFunctions.BondRDT) BondCal.RedemptionDate = date;
+                    else DeprecCal.DeprDateOfPurchase = date;
+                    value = shown = date.ToString("dd.MM.yyyy");
+                }
+                else
+                {
+                    decimal number = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    // Whole-number items keep the rounded value, and that value is recorded.
+                    if (FinFunction == EnumFinFunctions.N) FinanceCal.N = number;
+                    else if (FinFunction == EnumFinFunctions.IYr) FinanceCal.IY = number;
+                    else if (FinFunction == EnumFinFunctions.Pv) FinanceCal.PV = number;
+                    else if (FinFunction == EnumFinFunctions.Pmt) FinanceCal.PMT = number;
+                    else if (FinFunction == EnumFinFunctions.Fv) FinanceCal.FV = number;
+                    else if (FinFunction == EnumFinFunctions.PYr) number = FinanceCal.PY = Convert.ToInt32(number);
+                    else if (FinFunction == EnumFinFunctions.CYr) number = FinanceCal.CY = Convert.ToInt32(number);
+                    else if (FinFunction == EnumFinFunctions.Nom) FinanceCal.NOM = number;
+                    else if (FinFunction == EnumFinFunctions.Eff) FinanceCal.EFF = number;
+                    else if (FinFunction == EnumFinFunctions.AmrtP) number = FinanceCal.Amortize.periodData.period = Convert.ToInt32(number);
+                    else if (FinFunction == EnumFinFunctions.BreakEvenVc) BreakEvenCal.VariableCost = number;
+                    else if (FinFunction == EnumFinFunctions.BreakEvenFCost) BreakEvenCal.FixedCost = number;
+                    else if (FinFunction == EnumFinFunctions.BreakEvenP) BreakEvenCal.UnitPrice = number;
+                    else if (FinFunction == EnumFinFunctions.BreakEvenQ) number = BreakEvenCal.Quantity = Convert.ToInt64(number);
+                    else if (FinFunction == EnumFinFunctions.BreakEvenPft) BreakEvenCal.ProfitTotal = number;
+                    else if (FinFunction == EnumFinFunctions.BondCPN) BondCal.CouponRate = number;
+                    else if (FinFunction == EnumFinFunctions.BondRV) BondCal.RedemptionValue = number;
+                    else if (FinFunction == EnumFinFunctions.BondYield) BondCal.Yield = number;
+                    else if (FinFunction == EnumFinFunctions.DeprCost) DeprecCal.DepreCost = number;
+                    else if (FinFunction == EnumFinFunctions.DeprSalvage) DeprecCal.DepreSalvageValue = number;
+                    else if (FinFunction == EnumFinFunctions.DeprLife) DeprecCal.DepreLife = number;
+                    else if (FinFunction == EnumFinFunctions.DeprYearToCompute) number = DeprecCal.DeprYearToCompute = Convert.ToInt32(number);
+                    else if (FinFunction == EnumFinFunctions.Cf || FinFunction == EnumFinFunctions.DataX || FinFunction == EnumFinFunctions.DataY)
+                    {
+                        // A cash flow or data point is the entry on display, keys[currentIndex - 1]:
+                        // "cf" or the DataX/DataY character, then its index. Those not entered yet
+                        // count as 0, as ▼/▲ show an empty entry.
+                        string[] keys = new string[100];
+                        entries.Keys.CopyTo(keys, 0);
+                        key = keys[currentIndex - 1];
+                        index = key.Substring(FinFunction == EnumFinFunctions.Cf ? 2 : 1);
+                        System.Collections.Generic.List<decimal> list = FinFunction == EnumFinFunctions.Cf ? FinanceCal.CF : (FinFunction == EnumFinFunctions.DataX ? DataCal.X : DataCal.Y);
+                        while (list.Count <= Convert.ToInt32(index)) list.Add(0.0m);
+                        list[Convert.ToInt32(index)] = number;
+                    }
+                    else return;
+                    value = SettingsUtil.ToDisplayableResultString(number.ToString(), HomeActivity.configApp);
+                    shown = SettingsUtil.ToDisplayableResultStringTeleFin(number.ToString(), HomeActivity.configApp);
+                }
+
+                RecordEntry(key, value);
+                // Cf's label is keyed by its name, the others by their number.
+                TextViewTele.Text = FinTeleTextStatements.Statements[FinFunction == EnumFinFunctions.Cf ? EnumFinFunctions.Cf.ToString() : FinFunction.GetHashCode().ToString()] + index + HISTORYEQUAL + shown;
+                TextViewMain.Text = value;
+                // As after CPT, the next digit starts a new number.
+                ComputedVal = true;
+                InitializeFormulaCalc();
+            }
+            catch (Exception ex)
+            {
+                RaiseErrorFin(ex);
+            }
+        }
+
+        /// <summary>
         /// There are no cases 5 to 8, so those passes add nothing and the entries go in order 0–4,
         /// then 9–13.
         /// </summary>
@@ -804,7 +905,7 @@ namespace CalNew
         #region data-entry methods
 
         /// <summary>
-        /// Uses ToDisplayableResultStringJaltaTix instead of the formatter the other worksheets
+        /// Uses ToDisplayableResultStringTeleFin instead of the formatter the other worksheets
         /// use.
         /// </summary>
         private void FillDataStatsWorkSheet()
@@ -814,31 +915,31 @@ namespace CalNew
                 switch (i)
                 {
                     case 0:
-                        RecordEntry(EnumFinFunctions.DataXMean.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.Meanx.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataXMean.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.Meanx.ToString(), HomeActivity.configApp));
                         break;
 
                     case 1:
-                        RecordEntry(EnumFinFunctions.DataYMean.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.MeanY.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataYMean.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.MeanY.ToString(), HomeActivity.configApp));
                         break;
 
                     case 2:
-                        RecordEntry(EnumFinFunctions.DataXVar.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.Varx.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataXVar.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.Varx.ToString(), HomeActivity.configApp));
                         break;
 
                     case 3:
-                        RecordEntry(EnumFinFunctions.DataYVar.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.Vary.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataYVar.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.Vary.ToString(), HomeActivity.configApp));
                         break;
 
                     case 4:
-                        RecordEntry(EnumFinFunctions.DataXStd.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.Stdx.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataXStd.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.Stdx.ToString(), HomeActivity.configApp));
                         break;
 
                     case 5:
-                        RecordEntry(EnumFinFunctions.DataYStd.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.Stdy.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataYStd.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.Stdy.ToString(), HomeActivity.configApp));
                         break;
 
                     case 6:
-                        RecordEntry(EnumFinFunctions.DataCoXY.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringJaltaTix(DataCal.Covarxy.ToString(), HomeActivity.configApp));
+                        RecordEntry(EnumFinFunctions.DataCoXY.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultStringTeleFin(DataCal.Covarxy.ToString(), HomeActivity.configApp));
                         break;
                 }
             }

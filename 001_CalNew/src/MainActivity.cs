@@ -60,9 +60,6 @@ namespace CalNew
 		Typeface roboRegular;
 		Animation blink, translate, alpha, scale;
 
-		//Logic Reference
-		FinancialCalulation FinanceCal;
-		CurrentOperation CurrSumOpp;
 		protected override void OnCreate (Bundle bundle)
 		{
 			// Any failure during setup is shown as an alert instead of closing the app, and the

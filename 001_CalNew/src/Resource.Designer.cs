@@ -26,11 +26,26 @@ namespace CalNew
 			// aapt resource value: 0x7f010001
 			public const int blinkUp = 2130771969;
 			
+			// aapt resource value: 0x7f01000c
+			public const int blink_down = 2130771980;
+			
+			// aapt resource value: 0x7f01000d
+			public const int blink_up = 2130771981;
+			
 			// aapt resource value: 0x7f010002
 			public const int fadeIn = 2130771970;
 			
+			// aapt resource value: 0x7f01000e
+			public const int fadeInAnimator = 2130771982;
+			
 			// aapt resource value: 0x7f010003
 			public const int fadeOut = 2130771971;
+			
+			// aapt resource value: 0x7f01000f
+			public const int fade_in = 2130771983;
+			
+			// aapt resource value: 0x7f010010
+			public const int fade_out = 2130771984;
 			
 			// aapt resource value: 0x7f010004
 			public const int rotate = 2130771972;
@@ -40,6 +55,12 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f010006
 			public const int scaleOut = 2130771974;
+			
+			// aapt resource value: 0x7f010011
+			public const int scale_in = 2130771985;
+			
+			// aapt resource value: 0x7f010012
+			public const int scale_out = 2130771986;
 			
 			// aapt resource value: 0x7f010007
 			public const int slideDown = 2130771975;
@@ -55,6 +76,15 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f01000b
 			public const int slideUpOut = 2130771979;
+			
+			// aapt resource value: 0x7f010013
+			public const int slide_down = 2130771987;
+			
+			// aapt resource value: 0x7f010014
+			public const int slide_up = 2130771988;
+			
+			// aapt resource value: 0x7f010015
+			public const int slide_up_out = 2130771989;
 			
 			static Animation()
 			{
@@ -103,6 +133,9 @@ namespace CalNew
 		public partial class Attribute
 		{
 			
+			// aapt resource value: 0x7f0a0000
+			public const int popupMenuStyle = 2131361792;
+			
 			static Attribute()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -121,6 +154,9 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f030001
 			public const int Blue = 2130903041;
+			
+			// aapt resource value: 0x7f03001f
+			public const int blueTheme = 2130903071;
 			
 			// aapt resource value: 0x7f030002
 			public const int Brown = 2130903042;
@@ -249,6 +285,9 @@ namespace CalNew
 			// aapt resource value: 0x7f040008
 			public const int arrow3 = 2130968584;
 			
+			// aapt resource value: 0x7f04007f
+			public const int arrowfoward = 2130968703;
+			
 			// aapt resource value: 0x7f040009
 			public const int Black_triangleNew = 2130968585;
 			
@@ -275,6 +314,12 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f040011
 			public const int bottomLayoutBackW = 2130968593;
+			
+			// aapt resource value: 0x7f040080
+			public const int btn_circle_orig = 2130968704;
+			
+			// aapt resource value: 0x7f040081
+			public const int btn_circle_rever = 2130968705;
 			
 			// aapt resource value: 0x7f040012
 			public const int busySignB = 2130968594;
@@ -315,6 +360,9 @@ namespace CalNew
 			// aapt resource value: 0x7f04001e
 			public const int divider = 2130968606;
 			
+			// aapt resource value: 0x7f040082
+			public const int downarrow = 2130968706;
+			
 			// aapt resource value: 0x7f04001f
 			public const int downdown = 2130968607;
 			
@@ -326,6 +374,15 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f040022
 			public const int feedback = 2130968610;
+			
+			// aapt resource value: 0x7f040083
+			public const int fin_btn_circle_orig = 2130968707;
+			
+			// aapt resource value: 0x7f040084
+			public const int fin_btn_circle_reverse = 2130968708;
+			
+			// aapt resource value: 0x7f040085
+			public const int gif = 2130968709;
 			
 			// aapt resource value: 0x7f040023
 			public const int history = 2130968611;
@@ -449,6 +506,9 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f04004b
 			public const int levelListBackground = 2130968651;
+			
+			// aapt resource value: 0x7f040086
+			public const int line = 2130968710;
 			
 			// aapt resource value: 0x7f04004c
 			public const int logo = 2130968652;
@@ -616,6 +676,117 @@ namespace CalNew
 		public partial class Id
 		{
 			
+			// aapt resource value: 0x7f05038d
+			public const int AddBtn = 2131035021;
+			
+			// aapt resource value: 0x7f05038e
+			public const int AmrtBtn = 2131035022;
+			
+			// aapt resource value: 0x7f05038f
+			public const int BEGBtn = 2131035023;
+			
+			// aapt resource value: 0x7f050390
+			public const int BackImageBtn = 2131035024;
+			
+			// aapt resource value: 0x7f050391
+			public const int BondBtn = 2131035025;
+			
+			// aapt resource value: 0x7f050392
+			public const int BreakEvenBtn = 2131035026;
+			
+			// aapt resource value: 0x7f050393
+			public const int CEBtn = 2131035027;
+			
+			// aapt resource value: 0x7f050394
+			public const int CFBtn = 2131035028;
+			
+			// aapt resource value: 0x7f050395
+			public const int CPTBtn = 2131035029;
+			
+			// aapt resource value: 0x7f050396
+			public const int CYBtn = 2131035030;
+			
+			// aapt resource value: 0x7f050397
+			public const int CloseBracketBtn = 2131035031;
+			
+			// aapt resource value: 0x7f050398
+			public const int CosBtn = 2131035032;
+			
+			// aapt resource value: 0x7f050399
+			public const int CosInvBtn = 2131035033;
+			
+			// aapt resource value: 0x7f05039a
+			public const int CubeBtn = 2131035034;
+			
+			// aapt resource value: 0x7f05039b
+			public const int CubeRtBtn = 2131035035;
+			
+			// aapt resource value: 0x7f05039c
+			public const int DataBtn = 2131035036;
+			
+			// aapt resource value: 0x7f05039d
+			public const int DecBtn = 2131035037;
+			
+			// aapt resource value: 0x7f05039e
+			public const int DegBtn = 2131035038;
+			
+			// aapt resource value: 0x7f05039f
+			public const int DelBtn = 2131035039;
+			
+			// aapt resource value: 0x7f0503a0
+			public const int DeprBtn = 2131035040;
+			
+			// aapt resource value: 0x7f0503a1
+			public const int DivBtn = 2131035041;
+			
+			// aapt resource value: 0x7f0503a2
+			public const int DownBtn = 2131035042;
+			
+			// aapt resource value: 0x7f0503a3
+			public const int EFFBtn = 2131035043;
+			
+			// aapt resource value: 0x7f0503a4
+			public const int EightBtn = 2131035044;
+			
+			// aapt resource value: 0x7f0503a5
+			public const int EnterBtn = 2131035045;
+			
+			// aapt resource value: 0x7f0503a6
+			public const int EqualsBtn = 2131035046;
+			
+			// aapt resource value: 0x7f0503a7
+			public const int ExBtn = 2131035047;
+			
+			// aapt resource value: 0x7f0503a8
+			public const int FVBtn = 2131035048;
+			
+			// aapt resource value: 0x7f0503a9
+			public const int FactBtn = 2131035049;
+			
+			// aapt resource value: 0x7f0503aa
+			public const int FiveBtn = 2131035050;
+			
+			// aapt resource value: 0x7f0503ab
+			public const int FourBtn = 2131035051;
+			
+			// aapt resource value: 0x7f0503ac
+			public const int HistoryListView = 2131035052;
+			
+			// aapt resource value: 0x7f0503ad
+			public const int IBtn = 2131035053;
+			
+			// aapt resource value: 0x7f0503ae
+			public const int IRRBtn = 2131035054;
+			
+			// aapt resource value: 0x7f0503af
+			public const int ImageAboutArrow = 2131035055;
+			
+			// aapt resource value: 0x7f0503b0
+			public const int ImageTermArrow = 2131035056;
+			
+			// aapt resource value: 0x7f0503b1
+			public const int ImageUsageArrow = 2131035057;
+			
 			// aapt resource value: 0x7f050000
 			public const int ImageViewAboutDown = 2131034112;
 			
@@ -624,6 +795,396 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f050002
 			public const int ImageViewUsageDown = 2131034114;
+			
+			// aapt resource value: 0x7f0503b2
+			public const int ImgBackBtn = 2131035058;
+			
+			// aapt resource value: 0x7f0503b3
+			public const int InvBtn = 2131035059;
+			
+			// aapt resource value: 0x7f0503b4
+			public const int LinAboutMain = 2131035060;
+			
+			// aapt resource value: 0x7f0503b5
+			public const int LinAboutOut = 2131035061;
+			
+			// aapt resource value: 0x7f0503b6
+			public const int LinAboutTerm = 2131035062;
+			
+			// aapt resource value: 0x7f0503b7
+			public const int LinAboutTermAll = 2131035063;
+			
+			// aapt resource value: 0x7f0503b8
+			public const int LinAboutTermOut = 2131035064;
+			
+			// aapt resource value: 0x7f0503b9
+			public const int LinAboutThis = 2131035065;
+			
+			// aapt resource value: 0x7f0503ba
+			public const int LinAboutThisAll = 2131035066;
+			
+			// aapt resource value: 0x7f0503bb
+			public const int LinAboutThisApp = 2131035067;
+			
+			// aapt resource value: 0x7f0503bc
+			public const int LinAboutTop = 2131035068;
+			
+			// aapt resource value: 0x7f0503bd
+			public const int LinAboutUsage = 2131035069;
+			
+			// aapt resource value: 0x7f0503be
+			public const int LinAboutUsageAll = 2131035070;
+			
+			// aapt resource value: 0x7f0503bf
+			public const int LinAboutUsageOut = 2131035071;
+			
+			// aapt resource value: 0x7f0503c0
+			public const int LinDeprOut = 2131035072;
+			
+			// aapt resource value: 0x7f0503c1
+			public const int LinFontOut = 2131035073;
+			
+			// aapt resource value: 0x7f0503c2
+			public const int LinHistory = 2131035074;
+			
+			// aapt resource value: 0x7f0503c3
+			public const int LinHistoryTop = 2131035075;
+			
+			// aapt resource value: 0x7f0503c4
+			public const int LinImg = 2131035076;
+			
+			// aapt resource value: 0x7f0503c5
+			public const int LinLower = 2131035077;
+			
+			// aapt resource value: 0x7f0503c6
+			public const int LinPaymentsOut = 2131035078;
+			
+			// aapt resource value: 0x7f0503c7
+			public const int LinQuit = 2131035079;
+			
+			// aapt resource value: 0x7f0503c8
+			public const int LinRate = 2131035080;
+			
+			// aapt resource value: 0x7f0503c9
+			public const int LinScroll = 2131035081;
+			
+			// aapt resource value: 0x7f0503ca
+			public const int LinSendFeedback = 2131035082;
+			
+			// aapt resource value: 0x7f0503cb
+			public const int LinSettings = 2131035083;
+			
+			// aapt resource value: 0x7f0503cc
+			public const int LinShadeMenu = 2131035084;
+			
+			// aapt resource value: 0x7f0503cd
+			public const int LinShare = 2131035085;
+			
+			// aapt resource value: 0x7f0503ce
+			public const int LinSideMenu = 2131035086;
+			
+			// aapt resource value: 0x7f0503cf
+			public const int LinTele = 2131035087;
+			
+			// aapt resource value: 0x7f0503d0
+			public const int LinText = 2131035088;
+			
+			// aapt resource value: 0x7f0503d1
+			public const int LinTextViews = 2131035089;
+			
+			// aapt resource value: 0x7f0503d2
+			public const int LinTopSubMenu = 2131035090;
+			
+			// aapt resource value: 0x7f0503d3
+			public const int LinUpdateToPro = 2131035091;
+			
+			// aapt resource value: 0x7f0503d4
+			public const int LinUpper = 2131035092;
+			
+			// aapt resource value: 0x7f0503d5
+			public const int LnBtn = 2131035093;
+			
+			// aapt resource value: 0x7f0503d6
+			public const int LogBtn = 2131035094;
+			
+			// aapt resource value: 0x7f0503d7
+			public const int MIRRBtn = 2131035095;
+			
+			// aapt resource value: 0x7f0503d8
+			public const int MinusBtn = 2131035096;
+			
+			// aapt resource value: 0x7f0503d9
+			public const int MultBtn = 2131035097;
+			
+			// aapt resource value: 0x7f0503da
+			public const int NBtn = 2131035098;
+			
+			// aapt resource value: 0x7f0503db
+			public const int NPVBtn = 2131035099;
+			
+			// aapt resource value: 0x7f0503dc
+			public const int NineBtn = 2131035100;
+			
+			// aapt resource value: 0x7f0503dd
+			public const int NomBtn = 2131035101;
+			
+			// aapt resource value: 0x7f0503de
+			public const int OneBtn = 2131035102;
+			
+			// aapt resource value: 0x7f0503df
+			public const int OpenBracketBtn = 2131035103;
+			
+			// aapt resource value: 0x7f0503e0
+			public const int PMTBtn = 2131035104;
+			
+			// aapt resource value: 0x7f0503e1
+			public const int PSIBtn = 2131035105;
+			
+			// aapt resource value: 0x7f0503e2
+			public const int PVBtn = 2131035106;
+			
+			// aapt resource value: 0x7f0503e3
+			public const int PYBtn = 2131035107;
+			
+			// aapt resource value: 0x7f0503e4
+			public const int PcBtn = 2131035108;
+			
+			// aapt resource value: 0x7f0503e5
+			public const int ProImg = 2131035109;
+			
+			// aapt resource value: 0x7f0503e6
+			public const int RTBtn = 2131035110;
+			
+			// aapt resource value: 0x7f0503e7
+			public const int RelHistoryMain = 2131035111;
+			
+			// aapt resource value: 0x7f0503e8
+			public const int ScrollThumb = 2131035112;
+			
+			// aapt resource value: 0x7f0503e9
+			public const int ScrollViewPad = 2131035113;
+			
+			// aapt resource value: 0x7f0503ea
+			public const int SevenBtn = 2131035114;
+			
+			// aapt resource value: 0x7f0503eb
+			public const int SignBtn = 2131035115;
+			
+			// aapt resource value: 0x7f0503ec
+			public const int SinBtn = 2131035116;
+			
+			// aapt resource value: 0x7f0503ed
+			public const int SinInvBtn = 2131035117;
+			
+			// aapt resource value: 0x7f0503ee
+			public const int SixBtn = 2131035118;
+			
+			// aapt resource value: 0x7f0503ef
+			public const int SpaceBeg = 2131035119;
+			
+			// aapt resource value: 0x7f0503f0
+			public const int SpaceBegDep = 2131035120;
+			
+			// aapt resource value: 0x7f0503f1
+			public const int SpaceBegFont = 2131035121;
+			
+			// aapt resource value: 0x7f0503f2
+			public const int SpaceBegPay = 2131035122;
+			
+			// aapt resource value: 0x7f0503f3
+			public const int SpaceEnd = 2131035123;
+			
+			// aapt resource value: 0x7f0503f4
+			public const int SpacePayBottom = 2131035124;
+			
+			// aapt resource value: 0x7f0503f5
+			public const int SqBtn = 2131035125;
+			
+			// aapt resource value: 0x7f0503f6
+			public const int SqrtBtn = 2131035126;
+			
+			// aapt resource value: 0x7f0503f7
+			public const int SumBtn = 2131035127;
+			
+			// aapt resource value: 0x7f0503f8
+			public const int TanBtn = 2131035128;
+			
+			// aapt resource value: 0x7f0503f9
+			public const int TanInvBtn = 2131035129;
+			
+			// aapt resource value: 0x7f0503fa
+			public const int TenxBtn = 2131035130;
+			
+			// aapt resource value: 0x7f0503fb
+			public const int TextView10 = 2131035131;
+			
+			// aapt resource value: 0x7f0503fc
+			public const int TextViewAbout = 2131035132;
+			
+			// aapt resource value: 0x7f0503fd
+			public const int TextViewAboutUs = 2131035133;
+			
+			// aapt resource value: 0x7f0503fe
+			public const int TextViewAboutUsPara = 2131035134;
+			
+			// aapt resource value: 0x7f0503ff
+			public const int TextViewActionBar = 2131035135;
+			
+			// aapt resource value: 0x7f050400
+			public const int TextViewAmendment = 2131035136;
+			
+			// aapt resource value: 0x7f050401
+			public const int TextViewAmendmentPoints = 2131035137;
+			
+			// aapt resource value: 0x7f050402
+			public const int TextViewBegEnd = 2131035138;
+			
+			// aapt resource value: 0x7f050403
+			public const int TextViewContact = 2131035139;
+			
+			// aapt resource value: 0x7f050404
+			public const int TextViewDefin = 2131035140;
+			
+			// aapt resource value: 0x7f050405
+			public const int TextViewDefinPoints = 2131035141;
+			
+			// aapt resource value: 0x7f050406
+			public const int TextViewDeg = 2131035142;
+			
+			// aapt resource value: 0x7f050407
+			public const int TextViewDepr = 2131035143;
+			
+			// aapt resource value: 0x7f050408
+			public const int TextViewDisclaimer = 2131035144;
+			
+			// aapt resource value: 0x7f050409
+			public const int TextViewDisclaimerPoints = 2131035145;
+			
+			// aapt resource value: 0x7f05040a
+			public const int TextViewEmail = 2131035146;
+			
+			// aapt resource value: 0x7f05040b
+			public const int TextViewErr = 2131035147;
+			
+			// aapt resource value: 0x7f05040c
+			public const int TextViewExp = 2131035148;
+			
+			// aapt resource value: 0x7f05040d
+			public const int TextViewFirstPara = 2131035149;
+			
+			// aapt resource value: 0x7f05040e
+			public const int TextViewFont = 2131035150;
+			
+			// aapt resource value: 0x7f05040f
+			public const int TextViewHelp = 2131035151;
+			
+			// aapt resource value: 0x7f050410
+			public const int TextViewHelpPoints = 2131035152;
+			
+			// aapt resource value: 0x7f050411
+			public const int TextViewHi = 2131035153;
+			
+			// aapt resource value: 0x7f050412
+			public const int TextViewHistory = 2131035154;
+			
+			// aapt resource value: 0x7f050413
+			public const int TextViewIndemnity = 2131035155;
+			
+			// aapt resource value: 0x7f050414
+			public const int TextViewIndemnityPoints = 2131035156;
+			
+			// aapt resource value: 0x7f050415
+			public const int TextViewIntellectual = 2131035157;
+			
+			// aapt resource value: 0x7f050416
+			public const int TextViewIntellectualPoints = 2131035158;
+			
+			// aapt resource value: 0x7f050417
+			public const int TextViewLastPara = 2131035159;
+			
+			// aapt resource value: 0x7f050418
+			public const int TextViewLicense = 2131035160;
+			
+			// aapt resource value: 0x7f050419
+			public const int TextViewLicensePoints = 2131035161;
+			
+			// aapt resource value: 0x7f05041a
+			public const int TextViewMain = 2131035162;
+			
+			// aapt resource value: 0x7f05041b
+			public const int TextViewMenu = 2131035163;
+			
+			// aapt resource value: 0x7f05041c
+			public const int TextViewName = 2131035164;
+			
+			// aapt resource value: 0x7f05041d
+			public const int TextViewNoHistory = 2131035165;
+			
+			// aapt resource value: 0x7f05041e
+			public const int TextViewOn = 2131035166;
+			
+			// aapt resource value: 0x7f05041f
+			public const int TextViewPayment = 2131035167;
+			
+			// aapt resource value: 0x7f050420
+			public const int TextViewPrivacy = 2131035168;
+			
+			// aapt resource value: 0x7f050421
+			public const int TextViewPrivacyPoints = 2131035169;
+			
+			// aapt resource value: 0x7f050422
+			public const int TextViewRate = 2131035170;
+			
+			// aapt resource value: 0x7f050423
+			public const int TextViewRegister = 2131035171;
+			
+			// aapt resource value: 0x7f050424
+			public const int TextViewSetting = 2131035172;
+			
+			// aapt resource value: 0x7f050425
+			public const int TextViewShare = 2131035173;
+			
+			// aapt resource value: 0x7f050426
+			public const int TextViewTele = 2131035174;
+			
+			// aapt resource value: 0x7f050427
+			public const int TextViewTerms = 2131035175;
+			
+			// aapt resource value: 0x7f050428
+			public const int TextViewTrigram = 2131035176;
+			
+			// aapt resource value: 0x7f050429
+			public const int TextViewUpgrade = 2131035177;
+			
+			// aapt resource value: 0x7f05042a
+			public const int TextViewUsageTips = 2131035178;
+			
+			// aapt resource value: 0x7f05042b
+			public const int TextViewUsageTipsPara = 2131035179;
+			
+			// aapt resource value: 0x7f05042c
+			public const int ThreeBtn = 2131035180;
+			
+			// aapt resource value: 0x7f05042d
+			public const int TrigramBtn = 2131035181;
+			
+			// aapt resource value: 0x7f05042e
+			public const int TwoBtn = 2131035182;
+			
+			// aapt resource value: 0x7f05042f
+			public const int UpBtn = 2131035183;
+			
+			// aapt resource value: 0x7f050430
+			public const int VarIBtn = 2131035184;
+			
+			// aapt resource value: 0x7f050431
+			public const int XyBtn = 2131035185;
+			
+			// aapt resource value: 0x7f050432
+			public const int ZeroBtn = 2131035186;
+			
+			// aapt resource value: 0x7f050433
+			public const int ZeroZeroBtn = 2131035187;
 			
 			// aapt resource value: 0x7f050003
 			public const int aboutBackBtn = 2131034115;
@@ -640,11 +1201,20 @@ namespace CalNew
 			// aapt resource value: 0x7f050007
 			public const int back = 2131034119;
 			
+			// aapt resource value: 0x7f050434
+			public const int backImageBtn = 2131035188;
+			
 			// aapt resource value: 0x7f050008
 			public const int btnCancel = 2131034120;
 			
 			// aapt resource value: 0x7f050009
 			public const int btnOk = 2131034121;
+			
+			// aapt resource value: 0x7f050435
+			public const int btn_cancel = 2131035189;
+			
+			// aapt resource value: 0x7f050436
+			public const int btn_ok = 2131035190;
 			
 			// aapt resource value: 0x7f05000a
 			public const int button0 = 2131034122;
@@ -859,6 +1429,18 @@ namespace CalNew
 			// aapt resource value: 0x7f050050
 			public const int checkSeparator = 2131034192;
 			
+			// aapt resource value: 0x7f050437
+			public const int checkSettingsSeparator = 2131035191;
+			
+			// aapt resource value: 0x7f050438
+			public const int checkSettingsSound = 2131035192;
+			
+			// aapt resource value: 0x7f050439
+			public const int checkSettingsToolTip = 2131035193;
+			
+			// aapt resource value: 0x7f05043a
+			public const int checkSettingsVibrate = 2131035194;
+			
 			// aapt resource value: 0x7f050051
 			public const int checkSound = 2131034193;
 			
@@ -870,6 +1452,9 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f050054
 			public const int circle = 2131034196;
+			
+			// aapt resource value: 0x7f05043b
+			public const int cnstDecimalOut = 2131035195;
 			
 			// aapt resource value: 0x7f050055
 			public const int compoundBtnBack = 2131034197;
@@ -1018,6 +1603,12 @@ namespace CalNew
 			// aapt resource value: 0x7f050085
 			public const int compoundRadioBtn9 = 2131034245;
 			
+			// aapt resource value: 0x7f05043c
+			public const int compoundingOuterLin = 2131035196;
+			
+			// aapt resource value: 0x7f05043d
+			public const int compoundingTextView = 2131035197;
+			
 			// aapt resource value: 0x7f050086
 			public const int decimalBtnBack = 2131034246;
 			
@@ -1072,6 +1663,12 @@ namespace CalNew
 			// aapt resource value: 0x7f050097
 			public const int deprRadioBtn7 = 2131034263;
 			
+			// aapt resource value: 0x7f05043e
+			public const int deprRadioBtn8 = 2131035198;
+			
+			// aapt resource value: 0x7f05043f
+			public const int deprRadioBtn9 = 2131035199;
+			
 			// aapt resource value: 0x7f050098
 			public const int fontBtnBack = 2131034264;
 			
@@ -1105,6 +1702,9 @@ namespace CalNew
 			// aapt resource value: 0x7f0500a2
 			public const int imageButtonCopy = 2131034274;
 			
+			// aapt resource value: 0x7f050440
+			public const int imageButtonScroll = 2131035200;
+			
 			// aapt resource value: 0x7f0500a3
 			public const int imageButtonShare = 2131034275;
 			
@@ -1137,6 +1737,33 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f0500ad
 			public const int imageViewLogo = 2131034285;
+			
+			// aapt resource value: 0x7f050441
+			public const int imgbtnsettingsback = 2131035201;
+			
+			// aapt resource value: 0x7f050442
+			public const int lb1 = 2131035202;
+			
+			// aapt resource value: 0x7f050443
+			public const int lb2 = 2131035203;
+			
+			// aapt resource value: 0x7f050444
+			public const int lb3 = 2131035204;
+			
+			// aapt resource value: 0x7f050445
+			public const int lb4 = 2131035205;
+			
+			// aapt resource value: 0x7f050446
+			public const int linFinMain = 2131035206;
+			
+			// aapt resource value: 0x7f050447
+			public const int linHoriz = 2131035207;
+			
+			// aapt resource value: 0x7f050448
+			public const int linHorzMain = 2131035208;
+			
+			// aapt resource value: 0x7f050449
+			public const int linThemeOut = 2131035209;
 			
 			// aapt resource value: 0x7f0500ae
 			public const int linearLayout1 = 2131034286;
@@ -1578,6 +2205,12 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f050140
 			public const int linearLayoutRadioDepr7 = 2131034432;
+			
+			// aapt resource value: 0x7f05044a
+			public const int linearLayoutRadioDepr8 = 2131035210;
+			
+			// aapt resource value: 0x7f05044b
+			public const int linearLayoutRadioDepr9 = 2131035211;
 			
 			// aapt resource value: 0x7f050141
 			public const int linearLayoutRadioF1 = 2131034433;
@@ -2257,6 +2890,15 @@ namespace CalNew
 			// aapt resource value: 0x7f050222
 			public const int listViewHistory = 2131034658;
 			
+			// aapt resource value: 0x7f05044c
+			public const int mainHolderAlert = 2131035212;
+			
+			// aapt resource value: 0x7f05044d
+			public const int mainHolderLayoutAlert = 2131035213;
+			
+			// aapt resource value: 0x7f05044e
+			public const int message_template = 2131035214;
+			
 			// aapt resource value: 0x7f050223
 			public const int numberPickerDate = 2131034659;
 			
@@ -2425,6 +3067,9 @@ namespace CalNew
 			// aapt resource value: 0x7f05025a
 			public const int relativeLayoutTop = 2131034714;
 			
+			// aapt resource value: 0x7f05044f
+			public const int scrollAlert = 2131035215;
+			
 			// aapt resource value: 0x7f05025b
 			public const int scrollBtnBack = 2131034715;
 			
@@ -2454,6 +3099,51 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f050264
 			public const int settingBtnBack = 2131034724;
+			
+			// aapt resource value: 0x7f050450
+			public const int settingsAcc = 2131035216;
+			
+			// aapt resource value: 0x7f050451
+			public const int settingsCompound = 2131035217;
+			
+			// aapt resource value: 0x7f050452
+			public const int settingsDecimal = 2131035218;
+			
+			// aapt resource value: 0x7f050453
+			public const int settingsDepr = 2131035219;
+			
+			// aapt resource value: 0x7f050454
+			public const int settingsFont = 2131035220;
+			
+			// aapt resource value: 0x7f050455
+			public const int settingsOut = 2131035221;
+			
+			// aapt resource value: 0x7f050456
+			public const int settingsPayment = 2131035222;
+			
+			// aapt resource value: 0x7f050457
+			public const int settingsScroll = 2131035223;
+			
+			// aapt resource value: 0x7f050458
+			public const int settingsSeparator = 2131035224;
+			
+			// aapt resource value: 0x7f050459
+			public const int settingsSound = 2131035225;
+			
+			// aapt resource value: 0x7f05045a
+			public const int settingsTheme = 2131035226;
+			
+			// aapt resource value: 0x7f05045b
+			public const int settingsTooltip = 2131035227;
+			
+			// aapt resource value: 0x7f05045c
+			public const int settingsTop = 2131035228;
+			
+			// aapt resource value: 0x7f05045d
+			public const int settingsVibrate = 2131035229;
+			
+			// aapt resource value: 0x7f05045e
+			public const int space1 = 2131035230;
 			
 			// aapt resource value: 0x7f050265
 			public const int space1c = 2131034725;
@@ -2575,6 +3265,9 @@ namespace CalNew
 			// aapt resource value: 0x7f05028c
 			public const int spaceComp1 = 2131034764;
 			
+			// aapt resource value: 0x7f05045f
+			public const int spaceCompBottom = 2131035231;
+			
 			// aapt resource value: 0x7f05028d
 			public const int spaceCompoundTri = 2131034765;
 			
@@ -2646,6 +3339,105 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f0502a4
 			public const int spaceTooltip4 = 2131034788;
+			
+			// aapt resource value: 0x7f050460
+			public const int textActionbar = 2131035232;
+			
+			// aapt resource value: 0x7f050461
+			public const int textDecimalSel = 2131035233;
+			
+			// aapt resource value: 0x7f050462
+			public const int textFontSel = 2131035234;
+			
+			// aapt resource value: 0x7f050463
+			public const int textSettingsAcc = 2131035235;
+			
+			// aapt resource value: 0x7f050464
+			public const int textSettingsAccDesc = 2131035236;
+			
+			// aapt resource value: 0x7f050465
+			public const int textSettingsAccSel = 2131035237;
+			
+			// aapt resource value: 0x7f050466
+			public const int textSettingsCompound = 2131035238;
+			
+			// aapt resource value: 0x7f050467
+			public const int textSettingsCompoundDesc = 2131035239;
+			
+			// aapt resource value: 0x7f050468
+			public const int textSettingsCompoundSel = 2131035240;
+			
+			// aapt resource value: 0x7f050469
+			public const int textSettingsDecimal = 2131035241;
+			
+			// aapt resource value: 0x7f05046a
+			public const int textSettingsDecimalDesc = 2131035242;
+			
+			// aapt resource value: 0x7f05046b
+			public const int textSettingsDepr = 2131035243;
+			
+			// aapt resource value: 0x7f05046c
+			public const int textSettingsDeprDesc = 2131035244;
+			
+			// aapt resource value: 0x7f05046d
+			public const int textSettingsDeprSel = 2131035245;
+			
+			// aapt resource value: 0x7f05046e
+			public const int textSettingsFont = 2131035246;
+			
+			// aapt resource value: 0x7f05046f
+			public const int textSettingsFontDesc = 2131035247;
+			
+			// aapt resource value: 0x7f050470
+			public const int textSettingsPayment = 2131035248;
+			
+			// aapt resource value: 0x7f050471
+			public const int textSettingsPaymentDesc = 2131035249;
+			
+			// aapt resource value: 0x7f050472
+			public const int textSettingsPaymentSel = 2131035250;
+			
+			// aapt resource value: 0x7f050473
+			public const int textSettingsScroll = 2131035251;
+			
+			// aapt resource value: 0x7f050474
+			public const int textSettingsScrollDesc = 2131035252;
+			
+			// aapt resource value: 0x7f050475
+			public const int textSettingsScrollSel = 2131035253;
+			
+			// aapt resource value: 0x7f050476
+			public const int textSettingsSeparator = 2131035254;
+			
+			// aapt resource value: 0x7f050477
+			public const int textSettingsSeparatorDesc = 2131035255;
+			
+			// aapt resource value: 0x7f050478
+			public const int textSettingsSound = 2131035256;
+			
+			// aapt resource value: 0x7f050479
+			public const int textSettingsSoundDesc = 2131035257;
+			
+			// aapt resource value: 0x7f05047a
+			public const int textSettingsTheme = 2131035258;
+			
+			// aapt resource value: 0x7f05047b
+			public const int textSettingsThemeDesc = 2131035259;
+			
+			// aapt resource value: 0x7f05047c
+			public const int textSettingsToolTip = 2131035260;
+			
+			// aapt resource value: 0x7f05047d
+			public const int textSettingsToolTipDesc = 2131035261;
+			
+			// aapt resource value: 0x7f05047e
+			public const int textSettingsVibrate = 2131035262;
+			
+			// aapt resource value: 0x7f05047f
+			public const int textSettingsVibrateDesc = 2131035263;
+			
+			// aapt resource value: 0x7f050480
+			public const int textThemeSel = 2131035264;
 			
 			// aapt resource value: 0x7f0502a5
 			public const int textView1 = 2131034789;
@@ -2887,6 +3679,9 @@ namespace CalNew
 			// aapt resource value: 0x7f0502f4
 			public const int textViewRadioBtn13 = 2131034868;
 			
+			// aapt resource value: 0x7f050481
+			public const int textViewRadioBtn14 = 2131035265;
+			
 			// aapt resource value: 0x7f0502f5
 			public const int textViewRadioBtn15 = 2131034869;
 			
@@ -3060,6 +3855,12 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f05032e
 			public const int textViewRadioBtnDepr7 = 2131034926;
+			
+			// aapt resource value: 0x7f050482
+			public const int textViewRadioBtnDepr8 = 2131035266;
+			
+			// aapt resource value: 0x7f050483
+			public const int textViewRadioBtnDepr9 = 2131035267;
 			
 			// aapt resource value: 0x7f05032f
 			public const int textViewRadioBtnF1 = 2131034927;
@@ -3334,6 +4135,45 @@ namespace CalNew
 			// aapt resource value: 0x7f050389
 			public const int themeRadioBtn2 = 2131035017;
 			
+			// aapt resource value: 0x7f050484
+			public const int title_aboutApp = 2131035268;
+			
+			// aapt resource value: 0x7f050485
+			public const int title_template = 2131035269;
+			
+			// aapt resource value: 0x7f050486
+			public const int topmargin = 2131035270;
+			
+			// aapt resource value: 0x7f050487
+			public const int txt1 = 2131035271;
+			
+			// aapt resource value: 0x7f050488
+			public const int txt2 = 2131035272;
+			
+			// aapt resource value: 0x7f050489
+			public const int txt3 = 2131035273;
+			
+			// aapt resource value: 0x7f05048a
+			public const int txt4 = 2131035274;
+			
+			// aapt resource value: 0x7f05048b
+			public const int txt5 = 2131035275;
+			
+			// aapt resource value: 0x7f05048c
+			public const int txtSettingsAbout = 2131035276;
+			
+			// aapt resource value: 0x7f05048d
+			public const int txtSettingsFbk = 2131035277;
+			
+			// aapt resource value: 0x7f05048e
+			public const int txtSettingsHistory = 2131035278;
+			
+			// aapt resource value: 0x7f05048f
+			public const int txtSettingsRate = 2131035279;
+			
+			// aapt resource value: 0x7f050490
+			public const int txtSettingsdecimals = 2131035280;
+			
 			// aapt resource value: 0x7f05038a
 			public const int viewHorizLine = 2131035018;
 			
@@ -3359,20 +4199,47 @@ namespace CalNew
 			// aapt resource value: 0x7f060000
 			public const int AboutUs = 2131099648;
 			
+			// aapt resource value: 0x7f06001b
+			public const int AboutUsActivityLayout = 2131099675;
+			
 			// aapt resource value: 0x7f060001
 			public const int AccountingYear = 2131099649;
+			
+			// aapt resource value: 0x7f06001c
+			public const int alert_custom = 2131099676;
+			
+			// aapt resource value: 0x7f06001d
+			public const int alert_error = 2131099677;
+			
+			// aapt resource value: 0x7f06001e
+			public const int alert_permission = 2131099678;
 			
 			// aapt resource value: 0x7f060002
 			public const int BlackTheme = 2131099650;
 			
+			// aapt resource value: 0x7f06001f
+			public const int BusyPopLayout = 2131099679;
+			
+			// aapt resource value: 0x7f060020
+			public const int BusyPopLayoutWhite = 2131099680;
+			
 			// aapt resource value: 0x7f060003
 			public const int Compound = 2131099651;
+			
+			// aapt resource value: 0x7f060021
+			public const int compoundingLayout = 2131099681;
 			
 			// aapt resource value: 0x7f060004
 			public const int Decimal = 2131099652;
 			
+			// aapt resource value: 0x7f060022
+			public const int DecimalActivity = 2131099682;
+			
 			// aapt resource value: 0x7f060005
 			public const int Depreciation = 2131099653;
+			
+			// aapt resource value: 0x7f060023
+			public const int DepreciationScreen = 2131099683;
 			
 			// aapt resource value: 0x7f060006
 			public const int dialogAlert = 2131099654;
@@ -3398,8 +4265,20 @@ namespace CalNew
 			// aapt resource value: 0x7f06000d
 			public const int listviewItem = 2131099661;
 			
+			// aapt resource value: 0x7f060024
+			public const int Main = 2131099684;
+			
+			// aapt resource value: 0x7f060025
+			public const int MainLight = 2131099685;
+			
 			// aapt resource value: 0x7f06000e
 			public const int Payment = 2131099662;
+			
+			// aapt resource value: 0x7f060026
+			public const int PaymentLayout = 2131099686;
+			
+			// aapt resource value: 0x7f060027
+			public const int Popup = 2131099687;
 			
 			// aapt resource value: 0x7f06000f
 			public const int popupMenuAboutUs = 2131099663;
@@ -3412,6 +4291,9 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f060012
 			public const int ScrollThumb = 2131099666;
+			
+			// aapt resource value: 0x7f060028
+			public const int Scroll_Thumb = 2131099688;
 			
 			// aapt resource value: 0x7f060013
 			public const int Settings = 2131099667;
@@ -3434,6 +4316,12 @@ namespace CalNew
 			// aapt resource value: 0x7f060019
 			public const int tooltipw = 2131099673;
 			
+			// aapt resource value: 0x7f060029
+			public const int TrigBtnPopHis = 2131099689;
+			
+			// aapt resource value: 0x7f06002a
+			public const int TrigramMenuPopUP = 2131099690;
+			
 			// aapt resource value: 0x7f06001a
 			public const int WhiteTheme = 2131099674;
 			
@@ -3452,6 +4340,9 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f070000
 			public const int click2 = 2131165184;
+			
+			// aapt resource value: 0x7f070001
+			public const int keypress_standard = 2131165185;
 			
 			static Raw()
 			{
@@ -3764,6 +4655,9 @@ namespace CalNew
 			// aapt resource value: 0x7f090003
 			public const int DropDownStyle = 2131296259;
 			
+			// aapt resource value: 0x7f090026
+			public const int MyActionBar = 2131296294;
+			
 			// aapt resource value: 0x7f090004
 			public const int PopupMenu = 2131296260;
 			
@@ -3787,6 +4681,9 @@ namespace CalNew
 			
 			// aapt resource value: 0x7f09000b
 			public const int SwitchStyle = 2131296267;
+			
+			// aapt resource value: 0x7f090027
+			public const int TrigramMenuAnimationStyle = 2131296295;
 			
 			// aapt resource value: 0x7f09000c
 			public const int btn_textfontBlack = 2131296268;

@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using System;
+using CalNew.Animations;
 
 namespace CalNew
 {

@@ -18,8 +18,6 @@ using Android.Webkit;
 using Android.Widget;
 using Java.IO;
 using CalNew.Animations;
-using CalNew.Popup;
-using CalNew.Widgets;
 using VelbeVel;
 using ComplexUnitType = Android.Util.ComplexUnitType;
 

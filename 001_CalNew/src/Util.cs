@@ -6,7 +6,6 @@ using VelbeVel;
 using Android.Graphics;
 using Android.Hardware.Display;
 using Android.Util;
-using static VelbeVel.ModifiedDate;
 namespace CalNew
 {
     /// <summary>

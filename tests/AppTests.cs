@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Host;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// The app as the device starts it: the launcher, the account check, the calculator's keys.
+    /// The stand-in is one phone at a time, so these tests do not run in parallel.
+    /// </summary>
+    public class AppTests : IDisposable
+    {
+        public const string Account = "jane.doe@example.com";
+        readonly string files = Path.Combine(Path.GetTempPath(), "calnew-tests-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(files))
+                Directory.Delete(files, true);
+        }
+
+        public static Device Start(string filesDir, params string[] accounts)
+        {
+            var device = new Device(typeof(CalNew.Resource).Assembly, filesDir, accounts);
+            device.Start();
+            return device;
+        }
+
+        /// <summary>A first start on a fresh phone: terms accepted, accounts permission allowed.</summary>
+        public static Device StartCalculator(string filesDir)
+        {
+            var device = Start(filesDir, Account);
+            device.Tap("btn_ok");
+            device.Tap("permission_allow_button");
+            return device;
+        }
+
+        public static string Text(Device device, string id)
+        {
+            return device.Screen().First(view => view.Key == id).Value;
+        }
+
+        public static void Keys(Device device, string keys)
+        {
+            foreach (string key in keys.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                device.Tap(key);
+        }
+
+        [Fact]
+        public void FirstStartShowsTermsThenCalculatorAndSecondStartGoesStraightThere()
+        {
+            var device = Start(files, Account);
+            Assert.Equal("DialogPermission", device.TopWindow);
+            device.Tap("btn_ok");
+            device.Tap("permission_allow_button");
+            Assert.Equal("MainActivity", device.TopWindow);
+            Assert.True(File.Exists(Path.Combine(files, "Net", "config.xml")));
+            Assert.Contains(Account, File.ReadAllText(Path.Combine(files, "Net", "config.xml")));
+
+            device = Start(files, Account);
+            Assert.Equal("MainActivity", device.TopWindow);
+        }
+
+        [Fact]
+        public void StartWithAnotherAccountIsRefused()
+        {
+            StartCalculator(files);
+            var device = Start(files, "someone.else@example.com");
+            Assert.Equal("DialogError", device.TopWindow);
+            Assert.Equal("Google email account is invalid. Application will quit.", Text(device, "message_template"));
+            device.Tap("btn_ok");
+            Assert.True(device.Closed);
+        }
+
+        [Fact]
+        public void StartWithNoAccountIsRefused()
+        {
+            var device = Start(files);
+            device.Tap("btn_ok");
+            device.Tap("permission_allow_button");
+            Assert.Equal("A Google email account cannot be found. Application will quit.", Text(device, "message_template"));
+            device.Tap("btn_ok");
+            Assert.True(device.Closed);
+            Assert.False(File.Exists(Path.Combine(files, "Net", "config.xml")));
+        }
+
+        [Fact]
+        public void DeclinedTermsOrDeniedPermissionCloseTheApp()
+        {
+            var device = Start(files, Account);
+            device.Tap("btn_cancel");
+            Assert.True(device.Closed);
+
+            device = Start(files, Account);
+            device.Tap("btn_ok");
+            device.Tap("permission_deny_button");
+            Assert.Equal("DialogError", device.TopWindow);
+            device.Tap("btn_ok");
+            Assert.True(device.Closed);
+        }
+
+        [Fact]
+        public void ArithmeticKeysEvaluateWithBrackets()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "NineBtn ZeroBtn ZeroBtn DivBtn ZeroBtn DecBtn NineBtn EqualsBtn");
+            Assert.Equal("1000", Text(device, "TextViewMain"));
+            Keys(device, "CEBtn CEBtn OneBtn AddBtn OpenBracketBtn TwoBtn MultBtn ThreeBtn CloseBracketBtn EqualsBtn");
+            Assert.Equal("7", Text(device, "TextViewMain"));
+        }
+
+        [Fact]
+        public void EnterAndComputeFutureValueOfLumpSum()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "PVBtn FourBtn FiveBtn ZeroBtn ZeroBtn SignBtn EnterBtn IBtn OneBtn ZeroBtn EnterBtn CYBtn TwoBtn EnterBtn NBtn OneBtn TwoBtn EnterBtn FVBtn CPTBtn");
+            Assert.Equal("fv = 8081.35", Text(device, "TextViewTele"));
+        }
+    }
+}
