@@ -557,6 +557,7 @@ namespace CalNew
                     else if (WorkSheetMode == EnumWorkSheetModes.Depreciation)
                     {
                         DeprecCal = new DepreciationCalculation(HomeActivity.configApp.accountingYear);
+                        DeprecCal.DepreConvention = HomeActivity.configApp.depreciationConv;
                         FillDepreciationWorkSheet();
                     }
                     else if (WorkSheetMode == EnumWorkSheetModes.Null)
@@ -577,6 +578,7 @@ namespace CalNew
                     FinanceCal.PY = HomeActivity.configApp.payment;
                     FinanceCal.CY = HomeActivity.configApp.compounding;
                     DeprecCal = new DepreciationCalculation(HomeActivity.configApp.accountingYear);
+                    DeprecCal.DepreConvention = HomeActivity.configApp.depreciationConv;
                     DataCal = new DataCalculation();
                     BondCal = new BondCalculation();
                     BreakEvenCal = new BreakEvenCalculation();

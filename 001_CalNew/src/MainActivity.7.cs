@@ -398,8 +398,9 @@ namespace CalNew
 				SettingsUtil.SoundOnOff(this, HomeActivity.configApp, DeprBtn);//Sound on click
 				CEBtnTextRestore();// restore text of CE button
 				// Must come before the teletext, because the strip shows DeprecCal.DeprMethod.
-				// Each press builds a new object from the configured accounting year.
+				// Each press builds a new object from the configured accounting year and convention.
 				DeprecCal = new DepreciationCalculation(HomeActivity.configApp.accountingYear); //Depreciation Calculation object instanciated with accountingYear
+				DeprecCal.DepreConvention = HomeActivity.configApp.depreciationConv; // the convention chosen in settings
 				//teletext shows up
 				ShowHideTeletxt(FinTeleTextStatements.Statements[Convert.ToInt32(EnumFinFunctions.DeprMethod).ToString()] + (MainActivity.HISTORYEQUAL) + DeprecCal.DeprMethod);
 				//tooltip handled on CT hold
