@@ -676,6 +676,7 @@ namespace CalNew
             animSet.FillAfter = false;
             animSet.FillBefore = false;
             animSet.FillEnabled = false;
+            animSet.AnimationEnd += AnimSet_AnimationEnd;
             delLayout.StartAnimation(animSet);
         }
 

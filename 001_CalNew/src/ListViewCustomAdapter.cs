@@ -69,6 +69,9 @@ namespace CalNew
             {
                 HistoryItem.ClearHistory(activity, item.Id);
                 items.Remove(item);
+                // The list slides into the gap; at the end the activity shows "No history" if
+                // this was the last entry.
+                activity.SetTranslateListView(row.Height, row);
                 NotifyDataSetChanged();
             };
             return row;

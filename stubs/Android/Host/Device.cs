@@ -142,7 +142,8 @@ namespace Android.Host
 
         /// <summary>
         /// The top window's shown views that have an id, in tree order: id name and text (a
-        /// TextView's text, with " [x]" or " [ ]" for a CompoundButton's state; "" for others).
+        /// TextView's text, with " [x]" or " [ ]" for a CompoundButton's state; a NumberPicker's
+        /// value as its wheel shows it; "" for others).
         /// Above an activity, dialog or focusable popup, popups that are not focusable (a tooltip,
         /// a busy overlay) leave it in view: then its views come first, theirs after.
         /// </summary>
@@ -158,6 +159,8 @@ namespace Android.Host
                     text = tv.Text ?? "";
                 if (v is CompoundButton cb)
                     text += cb.Checked ? " [x]" : " [ ]";
+                if (v is NumberPicker picker)
+                    text = picker.ShownValue;
                 shown.Add(new KeyValuePair<string, string>(Resources.NameOf(v.Id) ?? v.Id.ToString(), text));
             }
             return shown;

@@ -7,7 +7,7 @@ namespace Android.Widget
 {
     /// <summary>
     /// Picks a number between MinValue and MaxValue (shown as the displayed values when set).
-    /// Setting Value raises nothing; a step by the user (ChangeValueByOne) raises ValueChanged.
+    /// Setting Value raises nothing; a step by the user (ChangeValueByOne, a tap) raises ValueChanged.
     /// </summary>
     public class NumberPicker : LinearLayout
     {
@@ -68,6 +68,25 @@ namespace Android.Widget
         internal void ChangeValueByOne(bool increment)
         {
             SetValueInternal(increment ? value + 1 : value - 1, true);
+        }
+
+        /// <summary>The value as the wheel shows it (the displayed value when set).</summary>
+        internal string ShownValue
+        {
+            get { return displayedValues != null ? displayedValues[value - minValue] : value.ToString(); }
+        }
+
+        internal override bool TakesTouch
+        {
+            get { return true; }
+        }
+
+        /// <summary>A tap turns the wheel one step up, as a tap on its lower half does.</summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (e.Action == MotionEventActions.Up && Enabled)
+                ChangeValueByOne(true);
+            return true;
         }
 
         private void SetValueInternal(int current, bool notifyChange)
