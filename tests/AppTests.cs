@@ -120,5 +120,50 @@ namespace Tests
             Keys(device, "PVBtn FourBtn FiveBtn ZeroBtn ZeroBtn SignBtn EnterBtn IBtn OneBtn ZeroBtn EnterBtn CYBtn TwoBtn EnterBtn NBtn OneBtn TwoBtn EnterBtn FVBtn CPTBtn");
             Assert.Equal("fv = 8081.35", Text(device, "TextViewTele"));
         }
+
+        [Fact]
+        public void CashFlowSeriesAndStepsBackAndForthThroughIt()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "IBtn EightBtn EnterBtn CFBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn EnterBtn DownBtn ThreeBtn ZeroBtn ZeroBtn EnterBtn");
+            Keys(device, "DownBtn ZeroBtn EnterBtn DownBtn FiveBtn ZeroBtn ZeroBtn EnterBtn UpBtn DownBtn DownBtn");
+            Assert.Equal("cf5 = ", Text(device, "TextViewTele"));
+            Keys(device, "PVBtn CPTBtn");
+            Assert.Equal("pv = 717.31", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void SignThenBackspaceOnANegativeNumber()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "OneBtn TwoBtn SignBtn DelBtn");
+            Assert.Equal("-1", Text(device, "TextViewMain"));
+            Keys(device, "DelBtn");
+            Assert.Equal("0", Text(device, "TextViewMain"));
+        }
+
+        [Fact]
+        public void AmortizationExampleStepsDownThroughTheWorksheet()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "IBtn SixBtn EnterBtn NBtn ThreeBtn SixBtn EnterBtn PVBtn OneBtn ZeroBtn ZeroBtn ZeroBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn PYBtn FourBtn EnterBtn CYBtn FourBtn EnterBtn AmrtBtn ThreeBtn SixBtn EnterBtn CPTBtn");
+            Assert.Equal("pmt = -36152.40", Text(device, "TextViewTele"));
+            Keys(device, "DownBtn");
+            Assert.StartsWith("int = -534.27", Text(device, "TextViewTele"));
+            Keys(device, "DownBtn");
+            Assert.StartsWith("prn = -35618.12", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void SideMenuRecordsIntentsAndQuitCloses()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "TextViewTrigram LinShare LinRate LinSendFeedback LinUpdateToPro");
+            Assert.Equal(4, device.RecordedLines.Count);
+            Assert.Contains("action.SEND", device.RecordedLines[0]);
+            Assert.All(device.RecordedLines.Skip(1), line => Assert.StartsWith("intent android.intent.action.VIEW https://play.google.com/", line));
+            Keys(device, "LinQuit");
+            Assert.True(device.Closed);
+        }
     }
 }

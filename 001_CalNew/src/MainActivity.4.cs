@@ -277,11 +277,10 @@ namespace CalNew
                         ComputedVal = true;
                         TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.Cf;
-                        // While stepping down, CF is kept ahead of the cash flow on display. If no
-                        // key exists for the current CF value, the counter falls back by 2,
-                        // otherwise by 1. Example: with CF at 4 and no cf4 key, CF becomes 2; with
-                        // a cf4 key, it becomes 3.
-                        CF = !entries.ContainsKey(EnumFinFunctions.Cf.ToString().ToLower() + CF) ? CF - 2 : CF - 1;        // setting the CF back, since we know that the first entry depends on weather we  have already computed the DEFAULT value of Cf0
+                        // While stepping down, CF is kept one ahead of the cash flow on display, so
+                        // stepping up takes it back by one. Example: from cf3 with CF at 4, cf2 is
+                        // shown and CF becomes 3.
+                        CF = CF - 1;        // setting the CF back, one ahead of the cash flow on display
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                     {

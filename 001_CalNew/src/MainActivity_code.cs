@@ -107,13 +107,13 @@ namespace CalNew
                     // character.
                     string del = TextViewMain.Text.ToString().Substring(0,
                         (TextViewMain.Text.ToString().Length - 1));
-                    // Deleting the only character falls back to "0" and resets the digit count for
-                    // the current operand.
+                    // Deleting the only character, or the only digit of a negative number, falls
+                    // back to "0" and resets the digit count for the current operand.
                     if (del.Length == 0) {
                         TextViewMain.Text = "0";
                         DigitsAddedCurrenOp = 0;
                         }
-                    else if (del.Length == 2 && Convert.ToDecimal(TextViewMain.Text.ToString()) < 0) {
+                    else if (del.Length == 1 && Convert.ToDecimal(TextViewMain.Text.ToString()) < 0) {
                         TextViewMain.Text = "0";
                         DigitsAddedCurrenOp = 0;
                         }
