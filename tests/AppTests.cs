@@ -23,7 +23,7 @@ namespace Tests
                 Directory.Delete(files, true);
         }
 
-        public static Device Start(string filesDir, params string[] accounts)
+        internal static Device Start(string filesDir, params string[] accounts)
         {
             var device = new Device(typeof(CalNew.Resource).Assembly, filesDir, accounts);
             device.Start();
@@ -31,7 +31,7 @@ namespace Tests
         }
 
         /// <summary>A first start on a fresh phone: terms accepted, accounts permission allowed.</summary>
-        public static Device StartCalculator(string filesDir)
+        internal static Device StartCalculator(string filesDir)
         {
             var device = Start(filesDir, Account);
             device.Tap("btn_ok");
@@ -39,12 +39,12 @@ namespace Tests
             return device;
         }
 
-        public static string Text(Device device, string id)
+        internal static string Text(Device device, string id)
         {
             return device.Screen().First(view => view.Key == id).Value;
         }
 
-        public static void Keys(Device device, string keys)
+        internal static void Keys(Device device, string keys)
         {
             foreach (string key in keys.Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 device.Tap(key);
@@ -130,6 +130,16 @@ namespace Tests
             Assert.Equal("cf5 = ", Text(device, "TextViewTele"));
             Keys(device, "PVBtn CPTBtn");
             Assert.Equal("pv = 717.31", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void DataPointsStepBackAndForthThenCompute()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "DataBtn OneBtn EnterBtn DownBtn TwoBtn EnterBtn DownBtn ThreeBtn EnterBtn DownBtn SixBtn EnterBtn UpBtn DownBtn DownBtn");
+            Assert.Equal("x2 = ", Text(device, "TextViewTele"));
+            Keys(device, "CPTBtn");
+            Assert.Equal("e\u2768x\u2769 = 2.00", Text(device, "TextViewTele"));
         }
 
         [Fact]

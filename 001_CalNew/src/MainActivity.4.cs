@@ -288,9 +288,9 @@ namespace CalNew
                         ComputedVal = true;
                         TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" :SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataX;
-                        dataX--;
-                        // dataY follows dataX down only when dataX has just reached 0.
-                        dataY = dataX != 0 ? dataY : (dataY-1);     // if the user only enters a single value.
+                        // Stepping up from a y entry undoes the dataY++ that stepping down onto it
+                        // made, so both counters stay one ahead of the entries shown.
+                        dataY--;
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                     {
@@ -298,7 +298,7 @@ namespace CalNew
                         ComputedVal = true;
                         TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataY;
-                        dataY--;
+                        dataX--;
                     }
                     else if (keys[currentIndex].Equals(EnumFinFunctions.DeprYearToCompute.GetHashCode().ToString()))
                     {
