@@ -10,12 +10,9 @@ namespace Android.Accounts
         public Account(string name, string type)
         {
             Name = name;
-            Type = type;
         }
 
         public string Name { get; }
-
-        public string Type { get; }
     }
 
     /// <summary>

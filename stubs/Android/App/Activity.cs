@@ -127,17 +127,6 @@ namespace Android.App
                 Screen.Show(this, view);
         }
 
-        public virtual void SetContentView(View view, ViewGroup.LayoutParams @params)
-        {
-            view.LayoutParameters = @params;
-            SetContentView(view);
-        }
-
-        public virtual View FindViewById(int id)
-        {
-            return Window.DecorView?.FindViewById(id);
-        }
-
         public T FindViewById<T>(int id) where T : View
         {
             return Window.DecorView?.FindViewById<T>(id);
@@ -157,11 +146,6 @@ namespace Android.App
             ActivityStack.Start(this, intent, requestCode);
         }
 
-        public void SetResult(Result resultCode)
-        {
-            SetResult(resultCode, null);
-        }
-
         public void SetResult(Result resultCode, Intent data)
         {
             this.resultCode = resultCode;
@@ -178,12 +162,6 @@ namespace Android.App
         public void FinishAndRemoveTask()
         {
             ActivityStack.FinishAll();
-        }
-
-        /// <summary>Ends it and the activities below it.</summary>
-        public void FinishAffinity()
-        {
-            ActivityStack.FinishAffinity(this);
         }
 
         /// <summary>A new instance of the same class takes its place (OnCreate again).</summary>

@@ -105,13 +105,6 @@ namespace Android.App
                 Finish(a);
         }
 
-        public static void FinishAffinity(Activity activity)
-        {
-            int index = stack.IndexOf(activity);
-            foreach (Activity a in stack.Take(index + 1).ToList())
-                Finish(a);
-        }
-
         public static void Recreate(Activity activity)
         {
             recreating.Add(activity);

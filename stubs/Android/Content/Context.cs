@@ -12,10 +12,6 @@ namespace Android.Content
     /// </summary>
     public abstract class Context : Java.Lang.Object
     {
-        public const string AccountService = "account";
-        public const string LayoutInflaterService = "layout_inflater";
-        public const string VibratorService = "vibrator";
-
         protected Context()
         {
         }
@@ -40,27 +36,6 @@ namespace Android.Content
             get { return Android.App.Application.Context; }
         }
 
-        /// <summary>The services asked for by name: the layout inflater, the vibrator and the account manager.</summary>
-        public virtual object GetSystemService(string name)
-        {
-            switch (name)
-            {
-                case LayoutInflaterService:
-                    return Android.Views.LayoutInflater.From(this);
-                case VibratorService:
-                    return Android.OS.Vibrator.Device;
-                case AccountService:
-                    return Android.Accounts.AccountManager.Get(this);
-                default:
-                    return null;
-            }
-        }
-
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
-        }
-
         public Drawable GetDrawable(int id)
         {
             return Resources.GetDrawable(id);
@@ -81,16 +56,8 @@ namespace Android.Content
     /// <summary>A context that hands its calls to another (here they all share the device's state).</summary>
     public class ContextWrapper : Context
     {
-        private readonly Context baseContext;
-
         public ContextWrapper(Context @base)
         {
-            baseContext = @base;
-        }
-
-        public Context BaseContext
-        {
-            get { return baseContext; }
         }
     }
 }

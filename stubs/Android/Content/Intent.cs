@@ -25,7 +25,6 @@ namespace Android.Content
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
-        public const string ExtraIntent = "android.intent.extra.INTENT";
 
         private Bundle extras;
         private Intent chooserTarget;
@@ -52,8 +51,6 @@ namespace Android.Content
         public Android.Net.Uri Data { get; private set; }
 
         public string Type { get; private set; }
-
-        public ActivityFlags Flags { get; private set; }
 
         /// <summary>A copy of the extras, null when there are none.</summary>
         public Bundle Extras
@@ -83,7 +80,6 @@ namespace Android.Content
 
         public Intent SetFlags(ActivityFlags flags)
         {
-            Flags = flags;
             return this;
         }
 

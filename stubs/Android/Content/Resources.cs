@@ -24,10 +24,6 @@ namespace Android.Content.Res
     {
         public class NotFoundException : Java.Lang.RuntimeException
         {
-            public NotFoundException()
-            {
-            }
-
             public NotFoundException(string name) : base(name)
             {
             }

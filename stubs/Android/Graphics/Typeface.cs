@@ -6,9 +6,7 @@ namespace Android.Graphics
     public enum TypefaceStyle
     {
         Normal = 0,
-        Bold = 1,
-        Italic = 2,
-        BoldItalic = 3
+        Bold = 1
     }
 
     /// <summary>A font: the asset file it came from.</summary>

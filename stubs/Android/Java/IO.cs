@@ -50,10 +50,6 @@ namespace Java.IO
 
     public class IOException : Java.Lang.Exception
     {
-        public IOException()
-        {
-        }
-
         public IOException(string message) : base(message)
         {
         }
@@ -61,10 +57,6 @@ namespace Java.IO
 
     public class FileNotFoundException : IOException
     {
-        public FileNotFoundException()
-        {
-        }
-
         public FileNotFoundException(string message) : base(message)
         {
         }

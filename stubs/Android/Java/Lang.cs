@@ -10,11 +10,6 @@ namespace Java.Lang
         {
         }
 
-        public IntPtr Handle
-        {
-            get { return IntPtr.Zero; }
-        }
-
         /// <summary>The object's runtime class.</summary>
         public Class Class
         {
@@ -49,33 +44,6 @@ namespace Java.Lang
         public String(string value)
         {
             this.value = value;
-        }
-
-        public char CharAt(int index)
-        {
-            if (index < 0 || index >= value.Length)
-                throw new StringIndexOutOfBoundsException("index=" + index + " length=" + value.Length);
-            return value[index];
-        }
-
-        public int Length()
-        {
-            return value.Length;
-        }
-
-        public ICharSequence SubSequenceFormatted(int start, int end)
-        {
-            return new String(value.Substring(start, end - start));
-        }
-
-        public System.Collections.Generic.IEnumerator<char> GetEnumerator()
-        {
-            return value.GetEnumerator();
-        }
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-        {
-            return value.GetEnumerator();
         }
 
         public override bool Equals(object obj)
@@ -152,14 +120,8 @@ namespace Java.Lang
     }
 
     /// <summary>Readable text (String, a spanned text).</summary>
-    public interface ICharSequence : System.Collections.Generic.IEnumerable<char>
+    public interface ICharSequence
     {
-        char CharAt(int index);
-
-        int Length();
-
-        ICharSequence SubSequenceFormatted(int start, int end);
-
         string ToString();
     }
 
@@ -231,10 +193,6 @@ namespace Java.Lang
 
     public class IllegalArgumentException : RuntimeException
     {
-        public IllegalArgumentException()
-        {
-        }
-
         public IllegalArgumentException(string message) : base(message)
         {
         }
@@ -245,10 +203,6 @@ namespace Java.Lang
 {
     public class IndexOutOfBoundsException : RuntimeException
     {
-        public IndexOutOfBoundsException()
-        {
-        }
-
         public IndexOutOfBoundsException(string message) : base(message)
         {
         }
@@ -256,10 +210,6 @@ namespace Java.Lang
 
     public class StringIndexOutOfBoundsException : IndexOutOfBoundsException
     {
-        public StringIndexOutOfBoundsException()
-        {
-        }
-
         public StringIndexOutOfBoundsException(string message) : base(message)
         {
         }
@@ -270,10 +220,6 @@ namespace Java.Lang
 {
     public class NumberFormatException : IllegalArgumentException
     {
-        public NumberFormatException()
-        {
-        }
-
         public NumberFormatException(string message) : base(message)
         {
         }

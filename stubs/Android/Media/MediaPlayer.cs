@@ -43,13 +43,10 @@ namespace Android.Media
 
     public class PlaybackParams : Java.Lang.Object
     {
-        public float Pitch { get; private set; } = 1f;
-
         public PlaybackParams SetPitch(float pitch)
         {
             if (pitch < 0)
                 throw new Java.Lang.IllegalArgumentException("pitch must not be negative");
-            Pitch = pitch;
             return this;
         }
     }

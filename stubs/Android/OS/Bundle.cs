@@ -24,11 +24,6 @@ namespace Android.OS
             get { return map.Keys; }
         }
 
-        public bool ContainsKey(string key)
-        {
-            return map.ContainsKey(key);
-        }
-
         public void PutString(string key, string value)
         {
             map[key] = value;

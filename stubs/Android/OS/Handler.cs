@@ -41,30 +41,10 @@ namespace Android.OS
             return true;
         }
 
-        public bool Post(IRunnable r)
-        {
-            return PostDelayed(r, 0);
-        }
-
         public bool PostDelayed(IRunnable r, long delayMillis)
         {
             UiQueue.Post(r, r.Run, delayMillis);
             return true;
-        }
-
-        // All handlers here run on the one looper, so a callback is removed whichever handler
-        // posted it (a view may post and remove through different handler objects).
-        public void RemoveCallbacks(IRunnable r)
-        {
-            UiQueue.Remove(r);
-        }
-    }
-
-    public static class SystemClock
-    {
-        public static long UptimeMillis()
-        {
-            return UiQueue.Now;
         }
     }
 

@@ -15,7 +15,6 @@ namespace Android.OS
         {
             public long When;
             public long Seq;
-            public object Token;
             public Action Action;
             public bool Background;
         }
@@ -39,13 +38,7 @@ namespace Android.OS
 
         public static void Post(object token, Action action, long delayMillis, bool background = false)
         {
-            messages.Add(new Message { When = Now + Math.Max(0, delayMillis), Seq = seq++, Token = token, Action = action, Background = background });
-        }
-
-        /// <summary>Removes the messages posted with the token.</summary>
-        public static void Remove(object token)
-        {
-            messages.RemoveAll(m => Equals(m.Token, token));
+            messages.Add(new Message { When = Now + Math.Max(0, delayMillis), Seq = seq++, Action = action, Background = background });
         }
 
         /// <summary>

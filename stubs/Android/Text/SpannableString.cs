@@ -1,5 +1,4 @@
 // Stand-in for the Android framework (Mono.Android): not Android itself, just what the app calls.
-using System.Collections;
 using System.Collections.Generic;
 using Java.Lang;
 
@@ -8,19 +7,15 @@ namespace Android.Text
     public enum SpanTypes
     {
         InclusiveExclusive = 17,
-        InclusiveInclusive = 18,
-        ExclusiveExclusive = 33,
-        ExclusiveInclusive = 34
+        ExclusiveExclusive = 33
     }
 
     public interface ISpanned : ICharSequence
     {
-        int NextSpanTransition(int start, int limit, Class type);
     }
 
     public interface ISpannable : ISpanned
     {
-        void SetSpan(Object what, int start, int end, SpanTypes flags);
     }
 
     /// <summary>Text with markup objects (spans) attached to ranges of it; the text never changes.</summary>
@@ -62,11 +57,6 @@ namespace Android.Text
             if (index < 0 || index >= text.Length)
                 throw new StringIndexOutOfBoundsException("index=" + index + " length=" + text.Length);
             return text[index];
-        }
-
-        public ICharSequence SubSequenceFormatted(int start, int end)
-        {
-            return new SpannableString(text.Substring(start, end - start));
         }
 
         public override string ToString()
@@ -112,16 +102,6 @@ namespace Android.Text
                     limit = s.End;
             }
             return limit;
-        }
-
-        public IEnumerator<char> GetEnumerator()
-        {
-            return text.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 }

@@ -9,13 +9,7 @@ namespace Android.Util
 
     public enum DisplayMetricsDensity
     {
-        Low = 120,
-        Medium = 160,
-        Tv = 213,
-        High = 240,
-        Xhigh = 320,
         Xxhigh = 480,
-        Xxxhigh = 640,
     }
 
     /// <summary>A display's size and density. New ones are empty until a display fills them.</summary>

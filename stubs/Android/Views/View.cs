@@ -18,34 +18,24 @@ namespace Android.Views
 
     public enum FocusSearchDirection
     {
-        Backward = 1,
         Forward = 2,
-        Left = 17,
-        Up = 33,
-        Right = 66,
         Down = 130
     }
 
     public enum ScrollbarStyles
     {
-        InsideOverlay = 0,
-        InsideInset = 0x01000000,
-        OutsideOverlay = 0x02000000,
         OutsideInset = 0x03000000
     }
 
     public enum ScrollbarPosition
     {
-        Default = 0,
         Left = 1,
         Right = 2
     }
 
     public enum OverScrollMode
     {
-        Always = 0,
-        IfContentScrolls = 1,
-        Never = 2
+        Always = 0
     }
 
     public interface IViewParent
@@ -142,7 +132,6 @@ namespace Android.Views
         public int ScrollX
         {
             get { return scrollX; }
-            set { ScrollTo(value, scrollY); }
         }
 
         public int ScrollY
@@ -217,11 +206,6 @@ namespace Android.Views
         public bool Post(Action action)
         {
             return new Handler(Looper.MainLooper).Post(action);
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            return new Handler(Looper.MainLooper).PostDelayed(action, delayMillis);
         }
 
         #region Size and position on the fixed display

@@ -6,7 +6,6 @@ namespace Android.Views
 {
     public enum WindowFeatures
     {
-        OptionsPanel = 0,
         NoTitle = 1
     }
 

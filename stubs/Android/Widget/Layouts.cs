@@ -15,10 +15,7 @@ namespace Android.Widget
     [Flags]
     public enum ShowDividers
     {
-        None = 0,
-        Beginning = 1,
-        Middle = 2,
-        End = 4
+        Middle = 2
     }
 
     /// <summary>Children in a row or a column; along it, weighted children share the room left.</summary>

@@ -28,8 +28,7 @@ namespace Android.Widget
         public enum BufferType
         {
             Normal = 0,
-            Spannable = 1,
-            Editable = 2
+            Spannable = 1
         }
 
         public event EventHandler<TextChangedEventArgs> BeforeTextChanged;

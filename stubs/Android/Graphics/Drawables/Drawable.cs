@@ -27,10 +27,7 @@ namespace Android.Graphics.Drawables
 
     public enum ShapeType
     {
-        Rectangle = 0,
-        Oval = 1,
-        Line = 2,
-        Ring = 3
+        Rectangle = 0
     }
 
     /// <summary>A shape filled with a colour; the settings are kept, nothing is drawn.</summary>

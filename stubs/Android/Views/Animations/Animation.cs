@@ -14,8 +14,7 @@ namespace Android.Views.Animations
     public enum Dimension
     {
         Absolute = 0,
-        RelativeToSelf = 1,
-        RelativeToParent = 2
+        RelativeToSelf = 1
     }
 
     /// <summary>
@@ -56,8 +55,6 @@ namespace Android.Views.Animations
             get { return ended; }
         }
 
-        public event EventHandler<AnimationStartEventArgs> AnimationStart;
-
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
         /// <summary>The time from its start to its end; -1 when it repeats forever.</summary>
@@ -79,7 +76,6 @@ namespace Android.Views.Animations
                 if (run != generation || view.Animation != this)
                     return;
                 started = true;
-                AnimationStart?.Invoke(this, new AnimationStartEventArgs());
             });
             long total = TotalTime();
             if (total < 0)
