@@ -138,6 +138,14 @@ namespace Tests
         }
 
         [Fact]
+        public void DeletingTheLastHistoryRowShowsTheEmptyLabel()
+        {
+            var device = AppTests.StartCalculator(files);
+            AppTests.Keys(device, "OneBtn AddBtn TwoBtn EqualsBtn TextViewTrigram LinHistory imageButtonTrash");
+            Assert.Equal("No history", AppTests.Text(device, "TextViewNoHistory"));
+        }
+
+        [Fact]
         public void AboutSectionsExpandAndCollapseAndMenuItemsSendIntents()
         {
             var device = OpenFromSideMenu(files, "LinAboutThisApp");
