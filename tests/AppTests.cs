@@ -122,6 +122,84 @@ namespace Tests
         }
 
         [Fact]
+        public void ScientificAndTrigKeysInDegThenRad()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "FourBtn SqBtn EqualsBtn");
+            Assert.Equal("16", Text(device, "TextViewMain"));
+            Keys(device, "CEBtn CEBtn TwoBtn XyBtn OneBtn ZeroBtn EqualsBtn");
+            Assert.Equal("1024", Text(device, "TextViewMain"));
+            Keys(device, "CEBtn CEBtn ThreeBtn ZeroBtn SinBtn EqualsBtn");
+            Assert.Equal("0.5", Text(device, "TextViewMain"));
+            Keys(device, "DegBtn CEBtn CEBtn ThreeBtn DecBtn OneBtn FourBtn OneBtn FiveBtn NineBtn TwoBtn SixBtn FiveBtn CosBtn EqualsBtn");
+            Assert.Equal("RAD", Text(device, "TextViewDeg"));
+            Assert.Equal("-1", Text(device, "TextViewMain"));
+        }
+
+        [Fact]
+        public void NpvIrrAndMirrOfOneKeyedSeries()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "IBtn OneBtn ZeroBtn EnterBtn CFBtn OneBtn ZeroBtn ZeroBtn ZeroBtn SignBtn EnterBtn DownBtn ThreeBtn ZeroBtn ZeroBtn EnterBtn");
+            Keys(device, "DownBtn FourBtn ZeroBtn ZeroBtn EnterBtn DownBtn FiveBtn ZeroBtn ZeroBtn EnterBtn NPVBtn CPTBtn");
+            Assert.Equal("npv = -21.04", Text(device, "TextViewTele"));
+            Keys(device, "IRRBtn CPTBtn");
+            Assert.Equal("irr = 8.90", Text(device, "TextViewTele"));
+            Keys(device, "MIRRBtn CPTBtn");
+            Assert.Equal("mirr = 9.22", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void EffectiveRateFromKeyedNominal()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "CYBtn OneBtn TwoBtn EnterBtn NomBtn OneBtn TwoBtn EnterBtn EFFBtn CPTBtn");
+            Assert.Equal("eff = 12.68", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void BondPriceFromTypedDatesAndEnterStepsCouponsPerYear()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "BondBtn OneBtn FiveBtn DecBtn ZeroBtn ThreeBtn DecBtn TwoBtn ZeroBtn TwoBtn ZeroBtn EnterBtn DownBtn SixBtn EnterBtn");
+            Keys(device, "DownBtn OneBtn FiveBtn DecBtn ZeroBtn ThreeBtn DecBtn TwoBtn ZeroBtn ThreeBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn EnterBtn");
+            Keys(device, "DownBtn DownBtn DownBtn FiveBtn EnterBtn DownBtn CPTBtn");
+            Assert.Equal("pri = 107.79", Text(device, "TextViewTele"));
+            Keys(device, "UpBtn UpBtn UpBtn EnterBtn");
+            Assert.Equal("cpy = 1/Y", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void BreakEvenProfitAndFixedCostThatCannotBeMet()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "BreakEvenBtn SixBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn EnterBtn");
+            Keys(device, "DownBtn FiveBtn ZeroBtn ZeroBtn EnterBtn DownBtn CPTBtn");
+            Assert.Equal("pft = 1,000.00", Text(device, "TextViewTele"));
+            Keys(device, "BreakEvenBtn SixBtn EnterBtn DownBtn DownBtn OneBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn EnterBtn");
+            Keys(device, "DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn UpBtn UpBtn UpBtn CPTBtn");
+            Assert.Equal("invalid input", Text(device, "TextViewMain"));
+        }
+
+        [Fact]
+        public void DepreciationWithTheMethodSteppedByEnter()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "DeprBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn");
+            Keys(device, "DownBtn FiveBtn EnterBtn DownBtn DownBtn DownBtn OneBtn EnterBtn DownBtn CPTBtn");
+            Assert.Equal("dep = 4,000.00", Text(device, "TextViewTele"));
+        }
+
+        [Fact]
+        public void TooltipShowsOnAFinancialKeyByDefault()
+        {
+            var device = StartCalculator(files);
+            Assert.DoesNotContain(device.Screen(), view => view.Key == "textViewTooltip");
+            Keys(device, "NBtn");
+            Assert.StartsWith("Number Of Periods", Text(device, "textViewTooltip"));
+        }
+
+        [Fact]
         public void CashFlowSeriesAndStepsBackAndForthThroughIt()
         {
             var device = StartCalculator(files);
