@@ -63,6 +63,12 @@ namespace Tests
 
             device = Start(files, Account);
             Assert.Equal("MainActivity", device.TopWindow);
+
+            // A first run cut short leaves an empty config.xml: the next start writes it anew.
+            File.WriteAllText(Path.Combine(files, "Net", "config.xml"), "");
+            device = Start(files, Account);
+            Assert.Equal("MainActivity", device.TopWindow);
+            Assert.Contains(Account, File.ReadAllText(Path.Combine(files, "Net", "config.xml")));
         }
 
         [Fact]
@@ -111,6 +117,10 @@ namespace Tests
             Assert.Equal("1000", Text(device, "TextViewMain"));
             Keys(device, "CEBtn CEBtn OneBtn AddBtn OpenBracketBtn TwoBtn MultBtn ThreeBtn CloseBracketBtn EqualsBtn");
             Assert.Equal("7", Text(device, "TextViewMain"));
+            Keys(device, "OneBtn DivBtn ZeroBtn EqualsBtn");
+            Assert.Equal("infinity", Text(device, "TextViewMain"));
+            Keys(device, "OneBtn TwoBtn");
+            Assert.Equal("12", Text(device, "TextViewMain"));
         }
 
         [Fact]
@@ -131,6 +141,8 @@ namespace Tests
             Assert.Equal("1024", Text(device, "TextViewMain"));
             Keys(device, "CEBtn CEBtn ThreeBtn ZeroBtn SinBtn EqualsBtn");
             Assert.Equal("0.5", Text(device, "TextViewMain"));
+            Keys(device, "CEBtn CEBtn ThreeBtn AddBtn TwoBtn TenxBtn");
+            Assert.Equal("103", Text(device, "TextViewMain"));
             Keys(device, "DegBtn CEBtn CEBtn ThreeBtn DecBtn OneBtn FourBtn OneBtn FiveBtn NineBtn TwoBtn SixBtn FiveBtn CosBtn EqualsBtn");
             Assert.Equal("RAD", Text(device, "TextViewDeg"));
             Assert.Equal("-1", Text(device, "TextViewMain"));
@@ -143,7 +155,9 @@ namespace Tests
             Keys(device, "IBtn OneBtn ZeroBtn EnterBtn CFBtn OneBtn ZeroBtn ZeroBtn ZeroBtn SignBtn EnterBtn DownBtn ThreeBtn ZeroBtn ZeroBtn EnterBtn");
             Keys(device, "DownBtn FourBtn ZeroBtn ZeroBtn EnterBtn DownBtn FiveBtn ZeroBtn ZeroBtn EnterBtn NPVBtn CPTBtn");
             Assert.Equal("npv = -21.04", Text(device, "TextViewTele"));
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             Keys(device, "IRRBtn CPTBtn");
+            Assert.True(watch.ElapsedMilliseconds < 2000, "the busy overlay waits on the UI thread");
             Assert.Equal("irr = 8.90", Text(device, "TextViewTele"));
             Keys(device, "MIRRBtn CPTBtn");
             Assert.Equal("mirr = 9.22", Text(device, "TextViewTele"));
@@ -208,6 +222,8 @@ namespace Tests
             Assert.Equal("cf5 = ", Text(device, "TextViewTele"));
             Keys(device, "PVBtn CPTBtn");
             Assert.Equal("pv = 717.31", Text(device, "TextViewTele"));
+            Keys(device, "CFBtn");
+            Assert.Equal("cf0 = 0", Text(device, "TextViewTele"));
         }
 
         [Fact]
@@ -228,6 +244,18 @@ namespace Tests
             Assert.Equal("-1", Text(device, "TextViewMain"));
             Keys(device, "DelBtn");
             Assert.Equal("0", Text(device, "TextViewMain"));
+        }
+
+        [Fact]
+        public void LongResultsRoundToWholeNumbersWithAndWithoutSeparators()
+        {
+            var device = StartCalculator(files);
+            Keys(device, "TwoBtn FourBtn SixBtn NineBtn OneBtn ThreeBtn FiveBtn SevenBtn EightBtn ZeroBtn TwoBtn FourBtn SixBtn NineBtn OneBtn FiveBtn DivBtn TwoBtn EqualsBtn");
+            Assert.Equal("1234567890123458", Text(device, "TextViewMain"));
+            Keys(device, "TextViewTrigram LinSettings settingsSeparator");
+            device.Back();
+            Keys(device, "TwoBtn FourBtn SixBtn NineBtn OneBtn ThreeBtn FiveBtn SevenBtn EightBtn ZeroBtn TwoBtn SevenBtn DivBtn TwoBtn EqualsBtn");
+            Assert.Equal("123,456,789,014", Text(device, "TextViewMain"));
         }
 
         [Fact]

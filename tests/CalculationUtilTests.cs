@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using Android.Text;
+using Android.Text.Style;
 using CalNew;
 using VelbeVel;
 using Xunit;
@@ -38,6 +40,42 @@ namespace Tests
         {
             string expression = CalculationUtil.ReStandardExpression(new SpannableString("1+(2x3)"));
             Assert.Equal(7m, CalculationUtil.BracketEvaluate(expression, EnumTrigModes.Deg));
+        }
+
+        [Fact]
+        public void OperandsAndValuesInExponentForm()
+        {
+            Assert.Equal(2m, CalculationUtil.BracketEvaluate("(2E-3x1000)", EnumTrigModes.Deg));
+            Assert.Equal(201m, CalculationUtil.BracketEvaluate("(1+2E+2)", EnumTrigModes.Deg));
+            Assert.Equal("0.0000001", CalculationUtil.ConvertToDecimal(1e-7));
+        }
+
+        [Fact]
+        public void SuperscriptsKeepTheirPlaceWhenTheExpressionChanges()
+        {
+            Assert.Equal(new[] { 2, 3 }, Transitions(SpannableStringUtil.RemoveAtSpannableString(Raised("1+2", "3", "x4"), 0)));
+            Assert.Equal(new[] { 1, 2 }, Transitions(SpannableStringUtil.RemoveAtSpannableString(Raised("2", "3", "x4"), 2)));
+            Assert.Equal(new[] { 1, 2 }, Transitions(SpannableStringUtil.InsertAtSpannableString(Raised("2", "3", ""), new SpannableString("+1"), 2)));
+            var operand = new SpannableString("1+(2)");
+            Assert.Equal(new[] { 4, 7 }, Transitions(SpannableStringUtil.EnclosedSingleOperatorString(operand, CurrentOperation.TENX)));
+            Assert.Empty(Transitions(operand));
+        }
+
+        static SpannableString Raised(string before, string raised, string after)
+        {
+            var text = new SpannableString(before + raised + after);
+            text.SetSpan(new SuperscriptSpan(), before.Length, before.Length + raised.Length, SpanTypes.ExclusiveExclusive);
+            return text;
+        }
+
+        /// <summary>Where superscript runs begin or end.</summary>
+        static List<int> Transitions(SpannableString text)
+        {
+            var found = new List<int>();
+            int limit = text.Length() + 1;
+            for (int i = text.NextSpanTransition(-1, limit, new SuperscriptSpan().Class); i < limit; i = text.NextSpanTransition(i, limit, new SuperscriptSpan().Class))
+                found.Add(i);
+            return found;
         }
 
         [Fact]

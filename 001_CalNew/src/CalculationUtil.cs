@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Android.Text;
 using Android.Widget;
@@ -1065,14 +1066,14 @@ namespace CalNew
                 if (IsSingleOperandPresent(s[outerIndex]))
                 {
                     y = GetNumOfExpression(outerIndex + 1, s);
-                    num1 = Convert.ToDecimal(y);
+                    num1 = decimal.Parse(y, NumberStyles.Number | NumberStyles.AllowExponent);
                     num1 = CalculateSingleOperation(s[outerIndex], num1, trigMode);
                     x = s[outerIndex].ToString();
                 }
                 else
                 {
                     y = GetNumOfExpression(outerIndex, s);
-                    num1 = Convert.ToDecimal(y);
+                    num1 = decimal.Parse(y, NumberStyles.Number | NumberStyles.AllowExponent);
                 }
                 // This advances past the prefix character and the operand text, so outerIndex
                 // lands on the binary operator if there is one.
@@ -1086,14 +1087,14 @@ namespace CalNew
                     if (IsSingleOperandPresent(s[outerIndex]))
                     {
                         y1 = GetNumOfExpression(outerIndex + 1, s);
-                        num2 = Convert.ToDecimal(y1);
+                        num2 = decimal.Parse(y1, NumberStyles.Number | NumberStyles.AllowExponent);
                         num2 = CalculateSingleOperation(s[outerIndex], num2, trigMode);
                         y2 = s[outerIndex].ToString();
                     }
                     else
                     {
                         y1 = GetNumOfExpression(outerIndex, s);
-                        num2 = Convert.ToDecimal(y1);
+                        num2 = decimal.Parse(y1, NumberStyles.Number | NumberStyles.AllowExponent);
                     }
 
                     switch (operand)
@@ -1277,9 +1278,8 @@ namespace CalNew
                     else if ((x[ind].Equals('-') || x[ind].Equals('+')) && x[ind - 1].Equals('E'))
                     {
                         ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, ind + 1);
-                        // When no operator follows the exponent, ind is -1 here and end comes out
-                        // negative.
-                        end = ind - index;
+                        // With no operator after the exponent, the operand runs to the end.
+                        end = ind == -1 ? x.Length - index : ind - index;
                     }
                     else
                     {
@@ -1382,7 +1382,7 @@ namespace CalNew
         public static string ConvertToDecimal(double num)
         {
             string val = num.ToString("G11");
-            return Convert.ToDecimal(val).ToString();
+            return decimal.Parse(val, NumberStyles.Number | NumberStyles.AllowExponent).ToString();
         }
         /// <summary>
         /// Whole numbers use a plain product, so 5 gives 120 and 0 gives 1. Any other value uses

@@ -14,8 +14,8 @@ namespace CalNew
     {
         /// <summary>
         /// Returns null when the profile helper answers "1", throws ExceptionEmailInvalid for any
-        /// other non-matching answer, and otherwise returns a fully filled Config. The Net folder's
-        /// existence, not config.xml's, decides which path runs.
+        /// other non-matching answer, and otherwise returns a fully filled Config. A Net folder with
+        /// a non-empty config.xml is read; otherwise the file is created anew.
         /// </summary>
         public static Config CheckConfigFile(Activity activity, bool androidLaterversion = false)
         {
@@ -34,27 +34,24 @@ namespace CalNew
             Java.IO.File filedata = new Java.IO.File(path);
             Java.IO.File Configfilevalue = new Java.IO.File(path1);
 
-            if (filedata.Exists())
+            if (filedata.Exists() && Configfilevalue.Length() > 0)
             {
                 Android.Util.Log.Info("NEtttttttttttt", "EXSIST");
                 string verifyemail = ProfileUtil.VerifyEmailProfile(activity, androidLaterversion);
                 if (verifyemail == "true")
                 {
-                    // OpenOrCreate means a missing config.xml inside an existing Net folder
-                    // becomes an empty file, and LoadXml on the resulting empty string throws.
                     System.IO.FileStream codekeypair = File.Open(path1, FileMode.OpenOrCreate, FileAccess.Read, FileShare.None);
                     Java.IO.InputStreamReader inputreader = new Java.IO.InputStreamReader(codekeypair, "utf-8");
 
-                    // The reader fills whole 100-char chunks. Each chunk is appended in full,
-                    // including unfilled '\0' slots, and the last read of -1 still appends a blank
-                    // buffer.
+                    // Only the characters each read returns are appended; the last read of -1
+                    // appends nothing.
                     char[] buffer = new char[100];
 
                     int data_length = 0;
                     while (data_length != -1)
                     {
                         data_length = inputreader.Read(buffer);
-                        string read = new String(buffer);
+                        string read = new String(buffer, 0, Math.Max(data_length, 0));
                         data = data + read;
                         // A fresh buffer keeps leftovers from the previous read out of the next
                         // short chunk.
@@ -64,8 +61,6 @@ namespace CalNew
                     inputreader.Close();
                     codekeypair.Dispose();
                     inputreader.Dispose();
-                    // The text can end in trailing '\0' characters from the chunked read, so the
-                    // parse depends on how XmlDocument treats them.
                     doc.LoadXml(data);
                     Config defaultvalue = new Config();
                     // Every tag must be present: indexing [0] on a missing element throws, and so
@@ -114,7 +109,7 @@ namespace CalNew
                 {
                     filedata = new Java.IO.File(path);
                     // Mkdir runs before the file is written. If the write below fails, the next
-                    // launch still finds Net and takes the read path on a broken or empty file.
+                    // launch finds an empty config.xml and creates it again.
                     filedata.Mkdir();
                     Configfilevalue = new Java.IO.File(path1);
                     Configfilevalue.CreateNewFile();
@@ -229,7 +224,7 @@ namespace CalNew
                     root.AppendChild(emailid);
                     root.AppendChild(name);
                     // OpenOrCreate with Write does not truncate. That is harmless here only
-                    // because CreateNewFile has just made an empty file.
+                    // because the file is new or empty.
                     System.IO.FileStream codekeypair = File.Open(path1, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
                     Java.IO.OutputStreamWriter OutputWriter = new Java.IO.OutputStreamWriter(codekeypair, "utf-8");
 

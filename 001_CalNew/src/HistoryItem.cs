@@ -153,7 +153,7 @@ namespace CalNew
             while (read != -1)
             {
                 read = inputStreamReader.Read(buffer);
-                temp = new string(buffer);
+                temp = new string(buffer, 0, Math.Max(read, 0));
                 xmlHisfile += temp;
                 buffer = new char[100];
             }
@@ -442,7 +442,7 @@ namespace CalNew
             while (read != -1)
             {
                 read = inputStreamReader.Read(buffer);
-                temp = new string(buffer);
+                temp = new string(buffer, 0, Math.Max(read, 0));
                 xmlHisfile += temp;
                 buffer = new char[100];
             }
@@ -503,7 +503,7 @@ namespace CalNew
             while (read != -1)
             {
                 read = inputStreamReader.Read(buffer);
-                temp = new string(buffer);
+                temp = new string(buffer, 0, Math.Max(read, 0));
                 xmlHisfile += temp;
                 buffer = new char[100];
             }
@@ -550,7 +550,7 @@ namespace CalNew
             while (read != -1)
             {
                 read = inputStreamReader.Read(buffer);
-                temp = new string(buffer);
+                temp = new string(buffer, 0, Math.Max(read, 0));
                 xmlHisfile += temp;
                 buffer = new char[100];
             }

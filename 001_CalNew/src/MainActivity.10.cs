@@ -129,13 +129,12 @@ namespace CalNew
         }
 
         /// <summary>
-        /// Waits two seconds, then builds the busy overlay only when none exists and shouldShowPop
-        /// is still true. A DismissBusy that runs before the check stops the overlay from
-        /// appearing.
+        /// Posted two seconds ahead on the UI thread, it builds the busy overlay only when none
+        /// exists and shouldShowPop is still true. A DismissBusy that runs before then stops the
+        /// overlay from appearing.
         /// </summary>
         private void ShowBusy()
         {
-            Thread.Sleep(2000);
             if (popWindow == null && shouldShowPop)
             {
                 popWindow = new PopupWindow(this);

@@ -79,9 +79,9 @@ namespace CalNew
                 }
                 else if (FinFunction == EnumFinFunctions.IYr)
                 {
-                    // This is set on the UI thread before ShowBusy and before the worker starts.
+                    // This is set on the UI thread before ShowBusy is posted and before the worker starts.
                     shouldShowPop = true;
-                    ShowBusy();
+                    new Handler().PostDelayed(ShowBusy, 2000);
 
                     // AsyncTask.Execute hands the runnable to AsyncTask's serial executor, so a
                     // second press queues behind a running search instead of running beside it.
@@ -189,7 +189,7 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.Irr)
                 {
                     shouldShowPop = true;
-                    ShowBusy();
+                    new Handler().PostDelayed(ShowBusy, 2000);
 
                     // This follows the same worker pattern as the IYr branch: the click returns at
                     // once, the search and history run off the UI thread, and view changes are

@@ -69,11 +69,12 @@ namespace CalNew
 				// The key is the lowercased enum name plus "0", i.e. "cf0". This differs from the
 				// numeric keys used for the worksheet functions.
 				currentIndex = GetCurrentIndex((EnumFinFunctions.Cf.ToString().ToLower()) + 0.ToString());
-				// CF++ puts the count from before the increment into the label, but the entries
-				// key is built after it. For example, CF = 0 shows "…0" plus HISTORYEQUAL and
-				// looks up "cf1". Each press moves CF up by one. The stored value is appended only
-				// while currentIndex < entries.Count - 1; otherwise nothing follows HISTORYEQUAL.
-				ShowHideTeletxt(FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + CF++.ToString() + HISTORYEQUAL + (currentIndex < entries.Count - 1 ? entries[(EnumFinFunctions.Cf.ToString().ToLower()) + CF.ToString()] : String.Empty));
+				// CF++ puts the count from before the increment into the label, and the entries
+				// key takes the same count, CF - 1. For example, CF = 0 shows "…0" plus
+				// HISTORYEQUAL and the value of "cf0". Each press moves CF up by one. The stored
+				// value is appended only while currentIndex is within entries; otherwise nothing
+				// follows HISTORYEQUAL.
+				ShowHideTeletxt(FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + CF++.ToString() + HISTORYEQUAL + (currentIndex <= entries.Count ? entries[(EnumFinFunctions.Cf.ToString().ToLower()) + (CF - 1).ToString()] : String.Empty));
 				//tooltip handled on CT hold
 				Showtooltip(FinTeleTextStatements.Descriptions[Convert.ToInt32(EnumFinFunctions.Cf).ToString()]);
 			}

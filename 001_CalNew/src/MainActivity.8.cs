@@ -573,6 +573,7 @@ namespace CalNew
                                 // At the start of an operand, 00 shows as a single ZERO, so the
                                 // display never begins with two zeros.
                                 TextViewMain.Text = num.Equals(NumKeys.DOUBLEZERO) ? ZERO : Convert.ToInt32(num).ToString();
+                                DigitsAddedCurrenOp += 1;
                             }
                             else
                             {

@@ -53,6 +53,8 @@ namespace CalNew
                     expressOperation = new SpannableString("10" + input);
                     expressOperation.SetSpan(new Android.Text.Style.SuperscriptSpan(), 2, expressOperation.Length(), SpanTypes.ExclusiveExclusive);
                     expressOperation.SetSpan(new Android.Text.Style.RelativeSizeSpan(0.75f), 2, expressOperation.Length(), SpanTypes.ExclusiveExclusive);
+
+                    TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
                 }
                 #endregion
 

@@ -902,7 +902,7 @@ namespace CalNew
             while (numCharsRead != -1)
             {
                 numCharsRead = inputStreamReader.Read(inputStreamReaderBytes);
-                str = new String(inputStreamReaderBytes);
+                str = new String(inputStreamReaderBytes, 0, Math.Max(numCharsRead, 0));
                 xml += str;
                 inputStreamReaderBytes = new char[100];
             }

@@ -230,10 +230,10 @@ namespace CalNew
                                 // Keeps the result to LENGTH_WITHSEPARATOR characters by rounding
                                 // to the places left after the point. For example,
                                 // "1234567.123456" has its point at index 7, so it rounds to 12 -
-                                // 8 = 4 places and gives "1234567.1235". If the point sits past
-                                // the limit, decimalpos comes out negative and Math.Round throws.
+                                // 8 = 4 places and gives "1234567.1235". If the point sits at or
+                                // past the limit, it rounds to a whole number.
                                 int decimalpos = (LENGTH_WITHSEPARATOR) - (strdecimal.ToString().IndexOf('.') + 1);
-                                return Math.Round(strdecimal, decimalpos).ToString();
+                                return Math.Round(strdecimal, Math.Max(decimalpos, 0)).ToString();
                             }
                             else
                             {
@@ -294,7 +294,7 @@ namespace CalNew
                                 // Same budget as the separated case but with 16 characters. For
                                 // example, a point at index 10 leaves 16 - 11 = 5 decimal places.
                                 int decimalpos = (LENGTH_WITHOUTSEPARATOR) - (strdecimal.ToString().IndexOf('.') + 1);
-                                return Math.Round(strdecimal, decimalpos).ToString();
+                                return Math.Round(strdecimal, Math.Max(decimalpos, 0)).ToString();
                             }
                             else
                             {

@@ -42,12 +42,12 @@ namespace CalNew
             }
             else if (c == CurrentOperation.TENX)
             {
-                // The whole operand is raised before "10" is inserted in front of it, and
-                // InsertAtSpannableString shifts that span right.
-                s.SetSpan(new SuperscriptSpan(), 0, s.Length(), SpanTypes.ExclusiveExclusive);
-                s.SetSpan(new RelativeSizeSpan(0.75f), 0, s.Length(), SpanTypes.ExclusiveExclusive);
+                // "10" is inserted in front of the operand, and everything after it becomes
+                // superscript, so the operand is shown as its exponent.
                 index = CalculationUtil.BracketPairBackward(s.ToString(), s.ToString().Length - 1);
                 enclose = InsertAtSpannableString(s, new SpannableString("10"), index);
+                enclose.SetSpan(new SuperscriptSpan(), index + 2, enclose.Length(), SpanTypes.ExclusiveExclusive);
+                enclose.SetSpan(new RelativeSizeSpan(0.75f), index + 2, enclose.Length(), SpanTypes.ExclusiveExclusive);
             }
             else if (c == CurrentOperation.Sqr)
             {
@@ -256,7 +256,7 @@ namespace CalNew
                     //if the string did not have a superscript from before it will have atleast have 2 span transition ([0, length)) 
                     //and NextSpanTransition is exclusive on end so basically it would be a neverending loop here
 
-                    if (index >= start && index <= end)
+                    if (index >= start && index < end)
                     {
                         j = end - 1;
                     }
@@ -265,7 +265,7 @@ namespace CalNew
                         // A run after the removed character moves left by one position.
                         enclose.SetSpan(new SuperscriptSpan(), start - 1, end - 1, SpanTypes.ExclusiveExclusive);
                         enclose.SetSpan(new RelativeSizeSpan(0.75f), start - 1, end - 1, SpanTypes.ExclusiveExclusive);
-                        j = end - 2;
+                        j = end - 1;
                     }
                     else
                     {
@@ -299,7 +299,7 @@ namespace CalNew
                 {
                     // Runs that end before the insertion point keep their place. All others move
                     // right by the inserted length, including a run that straddles the index.
-                    if (start < index && end < index)
+                    if (start < index && end <= index)
                     {
                         enclose.SetSpan(new SuperscriptSpan(), start, end, SpanTypes.ExclusiveExclusive);
                         enclose.SetSpan(new RelativeSizeSpan(0.75f), start, end, SpanTypes.ExclusiveExclusive);

@@ -46,6 +46,12 @@ namespace Java.IO
             }
             return true;
         }
+
+        /// <summary>The file's size in bytes; 0 when it does not exist, as Java gives.</summary>
+        public long Length()
+        {
+            return System.IO.File.Exists(path) ? new FileInfo(path).Length : 0;
+        }
     }
 
     public class IOException : Java.Lang.Exception
