@@ -59,6 +59,19 @@ namespace Tests
             Assert.Equal(10.52m, R(fc.NPV));
             fc.CalculateIRR(null);
             Assert.Equal(10.65m, R(fc.IRR));
+            fc.CalculateIYR();
+            Assert.Equal(10.65m, R(fc.IY));
+        }
+
+        [Fact]
+        public void NetPresentValueAndInternalRateOfAnnuityDueWithFutureValue()
+        {
+            // -1000 now, 100 at the start of each of five periods, 1000 back at the end.
+            var fc = new FinancialCalulation { PV = -1000m, PMT = 100m, FV = 1000m, N = 5m, IY = 10m, BEG = true };
+            fc.CalculateNPV();
+            Assert.Equal(37.91m, R(fc.NPV));
+            fc.CalculateIRR(null);
+            Assert.Equal(11.11m, R(fc.IRR));
         }
 
         [Fact]
@@ -67,6 +80,43 @@ namespace Tests
             var fc = new FinancialCalulation { IY = 10m, CF = new List<decimal> { -1000m, 0m, 0m, 1331m } };
             fc.CalculateMIRR();
             Assert.Equal(10.00m, R(fc.MIRR));
+            fc.CF = new List<decimal> { 1000m, -300m, -300m, -300m, -300m };
+            fc.CalculateMIRR();
+            Assert.Equal(11.39m, R(fc.MIRR));
+        }
+
+        [Fact]
+        public void ModifiedInternalRateOfOrdinaryAnnuity()
+        {
+            var fc = new FinancialCalulation { PV = -1000m, PMT = 300m, N = 4m, IY = 10m };
+            fc.CalculateMIRR();
+            Assert.Equal(8.63m, R(fc.MIRR));
+            fc = new FinancialCalulation { PV = -1000m, PMT = 100m, FV = 1000m, N = 4m, IY = 10m };
+            fc.CalculateMIRR();
+            Assert.Equal(10.00m, R(fc.MIRR));
+            fc = new FinancialCalulation { PMT = 300m, FV = -1500m, N = 4m, IY = 10m };
+            fc.CalculateMIRR();
+            Assert.Equal(7.97m, R(fc.MIRR));
+            fc = new FinancialCalulation { PV = 1000m, PMT = -300m, N = 4m, IY = 10m };
+            fc.CalculateMIRR();
+            Assert.Equal(11.39m, R(fc.MIRR));
+        }
+
+        [Fact]
+        public void ModifiedInternalRateOfAnnuityDue()
+        {
+            var fc = new FinancialCalulation { PV = -1000m, PMT = 300m, N = 4m, IY = 10m, BEG = true };
+            fc.CalculateMIRR();
+            Assert.Equal(11.25m, R(fc.MIRR));
+            fc = new FinancialCalulation { PV = -1000m, PMT = -100m, FV = 1600m, N = 4m, IY = 10m, BEG = true };
+            fc.CalculateMIRR();
+            Assert.Equal(4.36m, R(fc.MIRR));
+            fc = new FinancialCalulation { PMT = 300m, FV = -1500m, N = 4m, IY = 10m, BEG = true };
+            fc.CalculateMIRR();
+            Assert.Equal(10.57m, R(fc.MIRR));
+            fc = new FinancialCalulation { PV = 1000m, PMT = -300m, N = 4m, IY = 10m, BEG = true };
+            fc.CalculateMIRR();
+            Assert.Equal(8.77m, R(fc.MIRR));
         }
 
         [Fact]
@@ -107,6 +157,11 @@ namespace Tests
             Assert.Equal(100.00m, R(bond.Price));
             Assert.Equal(0m, R(bond.AccruedInterest));
             Assert.Equal(7.44m, R(bond.ModifiedDuration));
+            // Redeemed on a month end, so a coupon falls on 28 February 2100, not a leap year.
+            bond.SettelementDate = new DateTime(2020, 8, 31);
+            bond.RedemptionDate = new DateTime(2100, 8, 31);
+            bond.CalculateBondFigures();
+            Assert.Equal(100.00m, R(bond.Price));
         }
 
         [Fact]
@@ -123,6 +178,25 @@ namespace Tests
             bond.CalculateBondFigures();
             Assert.Equal(1.50m, R(bond.AccruedInterest));
             Assert.InRange(bond.Price, 86m, 88m);
+            Assert.Equal(6.93m, R(bond.ModifiedDuration));
+        }
+
+        [Fact]
+        public void AnnualBondBetweenCouponsCountsActualDaysOfTheYear()
+        {
+            var bond = new BondCalculation
+            {
+                SettelementDate = new DateTime(2020, 4, 1),
+                RedemptionDate = new DateTime(2030, 1, 1),
+                CouponRate = 6m,
+                Yield = 8m,
+                RedemptionValue = 100m,
+                CompoundingType = EnumBondCompunding.OneCoupon
+            };
+            bond.CalculateBondFigures();
+            Assert.Equal(1.49m, R(bond.AccruedInterest));
+            Assert.Equal(86.76m, R(bond.Price));
+            Assert.Equal(6.82m, R(bond.ModifiedDuration));
         }
 
         [Fact]

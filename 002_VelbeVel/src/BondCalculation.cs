@@ -104,8 +104,7 @@ namespace VelbeVel
         }
 
         /// <summary>
-        /// Uses AccruedInterest from CalculatePrice, so CalculatePrice must run first, as
-        /// CalculateBondFigures does.
+        /// Needs only the bond's terms, not the results of CalculatePrice.
         /// </summary>
         public void CalculateDuration()
         {
@@ -135,9 +134,9 @@ namespace VelbeVel
                     intNumerator += (RedemptionValue * intCouponRate / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + intYield), Convert.ToDouble(i - intAccFrac)))) * (((i-intAccFrac)) / Convert.ToDecimal(CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1));
                         
             }
-            // The denominator minus accrued interest is the clean price, so this is Macaulay
-            // duration measured against clean price.
-            intResult = intNumerator / (Decimal.Subtract(intDenominator, AccruedInterest));
+            // The denominator is the full (dirty) price, so this is Macaulay duration measured
+            // from settlement.
+            intResult = intNumerator / intDenominator;
             // Dividing by one plus the per-period yield turns Macaulay duration into modified
             // duration.
             ModifiedDuration = intResult / (1 + intYield);
@@ -149,9 +148,8 @@ namespace VelbeVel
             switch (month)
             {
                 case 1: return 31;
-                // Every year divisible by four counts as a leap year here, so century years like
-                // 1900 and 2100 get 29 days.
-                case 2: return year % 4 == 0 ? 29 : 28;
+                // Century years like 1900 and 2100 are not leap years, so they get 28 days.
+                case 2: return DateTime.IsLeapYear(year) ? 29 : 28;
                 case 3: return 31;
                 case 4: return 30;
                 case 5: return 31;
@@ -301,9 +299,9 @@ namespace VelbeVel
 
 
                 DateTime intMaturityDateAsComparison = intItrDate;
-                // The period start is taken six months back whatever the coupon interval, so the
-                // period length used here is always about half a year.
-                DateTime intPeriodStartDate = intItrDate.AddMonths(-6);
+                // The period start is one coupon interval back, so the period length used here is
+                // about half a year for semiannual and a year for annual coupons.
+                DateTime intPeriodStartDate = intItrDate.AddMonths(monthInterval * -1);
                 intPeriodStartDate = IsLastDayOfMonth(intMaturityDateAsComparison.Year, intMaturityDateAsComparison.Month, intMaturityDateAsComparison.Day) ? new DateTime(intPeriodStartDate.Year, intPeriodStartDate.Month, GetDaysForMonth(intPeriodStartDate.Year, intPeriodStartDate.Month)) : intPeriodStartDate;
                 while (intItrCountDate >= Settlement)
                 {

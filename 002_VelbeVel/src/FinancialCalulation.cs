@@ -627,19 +627,18 @@ namespace VelbeVel
                     if (pv < 0.0M)
                         totalOutflow = pv;
                     else
-                        totalInflow = pv;
-                if (i != n)
-                    if (pmt < 0.0M)
-                        totalOutflow += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
-                    else
-                        totalInflow += Convert.ToDecimal(pmt) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
-                // Assigns rather than adds, so a nonzero FV replaces the total built so far on its
-                // side.
+                        totalInflow = pv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n)));
+                if (pmt < 0.0M)
+                    totalOutflow += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                else
+                    totalInflow += Convert.ToDecimal(pmt) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                // FV falls at period n, so it is added to its side, discounted n periods as an
+                // outflow or as it is as an inflow.
                 if (fv != 0.0M && i == n)
                     if (fv < 0.0M)
-                        totalOutflow = fv + pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        totalOutflow += fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
                     else
-                        totalInflow = fv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                        totalInflow += fv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
             }
 
             // Needs a negative outflow total and a positive inflow total; if either side stays
@@ -834,7 +833,7 @@ namespace VelbeVel
                     if (i != n - 1.0M)
                         TOTAL_INFLOW += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
                     if (fv != 0.0M && i == n - 1)
-                        TOTAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i))) + fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i + 1)));
                     else if (fv == 0.0M && i == n - 1)
                         TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
                 }
@@ -890,28 +889,27 @@ namespace VelbeVel
 
             for (int i = 0; i <= n - 1.0M; i++)
             {
-                // This compares i with 1, not 0, so PV enters only once n is at least 2.
-                if (pv != 0.0M && i == 1.0M)
+                // PV sits at time zero with the first payment, so it enters on the first pass.
+                if (pv != 0.0M && i == 0)
                     if (pv < 0.0M)
                         totalOutflow = pv;
                     else
-                        totalInflow = pv;
-                if (i != n - 1.0M)
-                    if (pmt < 0.0M)
-                        totalOutflow += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
-                    else
-                        totalInflow += Convert.ToDecimal(pmt) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        totalInflow = pv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n)));
+                if (pmt < 0.0M)
+                    totalOutflow += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                else
+                    totalInflow += Convert.ToDecimal(pmt) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                // FV falls at period n, one period after the last payment.
                 if (fv != 0.0M && i == n - 1)
                     if (fv < 0.0M)
-                        totalOutflow = fv + pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        totalOutflow += fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i + 1));
                     else
-                        totalInflow = fv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        totalInflow += fv;
             }
 
             decimal test1 = totalInflow / (-1.0M * totalOutflow);
-            // The exponent here is 1/n - 1, not 1/(n - 1); changing either MIRR formula changes
-            // results.
-            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / n - 1.0M)) - 1.0);
+            // Payments, PV and FV span n periods, as in the ordinary annuity.
+            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / n)) - 1.0);
             mirr = test1;
         }
         public void CalNPV_AnnuityDue()
@@ -927,7 +925,7 @@ namespace VelbeVel
                 if (i != n - 1)
                     CAL_INFLOW += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
                 if (fv != 0.0M && i == n - 1)
-                    CAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i))) + fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i + 1)));
                 else if (fv == 0.0M && i == n - 1)
                     CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
             }
@@ -999,11 +997,11 @@ namespace VelbeVel
             decimal increment;
             bool forward = true;
 
-            // Iterates until the discounted value of cf[1..] rounds to cf[0], but the steering
-            // compares that value with zero, not with cf[0].
+            // Iterates until cf[0] plus the discounted value of cf[1..] rounds to zero, as in the
+            // IRR search.
             do
             {
-                CAL_INFLOW = 0;
+                CAL_INFLOW = Convert.ToDecimal(cf[0]);
                 if (!BEG)
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
@@ -1035,7 +1033,7 @@ namespace VelbeVel
                     sw.Stop();
                     throw new ExceptionTimeout("operation timeout");
                 }
-            } while (!(Math.Round(CAL_INFLOW, 2) == Math.Round(Convert.ToDecimal(cf[0]), 2)));
+            } while (!(Math.Round(CAL_INFLOW, 2) == 0.00M));
 
             iy = IR;
         }
@@ -1100,12 +1098,12 @@ namespace VelbeVel
             CheckNomEffGetIYr();
             decimal totalOutflow = 0.0M;
             decimal totalInflow = 0.0M;
-            // cf[0] is the time-zero flow, counted undiscounted on whichever side its sign puts
-            // it.
+            // cf[0] is the time-zero flow: as an outflow it counts undiscounted, as an inflow it
+            // is compounded to the end like the others.
             if (Convert.ToDecimal(cf[0]) < 0.0M)
                 totalOutflow = Convert.ToDecimal(cf[0]);
             else
-                totalInflow = Convert.ToDecimal(cf[0]);
+                totalInflow = Convert.ToDecimal(cf[0]) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (cf.Count - 1)));
             if (!BEG)
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
