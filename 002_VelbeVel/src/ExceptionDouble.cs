@@ -8,9 +8,9 @@ namespace VelbeVel
     public class ExceptionDouble : Exception
     {
         /// <summary>
-        /// Hides Exception.Message, as in the other exception classes.
+        /// Hides Exception.Message but returns it, as in the other exception classes.
         /// </summary>
-        public string Message = "invalid double";
+        public string Message { get { return base.Message; } }
         public ExceptionDouble(string message = "invalid double") : base(message)
         { }
     }

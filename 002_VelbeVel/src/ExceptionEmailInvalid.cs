@@ -9,10 +9,10 @@ namespace VelbeVel
     public class ExceptionEmailInvalid : Exception
     {
         /// <summary>
-        /// This field hides Exception.Message; reading through an Exception reference gives the
-        /// constructor's message instead.
+        /// Hides Exception.Message but returns it, so either reference type gives the
+        /// constructor's message.
         /// </summary>
-        public string Message = "Google email account is invalid. Application will quit.";
+        public string Message { get { return base.Message; } }
         public ExceptionEmailInvalid(string message = "Google email account is invalid. Application will quit.") : base(message)
         { }
     }

@@ -9,9 +9,9 @@ namespace VelbeVel
     public class ExceptionInfinity:Exception
     {
         /// <summary>
-        /// Hides Exception.Message; the constructor argument only reaches the base property.
+        /// Hides Exception.Message but returns it, so the constructor argument is read here too.
         /// </summary>
-        public string Message = "infinity";
+        public string Message { get { return base.Message; } }
         public ExceptionInfinity(string message = "infinity"):base(message)
         { }
     }

@@ -9,9 +9,9 @@ namespace VelbeVel
     public class ExceptionInvalidInput : Exception
     {
         /// <summary>
-        /// Hides Exception.Message, so a custom constructor message is not reflected here.
+        /// Hides Exception.Message but returns it, so a custom constructor message is kept.
         /// </summary>
-        public string Message = "invalid input";
+        public string Message { get { return base.Message; } }
         public ExceptionInvalidInput(string message = "invalid input") : base(message)
         { }
     }

@@ -9,10 +9,9 @@ namespace VelbeVel
     public class ExceptionInvalidOperation:Exception
     {
         /// <summary>
-        /// Hides Exception.Message, so reading it through the base type gives the constructor
-        /// argument.
+        /// Hides Exception.Message but returns it, so either type gives the constructor argument.
         /// </summary>
-        public string Message = "invalid operation";
+        public string Message { get { return base.Message; } }
         public ExceptionInvalidOperation(string message = "invalid operation"):base(message)
         { }
     }

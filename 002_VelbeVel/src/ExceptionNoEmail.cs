@@ -9,10 +9,10 @@ namespace VelbeVel
     public class ExceptionNoEmail:Exception
     {
         /// <summary>
-        /// The public field hides Exception.Message, so the value read depends on the static type
-        /// of the reference.
+        /// Hides Exception.Message but returns it, so the value read is the same whatever the
+        /// static type of the reference.
         /// </summary>
-        public string Message = "A Google email account cannot be found. Application will quit.";
+        public string Message { get { return base.Message; } }
         public ExceptionNoEmail(string message = "A Google email account cannot be found. Application will quit."):base(message)
         { }
     }

@@ -9,9 +9,9 @@ namespace VelbeVel
     public class ExceptionNotInRange:Exception
     {
         /// <summary>
-        /// Hides Exception.Message; catch blocks typed as Exception see the constructor argument.
+        /// Hides Exception.Message but returns it, so every catch block sees the argument.
         /// </summary>
-        public string Message = "out of range";
+        public string Message { get { return base.Message; } }
         public ExceptionNotInRange(string message = "out of range"):base(message)
         { }
     }

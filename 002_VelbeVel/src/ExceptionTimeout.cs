@@ -9,9 +9,9 @@ namespace VelbeVel
     public class ExceptionTimeout:Exception
     {
         /// <summary>
-        /// Hides Exception.Message, so the value seen depends on the reference type used.
+        /// Hides Exception.Message but returns it, so the value seen is the same for either type.
         /// </summary>
-        public string Message = "operation timeout";
+        public string Message { get { return base.Message; } }
         public ExceptionTimeout(string message = "operation timeout"):base(message)
         { }
     }
