@@ -189,7 +189,7 @@ namespace Tests
             var device = StartCalculator(files);
             Keys(device, "BreakEvenBtn SixBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn EnterBtn");
             Keys(device, "DownBtn FiveBtn ZeroBtn ZeroBtn EnterBtn DownBtn CPTBtn");
-            Assert.Equal("pft = 1,000.00", Text(device, "TextViewTele"));
+            Assert.Equal("pft = 1000.00", Text(device, "TextViewTele"));
             Keys(device, "BreakEvenBtn SixBtn EnterBtn DownBtn DownBtn OneBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn EnterBtn");
             Keys(device, "DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn UpBtn UpBtn UpBtn CPTBtn");
             Assert.Equal("invalid input", Text(device, "TextViewMain"));
@@ -201,7 +201,7 @@ namespace Tests
             var device = StartCalculator(files);
             Keys(device, "DeprBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn DownBtn OneBtn ZeroBtn ZeroBtn ZeroBtn EnterBtn");
             Keys(device, "DownBtn FiveBtn EnterBtn DownBtn DownBtn DownBtn OneBtn EnterBtn DownBtn CPTBtn");
-            Assert.Equal("dep = 4,000.00", Text(device, "TextViewTele"));
+            Assert.Equal("dep = 4000.00", Text(device, "TextViewTele"));
         }
 
         [Fact]

@@ -254,9 +254,9 @@ namespace CalNew
                                 {
                                     backIndex--;
                                     while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                     g[backIndex].Equals(".") ||
-                                     g[backIndex].Equals(",") ||
-                                     g[backIndex].Equals(",") ||
+                                     g[backIndex].Equals('.') ||
+                                     g[backIndex].Equals(',') ||
+                                     g[backIndex].Equals(',') ||
                                      g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
                                      g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                     {
@@ -273,9 +273,9 @@ namespace CalNew
                                 {
                                     backIndex--;
                                     while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                        g[backIndex].Equals(".") ||
-                                        g[backIndex].Equals(",") ||
-                                        g[backIndex].Equals(",") ||
+                                        g[backIndex].Equals('.') ||
+                                        g[backIndex].Equals(',') ||
+                                        g[backIndex].Equals(',') ||
                                         g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                     {
                                         backIndex--;
@@ -298,7 +298,7 @@ namespace CalNew
                             {
                                 backIndex--;
                                 while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals(".") ||
+                                    g[backIndex].Equals('.') ||
                                     g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
                                     g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
@@ -324,7 +324,7 @@ namespace CalNew
                             {
                                 backIndex--;
                                 while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                   g[backIndex].Equals(".") ||
+                                   g[backIndex].Equals('.') ||
                                    g[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString())))
                                 {
                                     backIndex--;
@@ -465,8 +465,8 @@ namespace CalNew
                             {
                                 backIndex--;
                                 while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals(".") ||
-                                    g[backIndex].Equals(",") ||
+                                    g[backIndex].Equals('.') ||
+                                    g[backIndex].Equals(',') ||
                                     g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
                                     g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
@@ -483,8 +483,8 @@ namespace CalNew
                             {
                                 backIndex--;
                                 while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals(".") ||
-                                    g[backIndex].Equals(",") ||
+                                    g[backIndex].Equals('.') ||
+                                    g[backIndex].Equals(',') ||
                                     g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;

@@ -136,7 +136,7 @@ namespace CalNew
                                             if ((ScrollViewPad.ScrollY == 0 && (ScrollViewPad.ScrollY <= lowerLimit || ScrollViewPad.ScrollY >= upperLimit)) ||
                             (ScrollViewPad.ScrollY < H1 && (ScrollViewPad.ScrollY <= lowerLimit || ScrollViewPad.ScrollY >= upperLimit)) ||
                             (ScrollViewPad.ScrollY >= 1 * H1 && ScrollViewPad.ScrollY < (2 * H1) && ((ScrollViewPad.ScrollY - H1 + .33333333f * H1) <= lowerLimit || (ScrollViewPad.ScrollY - H1 + .33333333f * H1) >= upperLimit)) ||
-                            ((ScrollViewPad.ScrollY >= 2 * H1 && ScrollViewPad.ScrollY <= 3 * H1 && (ScrollViewPad.ScrollY - 2 * H1 + .66666666f * H1) <= lowerLimit) || (ScrollViewPad.ScrollY - 2 * H1 + .66666666f * H1) >= upperLimit))
+                            (ScrollViewPad.ScrollY >= 2 * H1 && ScrollViewPad.ScrollY <= 3 * H1 && ((ScrollViewPad.ScrollY - 2 * H1 + .66666666f * H1) <= lowerLimit || (ScrollViewPad.ScrollY - 2 * H1 + .66666666f * H1) >= upperLimit)))
                                             {
                                                 ScrollViewPad.Post(() => ScrollViewPad.SmoothScrollBy(0, d1));
                                                 break;
@@ -1056,8 +1056,8 @@ namespace CalNew
                 if (StandardExpression.ToString().Length > 0)
                 {
                     // A "(" directly after a number or a closing bracket is refused.
-                    if (Char.IsDigit(StandardExpression.ToString()[StandardExpression.Length() - 1]) && !(StandardExpression.ToString()[StandardExpression.Length() - 1].Equals(CurrentOperation.Per.GetHashCode().ToString())) &&
-                        !StandardExpression.ToString()[StandardExpression.Length() - 1].Equals(CurrentOperation.FACT.GetHashCode().ToString()) || IsLastClossingBracket(StandardExpression))
+                    if (Char.IsDigit(StandardExpression.ToString()[StandardExpression.Length() - 1]) && !(StandardExpression.ToString()[StandardExpression.Length() - 1].Equals((char)CurrentOperation.Per.GetHashCode())) &&
+                        !StandardExpression.ToString()[StandardExpression.Length() - 1].Equals((char)CurrentOperation.FACT.GetHashCode()) || IsLastClossingBracket(StandardExpression))
                     {
                         RaiseError(new ExceptionInvalidOperation("invalid operation"));
                         return;

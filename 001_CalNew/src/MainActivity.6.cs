@@ -562,6 +562,7 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     this.TextViewTele.Text = teleanswer;
+                    ScaleResult();
                     this.TextViewMain.Text = SettingsUtil.ToDisplayableResultString(this.BreakEvenCal.UnitPrice.ToString(),
                                                 HomeActivity.configApp);
 
@@ -983,11 +984,12 @@ namespace CalNew
 
                     ComputedVal = true;
                     // The history string always starts with price, then accrued interest, then
-                    // modified duration, whichever bond figure was chosen.
+                    // modified duration, joined with HISTORYCOMMA, whichever bond figure was
+                    // chosen.
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1015,9 +1017,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1040,9 +1042,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1065,9 +1067,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1090,9 +1092,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1115,9 +1117,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1140,9 +1142,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1167,9 +1169,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1192,9 +1194,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
@@ -1217,9 +1219,9 @@ namespace CalNew
 
                     ComputedVal = true;
                     teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
-                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp);
+                        SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 

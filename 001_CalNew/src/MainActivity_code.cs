@@ -69,7 +69,7 @@ namespace CalNew
         public void SetTranslateText(TextView txt)
             {
             if (txt.Animation == null) {
-                txt.StartAnimation(blink);
+                txt.StartAnimation(translate);
                 }
             }
 

@@ -47,9 +47,8 @@ namespace CalNew
                 ci.NumberFormat = modNumber;
                 string format = "{}";
                 int noOfDecimal = 0;
-                // Checks "> 0", so a string that starts with '.' takes the N0 branch and loses its
-                // fraction.
-                if (str.IndexOf('.') > 0)
+                // A string that starts with '.' keeps its fraction too.
+                if (str.IndexOf('.') >= 0)
                 {
                     // The number of decimals is taken from the input text, so N formatting keeps
                     // every digit after the point. For example, "1234.50" has 2 decimals and
@@ -183,7 +182,7 @@ namespace CalNew
                 else
                 {
                     // This is the only place where the TeleFin path differs in the no-separator
-                    // case. Its default gives 2-place N2 text, which does include separators.
+                    // case. Its default gives 2-place F2 text, with no separators.
                     str = str.ToNoThousandSeparatorTeleFin(config);
                     return str;
                 }
@@ -442,7 +441,7 @@ namespace CalNew
                     {
                         if (config.noOfDecimals == "default")
                         {
-                            string format = "{0:N" + 2.ToString() + "}";
+                            string format = "{0:F" + 2.ToString() + "}";
                             str = string.Format(ci, format, Convert.ToDecimal(strdecimal.ToString()));
                             return str;
                         }
