@@ -444,9 +444,10 @@ namespace CalNew
                     int TrigramMenuXCoord = Convert.ToInt32(HomeActivity.configApp.width * 0.925000011920929000 - HomeActivity.configApp.width * 0.5000000);
                     // The vertical offset is 6% of the configured height: 1920 gives 115 px.
                     int TrigramMenuYCoord = Convert.ToInt32(HomeActivity.configApp.height * 0.05999999865889549);
-                    // The animation style is passed to the constructor, so the open and close
+                    // The animation style is set through AnimationStyle, so the open and close
                     // animations come from that style resource.
-                    popupWindow = new PopupWindow(this, null, Resource.Style.TrigramMenuAnimationStyle);
+                    popupWindow = new PopupWindow(this, null, 0);
+                    popupWindow.AnimationStyle = Resource.Style.TrigramMenuAnimationStyle;
                     popupWindow.ContentView = layoutInflater.Inflate(Resource.Layout.TrigramMenuPopUP, null);
                     // The menu items are styled and wired each time a popup is built, because
                     // every popup inflates a new content view.

@@ -96,9 +96,10 @@ namespace CalNew
 
             SpaceBegComp = new Space(this);
             SpaceBegComp = FindViewById<Space>(Resource.Id.spaceBegComp);
-            ViewGroup.LayoutParams LayoutParameters10 = new ViewGroup.LayoutParams(SpaceBegComp.LayoutParameters);
+            ViewGroup.LayoutParams LayoutParameters10 = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
             LayoutParameters10.Width = -1;
             LayoutParameters10.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
+            SpaceBegComp.LayoutParameters = LayoutParameters10;
 
             SpaceCompBottom = new Space(this);
             SpaceCompBottom = FindViewById<Space>(Resource.Id.spaceCompBottom);

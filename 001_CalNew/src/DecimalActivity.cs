@@ -80,11 +80,10 @@ namespace CalNew
 
             SpaceBegDec = new Space(this);
             SpaceBegDec = FindViewById<Space>(Resource.Id.topmargin);
-            // LParam is built but never assigned back to SpaceBegDec, so the Space keeps its
-            // layout height.
-            ViewGroup.LayoutParams LParam = new ViewGroup.LayoutParams(SpaceBegDec.LayoutParameters);
+            ViewGroup.LayoutParams LParam = new LinearLayout.LayoutParams(SpaceBegDec.LayoutParameters);
             LParam.Width = LinearLayout.LayoutParams.MatchParent;
             LParam.Height = Convert.ToInt32(height * (0.046511627906976744));
+            SpaceBegDec.LayoutParameters = LParam;
 
             RadioTextViewStyling();
         }

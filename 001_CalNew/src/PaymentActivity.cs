@@ -92,9 +92,10 @@ namespace CalNew
 
             SpaceBegPay = new Space(this);
             SpaceBegPay = FindViewById<Space>(Resource.Id.SpaceBegPay);
-            ViewGroup.LayoutParams BegLayoutParams = new ViewGroup.LayoutParams(SpaceBegPay.LayoutParameters);
+            ViewGroup.LayoutParams BegLayoutParams = new LinearLayout.LayoutParams(SpaceBegPay.LayoutParameters);
             BegLayoutParams.Width = ViewGroup.LayoutParams.MatchParent;
             BegLayoutParams.Height = Convert.ToInt32(screenHeight * (2 / 43d));
+            SpaceBegPay.LayoutParameters = BegLayoutParams;
 
             SpacePayBottom = new Space(this);
             SpacePayBottom = FindViewById<Space>(Resource.Id.SpacePayBottom);

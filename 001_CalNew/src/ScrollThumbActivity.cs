@@ -89,9 +89,10 @@ namespace CalNew
             //Space
             SpaceBegThumb = new Space(this);
             SpaceBegThumb = FindViewById<Space>(Resource.Id.space1);
-            ViewGroup.LayoutParams myParams = new ViewGroup.LayoutParams(SpaceBegThumb.LayoutParameters);
+            ViewGroup.LayoutParams myParams = new LinearLayout.LayoutParams(SpaceBegThumb.LayoutParameters);
             myParams.Width = ViewGroup.LayoutParams.MatchParent;
             myParams.Height = System.Convert.ToInt32(height11inch * 0.046511627906976744);
+            SpaceBegThumb.LayoutParameters = myParams;
 
             RadioTextViewStyling();
         }

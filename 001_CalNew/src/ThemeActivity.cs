@@ -82,11 +82,12 @@ namespace CalNew
 
             SpaceBegTheme = new Space(this);
             SpaceBegTheme = FindViewById<Space>(Resource.Id.spaceBegTheme);
-            ViewGroup.LayoutParams bgSpacelp = new ViewGroup.LayoutParams(SpaceBegTheme.LayoutParameters);
+            ViewGroup.LayoutParams bgSpacelp = new LinearLayout.LayoutParams(SpaceBegTheme.LayoutParameters);
             bgSpacelp.Width = -1;
             // The spacer height is 2/43 of the screen height. For a height of 1920 that gives
             // about 89.
             bgSpacelp.Height = Convert.ToInt32(heightScreen * (2d / 43d));
+            SpaceBegTheme.LayoutParameters = bgSpacelp;
 
             RadioTextViewStyling();
         }

@@ -48,6 +48,8 @@ namespace Android.Widget
 
         public bool OutsideTouchable { get; set; }
 
+        public int AnimationStyle { get; set; }
+
         public bool IsShowing { get; private set; }
 
         /// <summary>Whether its window, as shown, takes keys and keeps touches from the windows below.</summary>
