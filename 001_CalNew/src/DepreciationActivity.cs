@@ -86,11 +86,10 @@ namespace CalNew
 
             SpaceBegDep = new Space(this);
             SpaceBegDep = FindViewById<Space>(Resource.Id.SpaceBegDep);
-            Android.Views.ViewGroup.LayoutParams sbParams = new Android.Views.ViewGroup.LayoutParams(SpaceBegDep.LayoutParameters);
+            Android.Views.ViewGroup.LayoutParams sbParams = new LinearLayout.LayoutParams(SpaceBegDep.LayoutParameters);
             sbParams.Width = LinearLayout.LayoutParams.MatchParent;
-            // These parameters are computed but never assigned back to the view, so the spacer
-            // keeps its layout-defined size.
             sbParams.Height = Convert.ToInt32(height * 0.04651162790697674d); 
+            SpaceBegDep.LayoutParameters = sbParams;
                        
             RadioTextViewStyling();
         }

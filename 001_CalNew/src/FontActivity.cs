@@ -108,11 +108,10 @@ namespace CalNew
 
             SpaceBegFont = new Space(this);
             SpaceBegFont = FindViewById<Space>(Resource.Id.SpaceBegFont);
-            // These parameters are built and sized but never assigned back to SpaceBegFont, so the
-            // spacer keeps its layout size.
-            ViewGroup.LayoutParams spcBegFontParam = new ViewGroup.LayoutParams(SpaceBegFont.LayoutParameters);
+            ViewGroup.LayoutParams spcBegFontParam = new LinearLayout.LayoutParams(SpaceBegFont.LayoutParameters);
             spcBegFontParam.Width = -1;
             spcBegFontParam.Height = Convert.ToInt32(configHeight / 21.5);
+            SpaceBegFont.LayoutParameters = spcBegFontParam;
 
             // Must run after LinFontOut is bound, since the styling walks its children.
             RadioTextViewStyling();

@@ -113,15 +113,17 @@ namespace CalNew
 
             SpaceBeg = new Space(this);
             SpaceBeg = FindViewById<Space>(Resource.Id.SpaceBeg);
-            ViewGroup.LayoutParams spaceBeg = new ViewGroup.LayoutParams(SpaceBeg.LayoutParameters);
+            ViewGroup.LayoutParams spaceBeg = new LinearLayout.LayoutParams(SpaceBeg.LayoutParameters);
             spaceBeg.Width = -1;
             spaceBeg.Height = Convert.ToInt32(_height * 0.046511627906976744);
+            SpaceBeg.LayoutParameters = spaceBeg;
 
             SpaceEnd = new Space(this);
             SpaceEnd = FindViewById<Space>(Resource.Id.SpaceEnd);
-            ViewGroup.LayoutParams spaceEnd = new ViewGroup.LayoutParams(SpaceEnd.LayoutParameters);
+            ViewGroup.LayoutParams spaceEnd = new LinearLayout.LayoutParams(SpaceEnd.LayoutParameters);
             spaceEnd.Width = -1;
             spaceEnd.Height = Convert.ToInt32(_height * 0.046511627906976744);
+            SpaceEnd.LayoutParameters = spaceEnd;
 
             LinSettingsTheme = new LinearLayout(this);
             LinSettingsTheme = FindViewById<LinearLayout>(Resource.Id.settingsTheme);
