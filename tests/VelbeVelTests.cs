@@ -179,20 +179,8 @@ namespace Tests
             Assert.Equal(1.50m, R(bond.AccruedInterest));
             Assert.InRange(bond.Price, 86m, 88m);
             Assert.Equal(6.93m, R(bond.ModifiedDuration));
-        }
-
-        [Fact]
-        public void AnnualBondBetweenCouponsCountsActualDaysOfTheYear()
-        {
-            var bond = new BondCalculation
-            {
-                SettelementDate = new DateTime(2020, 4, 1),
-                RedemptionDate = new DateTime(2030, 1, 1),
-                CouponRate = 6m,
-                Yield = 8m,
-                RedemptionValue = 100m,
-                CompoundingType = EnumBondCompunding.OneCoupon
-            };
+            // With one coupon a year the stub between coupons counts the actual days of a year.
+            bond.CompoundingType = EnumBondCompunding.OneCoupon;
             bond.CalculateBondFigures();
             Assert.Equal(1.49m, R(bond.AccruedInterest));
             Assert.Equal(86.76m, R(bond.Price));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using Android.App;
 using Android.Text;
 using Android.Views;

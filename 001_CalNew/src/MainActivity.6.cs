@@ -79,7 +79,8 @@ namespace CalNew
                 }
                 else if (FinFunction == EnumFinFunctions.IYr)
                 {
-                    // This is set on the UI thread before ShowBusy is posted and before the worker starts.
+                    // This is set on the UI thread before ShowBusy is posted and before the worker
+                    // starts.
                     shouldShowPop = true;
                     new Handler().PostDelayed(ShowBusy, 2000);
 
