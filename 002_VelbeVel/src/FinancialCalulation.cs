@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Activity = Android.App.Activity;
 using System.Globalization;
-using Android.App;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 namespace VelbeVel
 {
     public class FinancialCalulation : System.ICloneable
