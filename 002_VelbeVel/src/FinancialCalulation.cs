@@ -44,8 +44,8 @@ namespace VelbeVel
         }
         public decimal IY
         {
-            get { return Convert.ToDecimal(iy * 100.0M); }
-            set { iy = Convert.ToDecimal(value / 100.00M); }
+            get { return iy * 100.0M; }
+            set { iy = value / 100.00M; }
         }
         public int PY
         {
@@ -149,11 +149,11 @@ namespace VelbeVel
                 if (this.beg)
                 {
                     // Both branches give the count of entries, including cf[0].
-                    n = (decimal)cf.Count;
+                    n = cf.Count;
                 }
                 else
                 {
-                    n = (decimal)cf.Count;
+                    n = cf.Count;
                 }
             }
             // Lumpsum
@@ -329,13 +329,13 @@ namespace VelbeVel
             CheckNomEffGetIYr();
             // Lump sum: PV = -FV / (1 + iy/cy)^n. Example: FV 1000, 10%, cy 1, n 2 gives PV ≈
             // -826.45.
-            pv = Convert.ToDecimal(fv) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)this.cy), Convert.ToDouble(n)));
+            pv = fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / this.cy), Convert.ToDouble(n)));
             pv*=-1.0M;
         }
         public void CalFV_LumpSum()
         {
             CheckNomEffGetIYr();
-            fv = Convert.ToDecimal(pv) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)this.cy), Convert.ToDouble(n)));
+            fv = pv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / this.cy), Convert.ToDouble(n)));
             fv *= -1.0M;
         }
         public void CalN_LumpSum()
@@ -346,7 +346,7 @@ namespace VelbeVel
             // Uses absolute values, so signs of PV and FV do not matter. Example: 1000 to 2000 at
             // 10% with cy 1 gives ln 2 / ln 1.1 ≈ 7.27 periods. A zero PV or zero rate makes the
             // result infinite or undefined.
-            n = Convert.ToDecimal(Math.Log(Convert.ToDouble(num2/num1), Math.E) / Math.Log(1.0 + Convert.ToDouble(iy / (decimal)cy),Math.E));
+            n = Convert.ToDecimal(Math.Log(Convert.ToDouble(num2/num1), Math.E) / Math.Log(1.0 + Convert.ToDouble(iy / cy),Math.E));
         }
         public void CalIYr_LumpSum()
         {
@@ -354,8 +354,8 @@ namespace VelbeVel
             decimal num2 = fv < 0 ? fv * -1.0M : fv;
             // Solves (FV/PV)^(1/n) - 1 per compounding period, then scales by cy to give a nominal
             // yearly rate. Example: 1000 to 1210 over 2 periods gives 0.10.
-            iy = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2 / num1), Convert.ToDouble(1.0 / Convert.ToDouble(n))) - 1.0);
-            iy *= (decimal)cy;
+            iy = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2 / num1), 1.0 / Convert.ToDouble(n)) - 1.0);
+            iy *= cy;
         }
         public void CalIRR_LumpSum()
         {
@@ -363,14 +363,14 @@ namespace VelbeVel
             decimal num2 = fv < 0 ? fv * -1.0M : fv;
             // Same as the lump-sum yield but kept in irr; it ignores the nom and eff inputs.
             irr = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2 / num1), 1.0 / Convert.ToDouble(n)) - 1.0);
-            irr *= (decimal)cy;
+            irr *= cy;
         }
         public void CalNPV_LumpSum()
         {
             CheckNomEffGetIYr();
             // PV is added undiscounted, so NPV comes out near zero when PV and FV have opposite
             // signs and the rate matches.
-            npv = pv + Convert.ToDecimal(Convert.ToDouble(fv) / Math.Pow((1.0 + Convert.ToDouble(iy / (decimal)cy)), Convert.ToDouble(n)));
+            npv = pv + Convert.ToDecimal(Convert.ToDouble(fv) / Math.Pow((1.0 + Convert.ToDouble(iy / cy)), Convert.ToDouble(n)));
         }
         public void CalculatePV_AnnuityOrdinary()
         {
@@ -378,7 +378,7 @@ namespace VelbeVel
             CheckNomEffGetIYr();
             // Turns the rate compounded cy times a year into the rate per payment period. Example:
             // 12% with cy = 12, py = 4 gives 1.01^3 - 1 ≈ 3.03% a quarter.
-            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
+            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
             // A zero rate divides by zero here; the result is negated to follow the sign
             // convention that PV and PMT have opposite signs.
             pv = pmt * Convert.ToDecimal((1.0 - Math.Pow(Convert.ToDouble(1.0M + IR), Convert.ToDouble(n * -1.0M))) / Convert.ToDouble(IR));
@@ -388,7 +388,7 @@ namespace VelbeVel
         {
             //Find Interset Rate Per Payment Years
             CheckNomEffGetIYr();
-            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0);
+            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
             fv = pmt * Convert.ToDecimal((Math.Pow(Convert.ToDouble(1.0M + IR), Convert.ToDouble(n)) - 1.0) / Convert.ToDouble(IR));
             fv *= -1.0M;
         }
@@ -396,7 +396,7 @@ namespace VelbeVel
         {
             //Find Interset Rate Per Payment Years
             CheckNomEffGetIYr();
-            decimal interestRate = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / Convert.ToDecimal(cy)), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0);
+            decimal interestRate = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
             // A zero PV means the payment builds up to FV (sinking fund); otherwise the payment
             // pays off PV.
             if (Equals(pv, 0.0M))
@@ -417,7 +417,7 @@ namespace VelbeVel
             try
             {
                 CheckNomEffGetIYr();
-                decimal IR = Convert.ToDecimal(Math.Pow(1 + Convert.ToDouble(iy / (decimal)cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1);
+                decimal IR = Convert.ToDecimal(Math.Pow(1 + Convert.ToDouble(iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1);
                 decimal num1 = pmt < 0 ? pmt * -1.0M : pmt;
                 decimal num2 = pv < 0 ? pv * -1.0M : pv;
                 decimal num3 = fv < 0 ? fv * -1.0M : fv;
@@ -465,7 +465,7 @@ namespace VelbeVel
                     CAL_INFLOW = 0;
                     for (int i = 1; i <= n; i++)
                     {
-                        CAL_INFLOW += Convert.ToDecimal(pmt_) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0 + Convert.ToDouble(IR) / Convert.ToDouble(cy)), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        CAL_INFLOW += pmt_ / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(1.0 + Convert.ToDouble(IR) / Convert.ToDouble(cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     }
                     // A present value above PV means the rate is too low, so the rate goes up; the
                     // fv branch below compares the other way because future value rises with the
@@ -500,7 +500,7 @@ namespace VelbeVel
                     {
                         // Compounds each payment forward n - i periods, so the last payment earns
                         // nothing and the sum is the ordinary-annuity future value.
-                        CAL_INFLOW += Convert.ToDecimal(pmt_) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0 + Convert.ToDouble(IR) / Convert.ToDouble(cy)), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                        CAL_INFLOW += pmt_ * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(1.0 + Convert.ToDouble(IR) / Convert.ToDouble(cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n - i)));
                     }
                     if (Math.Round(CAL_INFLOW, 2) < Math.Round(fv_, 2))
                     {
@@ -530,7 +530,7 @@ namespace VelbeVel
             System.Diagnostics.Stopwatch sw = new Stopwatch();
             sw.Start();
 
-            decimal TOTAL_INFLOW = 0.0M; ;
+            decimal TOTAL_INFLOW = 0.0M;
             decimal IRR = 0.1M;
             decimal increment;
             bool forward = true;
@@ -551,11 +551,11 @@ namespace VelbeVel
                     // Every payment except the last is discounted here; the last one is added
                     // together with FV below so it is not counted twice.
                     if (i != n)
-                        TOTAL_INFLOW += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     if (fv != 0.0M && i == n)
-                        TOTAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        TOTAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     else if (fv == 0.0M && i == n)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 }
 
                 // With negative payments the total falls as the rate rises, so a positive total
@@ -622,18 +622,18 @@ namespace VelbeVel
                     if (pv < 0.0M)
                         totalOutflow = pv;
                     else
-                        totalInflow = pv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n)));
+                        totalInflow = pv * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n)));
                 if (pmt < 0.0M)
-                    totalOutflow += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                    totalOutflow += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 else
-                    totalInflow += Convert.ToDecimal(pmt) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                    totalInflow += pmt * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n - i)));
                 // FV falls at period n, so it is added to its side, discounted n periods as an
                 // outflow or as it is as an inflow.
                 if (fv != 0.0M && i == n)
                     if (fv < 0.0M)
-                        totalOutflow += fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        totalOutflow += fv / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     else
-                        totalInflow += fv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                        totalInflow += fv * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n - i)));
             }
 
             // Needs a negative outflow total and a positive inflow total; if either side stays
@@ -655,11 +655,11 @@ namespace VelbeVel
                 if (pv != 0.0M && i == 1)
                     CAL_INFLOW += pv;
                 if (i != n)
-                    CAL_INFLOW += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 if (fv != 0.0M && i == n)
-                    CAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                    CAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 else if (fv == 0.0M && i == n)
-                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
             }
 
             npv = CAL_INFLOW;
@@ -668,7 +668,7 @@ namespace VelbeVel
         {
             //Find Interset Rate Per Payment Years
             CheckNomEffGetIYr();
-            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0);
+            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
             // The annuity-due value is the ordinary annuity times (1 + i), since every payment
             // moves one period earlier.
             pv = pmt * Convert.ToDecimal(((1.0 - Math.Pow(Convert.ToDouble(1.0M + IR), Convert.ToDouble(-n))) / Convert.ToDouble(IR) * Convert.ToDouble(1.0M + IR)));
@@ -678,7 +678,7 @@ namespace VelbeVel
         {
             //Find Interset Rate Per Payment Years
             CheckNomEffGetIYr();
-            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0);
+            decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
             fv = pmt * Convert.ToDecimal(((Math.Pow(Convert.ToDouble(1.0M + IR), Convert.ToDouble(n)) - 1.0) / Convert.ToDouble(IR) * Convert.ToDouble(1.0M + IR)));
             fv*=-1.0M;
         }
@@ -686,7 +686,7 @@ namespace VelbeVel
         {
             //Find Interset Rate Per Payment Years
             CheckNomEffGetIYr();
-            decimal interestRate = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0);
+            decimal interestRate = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
 
             if (Equals(pv, 0.0M))
             {
@@ -706,7 +706,7 @@ namespace VelbeVel
             try
             {
                 CheckNomEffGetIYr();
-                decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0);
+                decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
                 decimal num1 = pmt < 0 ? pmt * -1.0M : pmt;
                 decimal num2 = pv < 0 ? pv * -1.0M : pv;
                 decimal num3 = fv < 0 ? fv * -1.0M : fv;
@@ -750,7 +750,7 @@ namespace VelbeVel
                         // Discounts by n - i periods rather than i, so these terms are not the
                         // usual annuity-due present values; the comparison below still steers the
                         // rate by them.
-                        CAL_INFLOW += Convert.ToDecimal(pmt_) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                        CAL_INFLOW += pmt_ / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n - i)));
                     }
                     if (Math.Round(CAL_INFLOW, 2) > Math.Round(pv_, 2))
                     {
@@ -778,7 +778,7 @@ namespace VelbeVel
                     CAL_INFLOW = 0;
                     for (int i = 1; i <= n; i++)
                     {
-                        CAL_INFLOW += Convert.ToDecimal(pmt_) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        CAL_INFLOW += pmt_ * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     }
                     if (Math.Round(CAL_INFLOW, 2) < Math.Round(fv_, 2))
                     {
@@ -808,7 +808,7 @@ namespace VelbeVel
             System.Diagnostics.Stopwatch sw = new Stopwatch();
             sw.Start();
 
-            decimal TOTAL_INFLOW = 0.0M; ;
+            decimal TOTAL_INFLOW = 0.0M;
             decimal IRR = 0.1M;
             decimal increment;
             bool forward = true;
@@ -826,11 +826,11 @@ namespace VelbeVel
                         TOTAL_INFLOW += pv;
                     }
                     if (i != n - 1.0M)
-                        TOTAL_INFLOW += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     if (fv != 0.0M && i == n - 1)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i))) + fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i + 1)));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i)) + fv / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i + 1));
                     else if (fv == 0.0M && i == n - 1)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 }
 
                 if (pmt < 0.0M)
@@ -889,15 +889,15 @@ namespace VelbeVel
                     if (pv < 0.0M)
                         totalOutflow = pv;
                     else
-                        totalInflow = pv * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n)));
+                        totalInflow = pv * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n)));
                 if (pmt < 0.0M)
-                    totalOutflow += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                    totalOutflow += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 else
-                    totalInflow += Convert.ToDecimal(pmt) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(n - i)));
+                    totalInflow += pmt * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), Convert.ToDouble(n - i)));
                 // FV falls at period n, one period after the last payment.
                 if (fv != 0.0M && i == n - 1)
                     if (fv < 0.0M)
-                        totalOutflow += fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i + 1));
+                        totalOutflow += fv / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i + 1));
                     else
                         totalInflow += fv;
             }
@@ -918,11 +918,11 @@ namespace VelbeVel
                 if (pv != 0.0M && i == 0)
                     CAL_INFLOW += pv;
                 if (i != n - 1)
-                    CAL_INFLOW += Convert.ToDecimal(pmt) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 if (fv != 0.0M && i == n - 1)
-                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i))) + fv / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i + 1)));
+                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i)) + fv / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i + 1));
                 else if (fv == 0.0M && i == n - 1)
-                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), Convert.ToDouble(i)));
+                    CAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
             }
 
             npv = CAL_INFLOW;
@@ -939,7 +939,7 @@ namespace VelbeVel
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
                 {
-                    npv += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i));
+                    npv += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i));
                 }
             }
             else
@@ -948,7 +948,7 @@ namespace VelbeVel
                 {
                     // With BEG set, each flow is discounted one period less, so cf[1] sits at time
                     // zero undiscounted.
-                    npv += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i - 1));
+                    npv += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i - 1));
                 }
             }
 
@@ -966,7 +966,7 @@ namespace VelbeVel
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
                 {
-                    fv += Convert.ToDecimal(cf[i]) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (cf.Count - 1 - i)));
+                    fv += cf[i] * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), (cf.Count - 1 - i)));
                 }
             }
             else
@@ -975,7 +975,7 @@ namespace VelbeVel
                 {
                     // With BEG set, each flow compounds one period longer than in the ordinary
                     // case.
-                    fv += Convert.ToDecimal(cf[i]) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (cf.Count - 1 - (i - 1))));
+                    fv += cf[i] * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), (cf.Count - 1 - (i - 1))));
                 }
             }
 
@@ -996,19 +996,19 @@ namespace VelbeVel
             // IRR search.
             do
             {
-                CAL_INFLOW = Convert.ToDecimal(cf[0]);
+                CAL_INFLOW = cf[0];
                 if (!BEG)
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
                     {
-                        CAL_INFLOW += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IR / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), i));
                     }
                 }
                 else
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
                     {
-                        CAL_INFLOW += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IR / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (i - 1)));
+                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), (i - 1)));
                     }
                 }
                 if (Math.Round(CAL_INFLOW, 2) > 0.00M)
@@ -1049,19 +1049,19 @@ namespace VelbeVel
                 CAL_INFLOW = 0;
                 // The time-zero flow is included before discounting, so the loop looks for the
                 // rate that gives zero net value.
-                CAL_INFLOW += Convert.ToDecimal(cf[0]);
+                CAL_INFLOW += cf[0];
                 if (!BEG)
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
                     {
-                        CAL_INFLOW += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IRR / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), i));
                     }
                 }
                 else
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
                     {
-                        CAL_INFLOW += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IRR / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (i - 1)));
+                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), (i - 1)));
                     }
                 }
                 if (Math.Round(CAL_INFLOW, 2) > 0.00M)
@@ -1095,35 +1095,35 @@ namespace VelbeVel
             decimal totalInflow = 0.0M;
             // cf[0] is the time-zero flow: as an outflow it counts undiscounted, as an inflow it
             // is compounded to the end like the others.
-            if (Convert.ToDecimal(cf[0]) < 0.0M)
-                totalOutflow = Convert.ToDecimal(cf[0]);
+            if (cf[0] < 0.0M)
+                totalOutflow = cf[0];
             else
-                totalInflow = Convert.ToDecimal(cf[0]) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (cf.Count - 1)));
+                totalInflow = cf[0] * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), (cf.Count - 1)));
             if (!BEG)
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
                 {
-                    if (Convert.ToDecimal(cf[i]) < 0.0M)
-                        totalOutflow += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), i));
+                    if (cf[i] < 0.0M)
+                        totalOutflow += cf[i] / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     else
-                        totalInflow += Convert.ToDecimal(cf[i]) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (cf.Count - 1 - i)));
+                        totalInflow += cf[i] * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), (cf.Count - 1 - i)));
                 }
             }
             else
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
                 {
-                    if (Convert.ToDecimal(cf[i]) < 0.0M)
-                        totalOutflow += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (i - 1)));
+                    if (cf[i] < 0.0M)
+                        totalOutflow += cf[i] / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), (i - 1)));
                     else
-                        totalInflow += Convert.ToDecimal(cf[i]) * Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1)), (cf.Count - 1 - (i - 1))));
+                        totalInflow += cf[i] * Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), (cf.Count - 1 - (i - 1))));
                 }
             }
 
             // Example: inflow 1331 and outflow -1000 over four flows gives 1.331^(1/3) - 1 = 0.10.
             decimal test1 = totalInflow / (-1.0M * totalOutflow);
             // The exponent uses cf.Count - 1 periods because cf[0] sits at time zero.
-            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / ((decimal)cf.Count - 1.0M))) - 1.0);
+            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / (cf.Count - 1.0M))) - 1.0);
             mirr = test1;
         }
         public void CalNPV_CFSeriesOrdinary()
@@ -1131,19 +1131,19 @@ namespace VelbeVel
 
             decimal npv = 0.0M;
             CheckNomEffGetIYr();
-            npv += Convert.ToDecimal(cf[0]);
+            npv += cf[0];
             if (!BEG)
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
                 {
-                    npv += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i));
+                    npv += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i));
                 }
             }
             else
             {
                 for (int i = 1; i <= cf.Count - 1; i++)
                 {
-                    npv += Convert.ToDecimal(cf[i]) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i - 1));
+                    npv += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py))) - 1.0M), i - 1));
                 }
             }
 
@@ -1245,14 +1245,14 @@ namespace VelbeVel
         public void GetEff()
         {
             if (nom != 0)
-                eff = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + nom / (decimal)CY), Convert.ToDouble(CY)) - 1.0);
+                eff = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + nom / CY), Convert.ToDouble(CY)) - 1.0);
             else
-                eff = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / (decimal)CY), Convert.ToDouble(CY)) - 1.0);
+                eff = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / CY), Convert.ToDouble(CY)) - 1.0);
         }
         public void GetNom()
         {
             if (eff != 0)
-                nom = Convert.ToDecimal((Math.Pow(Convert.ToDouble(1.0M + eff), Convert.ToDouble(1.0M / (decimal)CY)) - 1.0) * Convert.ToDouble(CY));
+                nom = Convert.ToDecimal((Math.Pow(Convert.ToDouble(1.0M + eff), Convert.ToDouble(1.0M / CY)) - 1.0) * Convert.ToDouble(CY));
             else
                 nom = iy;
         }
