@@ -341,28 +341,28 @@ namespace VelbeVel
         public void CalN_LumpSum()
         {
             CheckNomEffGetIYr();
-            decimal num1 = this.pv < 0.0M ? this.pv * -1.0M : this.pv;
-            decimal num2 = this.fv < 0.0M ? this.fv * -1.0M : this.fv;
+            decimal pv_ = this.pv < 0.0M ? this.pv * -1.0M : this.pv;
+            decimal fv_ = this.fv < 0.0M ? this.fv * -1.0M : this.fv;
             // Uses absolute values, so signs of PV and FV do not matter. Example: 1000 to 2000 at
             // 10% with cy 1 gives ln 2 / ln 1.1 ≈ 7.27 periods. A zero PV or zero rate makes the
             // result infinite or undefined.
-            n = Convert.ToDecimal(Math.Log(Convert.ToDouble(num2/num1), Math.E) / Math.Log(1.0 + Convert.ToDouble(iy / cy),Math.E));
+            n = Convert.ToDecimal(Math.Log(Convert.ToDouble(fv_/pv_), Math.E) / Math.Log(1.0 + Convert.ToDouble(iy / cy),Math.E));
         }
         public void CalIYr_LumpSum()
         {
-            decimal num1 = this.pv < 0 ? this.pv * -1.0M : pv;
-            decimal num2 = fv < 0 ? fv * -1.0M : fv;
+            decimal pv_ = this.pv < 0 ? this.pv * -1.0M : pv;
+            decimal fv_ = fv < 0 ? fv * -1.0M : fv;
             // Solves (FV/PV)^(1/n) - 1 per compounding period, then scales by cy to give a nominal
             // yearly rate. Example: 1000 to 1210 over 2 periods gives 0.10.
-            iy = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2 / num1), 1.0 / Convert.ToDouble(n)) - 1.0);
+            iy = Convert.ToDecimal(Math.Pow(Convert.ToDouble(fv_ / pv_), 1.0 / Convert.ToDouble(n)) - 1.0);
             iy *= cy;
         }
         public void CalIRR_LumpSum()
         {
-            decimal num1 = this.pv < 0 ? this.pv * -1.0M : pv;
-            decimal num2 = fv < 0 ? fv * -1.0M : fv;
+            decimal pv_ = this.pv < 0 ? this.pv * -1.0M : pv;
+            decimal fv_ = fv < 0 ? fv * -1.0M : fv;
             // Same as the lump-sum yield but kept in irr; it ignores the nom and eff inputs.
-            irr = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2 / num1), 1.0 / Convert.ToDouble(n)) - 1.0);
+            irr = Convert.ToDecimal(Math.Pow(Convert.ToDouble(fv_ / pv_), 1.0 / Convert.ToDouble(n)) - 1.0);
             irr *= cy;
         }
         public void CalNPV_LumpSum()
@@ -418,19 +418,19 @@ namespace VelbeVel
             {
                 CheckNomEffGetIYr();
                 decimal IR = Convert.ToDecimal(Math.Pow(1 + Convert.ToDouble(iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1);
-                decimal num1 = pmt < 0 ? pmt * -1.0M : pmt;
-                decimal num2 = pv < 0 ? pv * -1.0M : pv;
-                decimal num3 = fv < 0 ? fv * -1.0M : fv;
+                decimal pmt_ = pmt < 0 ? pmt * -1.0M : pmt;
+                decimal pv_ = pv < 0 ? pv * -1.0M : pv;
+                decimal fv_ = fv < 0 ? fv * -1.0M : fv;
                 if (!Equals(pv, 0.0M))
                 {
                     // PV
-                    n = Convert.ToDecimal(Math.Log(1.0 - Convert.ToDouble(IR * num2 / num1), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR),Math.E));
+                    n = Convert.ToDecimal(Math.Log(1.0 - Convert.ToDouble(IR * pv_ / pmt_), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR),Math.E));
                     n *= -1.0M;
                 }
                 else
                 {
                     // FV
-                    n = Convert.ToDecimal(Math.Log(Convert.ToDouble(IR * num3 / num1 + 1), Math.E) / Math.Log(Convert.ToDouble(1 + IR), Math.E));
+                    n = Convert.ToDecimal(Math.Log(Convert.ToDouble(IR * fv_ / pmt_ + 1), Math.E) / Math.Log(Convert.ToDouble(1 + IR), Math.E));
                 }
             }
             catch (Exception)
@@ -707,18 +707,18 @@ namespace VelbeVel
             {
                 CheckNomEffGetIYr();
                 decimal IR = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + iy / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1.0);
-                decimal num1 = pmt < 0 ? pmt * -1.0M : pmt;
-                decimal num2 = pv < 0 ? pv * -1.0M : pv;
-                decimal num3 = fv < 0 ? fv * -1.0M : fv;
+                decimal pmt_ = pmt < 0 ? pmt * -1.0M : pmt;
+                decimal pv_ = pv < 0 ? pv * -1.0M : pv;
+                decimal fv_ = fv < 0 ? fv * -1.0M : fv;
                 if (Equals(pv, 0.0M))
                 {
                     // FV
-                    n = Convert.ToDecimal(Math.Log(Convert.ToDouble(IR * num3 / (num1 * (1.0M + IR)) + 1.0M), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR), Math.E));
+                    n = Convert.ToDecimal(Math.Log(Convert.ToDouble(IR * fv_ / (pmt_ * (1.0M + IR)) + 1.0M), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR), Math.E));
                 }
                 else
                 {
                     // PV
-                    n = Convert.ToDecimal(Math.Log(Convert.ToDouble(1.0M - IR * num2 / (num1 * (1.0M + IR))), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR), Math.E));
+                    n = Convert.ToDecimal(Math.Log(Convert.ToDouble(1.0M - IR * pv_ / (pmt_ * (1.0M + IR))), Math.E) / Math.Log(Convert.ToDouble(1.0M + IR), Math.E));
                     n *= -1.0M;
                 }
             }
