@@ -638,11 +638,11 @@ namespace VelbeVel
 
             // Needs a negative outflow total and a positive inflow total; if either side stays
             // zero the division or the root fails.
-            decimal test1 = totalInflow / (-1.0M * totalOutflow);
+            decimal result = totalInflow / (-1.0M * totalOutflow);
             // Example: inflow 1210 against outflow -1000 over n = 2 gives 1.21^(1/2) - 1 = 0.10,
             // stored as a fraction and shown as 10 by MIRR.
-            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / n)) - 1.0);
-            mirr = test1;
+            result = Convert.ToDecimal(Math.Pow(Convert.ToDouble(result), Convert.ToDouble(1.0M / n)) - 1.0);
+            mirr = result;
         }
         public void CalNPV_AnnuityOrdinary()
         {
@@ -902,10 +902,10 @@ namespace VelbeVel
                         totalInflow += fv;
             }
 
-            decimal test1 = totalInflow / (-1.0M * totalOutflow);
+            decimal result = totalInflow / (-1.0M * totalOutflow);
             // Payments, PV and FV span n periods, as in the ordinary annuity.
-            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / n)) - 1.0);
-            mirr = test1;
+            result = Convert.ToDecimal(Math.Pow(Convert.ToDouble(result), Convert.ToDouble(1.0M / n)) - 1.0);
+            mirr = result;
         }
         public void CalNPV_AnnuityDue()
         {
@@ -1121,10 +1121,10 @@ namespace VelbeVel
             }
 
             // Example: inflow 1331 and outflow -1000 over four flows gives 1.331^(1/3) - 1 = 0.10.
-            decimal test1 = totalInflow / (-1.0M * totalOutflow);
+            decimal result = totalInflow / (-1.0M * totalOutflow);
             // The exponent uses cf.Count - 1 periods because cf[0] sits at time zero.
-            test1 = Convert.ToDecimal(Math.Pow(Convert.ToDouble(test1), Convert.ToDouble(1.0M / (cf.Count - 1.0M))) - 1.0);
-            mirr = test1;
+            result = Convert.ToDecimal(Math.Pow(Convert.ToDouble(result), Convert.ToDouble(1.0M / (cf.Count - 1.0M))) - 1.0);
+            mirr = result;
         }
         public void CalNPV_CFSeriesOrdinary()
         {
