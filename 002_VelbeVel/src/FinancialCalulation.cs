@@ -472,7 +472,7 @@ namespace VelbeVel
                     // rate.
                     if (Math.Round(CAL_INFLOW, 2) > Math.Round(pv_, 2))
                     {
-                        increment = GetInterestIncremet(IR, forward);
+                        increment = GetInterestIncrement(IR, forward);
                         IR += increment;
                         forward = true;
                     }
@@ -504,7 +504,7 @@ namespace VelbeVel
                     }
                     if (Math.Round(CAL_INFLOW, 2) < Math.Round(fv_, 2))
                     {
-                        increment = GetInterestIncremet(IR, forward);
+                        increment = GetInterestIncrement(IR, forward);
                         IR += increment;
                         forward = true;
                     }
@@ -570,7 +570,7 @@ namespace VelbeVel
                     }
                     else if (Math.Round(TOTAL_INFLOW, 2) < 0.00M)
                     {
-                        increment = GetInterestIncremet(IRR, forward);
+                        increment = GetInterestIncrement(IRR, forward);
                         IRR += increment;
                         forward = true;
                     }
@@ -579,7 +579,7 @@ namespace VelbeVel
                 {
                     if (Math.Round(TOTAL_INFLOW, 2) > 0.00M)
                     {
-                        increment = GetInterestIncremet(IRR, forward);
+                        increment = GetInterestIncrement(IRR, forward);
                         IRR += increment;
                         forward = true;
                     }
@@ -754,7 +754,7 @@ namespace VelbeVel
                     }
                     if (Math.Round(CAL_INFLOW, 2) > Math.Round(pv_, 2))
                     {
-                        increment = GetInterestIncremet(IR, forward);
+                        increment = GetInterestIncrement(IR, forward);
                         IR += increment;
                         forward = true;
                     }
@@ -782,7 +782,7 @@ namespace VelbeVel
                     }
                     if (Math.Round(CAL_INFLOW, 2) < Math.Round(fv_, 2))
                     {
-                        increment = GetInterestIncremet(IR, forward);
+                        increment = GetInterestIncrement(IR, forward);
                         IR += increment;
                         forward = true;
                     }
@@ -843,7 +843,7 @@ namespace VelbeVel
                     }
                     else if (Math.Round(TOTAL_INFLOW, 2) < 0.00M)
                     {
-                        increment = GetInterestIncremet(IRR, forward);
+                        increment = GetInterestIncrement(IRR, forward);
                         IRR += increment;
                         forward = true;
                     }
@@ -852,7 +852,7 @@ namespace VelbeVel
                 {
                     if (Math.Round(TOTAL_INFLOW, 2) > 0.00M)
                     {
-                        increment = GetInterestIncremet(IRR, forward);
+                        increment = GetInterestIncrement(IRR, forward);
                         IRR += increment;
                         forward = true;
                     }
@@ -1013,7 +1013,7 @@ namespace VelbeVel
                 }
                 if (Math.Round(CAL_INFLOW, 2) > 0.00M)
                 {
-                    increment = GetInterestIncremet(IR, forward);
+                    increment = GetInterestIncrement(IR, forward);
                     IR += increment;
                     forward = true;
                 }
@@ -1066,7 +1066,7 @@ namespace VelbeVel
                 }
                 if (Math.Round(CAL_INFLOW, 2) > 0.00M)
                 {
-                    increment = GetInterestIncremet(IRR, forward);
+                    increment = GetInterestIncrement(IRR, forward);
                     IRR += increment;
                     forward = true;
                 }
@@ -1156,64 +1156,64 @@ namespace VelbeVel
         /// two places finer when the last move was a decrement. Example: IR 0.12 has two decimals,
         /// so forward gives 0.1 and a reversal gives 0.01.
         /// </summary>
-        private decimal GetInterestIncremet(decimal IR, bool increment)
+        private decimal GetInterestIncrement(decimal IR, bool forward)
         {
-            string str2 = IR.ToString(CultureInfo.InvariantCulture);
-            string str1 = "0.";
+            string rateText = IR.ToString(CultureInfo.InvariantCulture);
+            string step = "0.";
             // Counts digits after the decimal point in the invariant string, so the step size
             // tracks how many decimals IR has already gained.
-            int num = str2.Length - 1 - str2.IndexOf('.');
-            if (str2 == "0.01")
+            int decimals = rateText.Length - 1 - rateText.IndexOf('.');
+            if (rateText == "0.01")
             {
-                for (int i = 1; i <= num - 1; i++)
-                    str1 += "0";
-                str1 += "1";
+                for (int i = 1; i <= decimals - 1; i++)
+                    step += "0";
+                step += "1";
             }
-            else if (increment)
+            else if (forward)
             {
-                for (int i = 1; i <= num - 1; i++)
-                    str1 += "0";
-                str1 += "1";
+                for (int i = 1; i <= decimals - 1; i++)
+                    step += "0";
+                step += "1";
             }
-            else if (!increment)
+            else if (!forward)
             {
-                for (int i = 1; i <= num; i++)
-                    str1 += "0";
-                str1 += "1";
+                for (int i = 1; i <= decimals; i++)
+                    step += "0";
+                step += "1";
             }
 
-            return Convert.ToDecimal(str1, CultureInfo.InvariantCulture);
+            return Convert.ToDecimal(step, CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Mirror of the increment helper: a reversal after an increment drops to a step two places
         /// finer than IR's scale, while continuing downward keeps a one-finer step. Example: IR
         /// 0.12 after an increment gives 0.001, otherwise 0.01.
         /// </summary>
-        private decimal GetInterestDecrement(decimal IR, bool increment)
+        private decimal GetInterestDecrement(decimal IR, bool forward)
         {
-            string str2 = IR.ToString(CultureInfo.InvariantCulture);
-            string str1 = "0.";
-            int num = str2.Length - 1 - str2.IndexOf('.');
+            string rateText = IR.ToString(CultureInfo.InvariantCulture);
+            string step = "0.";
+            int decimals = rateText.Length - 1 - rateText.IndexOf('.');
             // The starting guess 0.1 has one decimal, so the first downward step here is 0.01.
-            if (str2 == "0.1")
+            if (rateText == "0.1")
             {
-                for (int i = 1; i <= num; i++)
-                    str1 += "0";
-                str1 += "1";
+                for (int i = 1; i <= decimals; i++)
+                    step += "0";
+                step += "1";
             }
-            else if (increment)
+            else if (forward)
             {
-                for (int i = 1; i <= num; i++)
-                    str1 += "0";
-                str1 += "1";
+                for (int i = 1; i <= decimals; i++)
+                    step += "0";
+                step += "1";
             }
-            else if (!increment)
+            else if (!forward)
             {
-                for (int i = 1; i <= num - 1; i++)
-                    str1 += "0";
-                str1 += "1";
+                for (int i = 1; i <= decimals - 1; i++)
+                    step += "0";
+                step += "1";
             }
-            return Convert.ToDecimal(str1, CultureInfo.InvariantCulture);
+            return Convert.ToDecimal(step, CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Exact decimal equality with no tolerance; 0.0M and 0M compare equal.
