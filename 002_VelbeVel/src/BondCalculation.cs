@@ -84,8 +84,8 @@ namespace VelbeVel
             // and accrued interest.
             decimal intAccFrac = Math.Ceiling(intPeriod) - intPeriod;
             intPeriod = Math.Ceiling(intPeriod);
-            decimal intCouponPerPeriod = CouponRate / 100.0m / Convert.ToDecimal(CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1);
-            decimal intYield = Yield/100.0m/Convert.ToDecimal(CompoundingType==EnumBondCompunding.SemiAnnual?2:1);
+            decimal intCouponPerPeriod = CouponRate / 100.0m / (CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1);
+            decimal intYield = Yield/100.0m/(CompoundingType==EnumBondCompunding.SemiAnnual?2:1);
             decimal intCashFlows = intCouponPerPeriod * RedemptionValue;
             decimal intAccumulatedPV = 0.0m;
             for (int i = 1; i <= intPeriod; i++)
@@ -108,8 +108,8 @@ namespace VelbeVel
         /// </summary>
         public void CalculateDuration()
         {
-            decimal intCouponRate = CouponRate / 100.0m / Convert.ToDecimal(CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1);
-            decimal intYield = Convert.ToDecimal(Yield / 100.0m) / Convert.ToDecimal(CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1);
+            decimal intCouponRate = CouponRate / 100.0m / (CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1);
+            decimal intYield = Yield / 100.0m / (CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1);
             decimal intPeriod = GetPeriodsForTerm();
             decimal intAccFrac = Math.Ceiling(intPeriod) - intPeriod;
             intPeriod = Math.Ceiling(intPeriod);
@@ -129,9 +129,9 @@ namespace VelbeVel
                 // Each discounted cash flow is weighted by its time in years, dividing periods by
                 // the coupons per year.
                 if (i == intPeriod)
-                    intNumerator += ((RedemptionValue + RedemptionValue * intCouponRate) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + intYield), Convert.ToDouble(i - intAccFrac)))) * Convert.ToDecimal(((i-intAccFrac)) / Convert.ToDecimal(CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1));
+                    intNumerator += ((RedemptionValue + RedemptionValue * intCouponRate) / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + intYield), Convert.ToDouble(i - intAccFrac)))) * (((i-intAccFrac)) / (CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1));
                 else
-                    intNumerator += (RedemptionValue * intCouponRate / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + intYield), Convert.ToDouble(i - intAccFrac)))) * (((i-intAccFrac)) / Convert.ToDecimal(CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1));
+                    intNumerator += (RedemptionValue * intCouponRate / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + intYield), Convert.ToDouble(i - intAccFrac)))) * (((i-intAccFrac)) / (CompoundingType == EnumBondCompunding.SemiAnnual ? 2 : 1));
                         
             }
             // The denominator is the full (dirty) price, so this is Macaulay duration measured
@@ -258,7 +258,7 @@ namespace VelbeVel
                 foreach(DateTime elem in l)
                   intMonthDays += 30;
                 intMonthDays += x;
-                days += (((decimal)intMonthDays*1.0m) / ((decimal)y*1.0m));
+                days += ((intMonthDays*1.0m) / (y*1.0m));
 
             }
             return days;
@@ -328,7 +328,7 @@ namespace VelbeVel
                 foreach (DateTime elem in l)
                     intMonthDays += GetDaysForMonth(elem.Year,elem.Month);
                 intMonthDays += x;
-                days += (((decimal)intMonthDays * 1.0m) / ((decimal)y * 1.0m));
+                days += ((intMonthDays * 1.0m) / (y * 1.0m));
 
             }
             return days;
