@@ -38,13 +38,13 @@ namespace VelbeVel
         public void GetVariableCost()
         {
             // Quantity must be non-zero or the division throws.
-            VariableCost = ((UnitPrice * Convert.ToDecimal(Quantity)) - (FixedCost + ProfitTotal)) / Convert.ToDecimal(Quantity);
+            VariableCost = ((UnitPrice * Quantity) - (FixedCost + ProfitTotal)) / Quantity;
         }
 
         public void GetFixedCost()
         {
             decimal temp;
-            temp = (Convert.ToDecimal(Quantity) * (UnitPrice - VariableCost) - ProfitTotal);
+            temp = (Quantity * (UnitPrice - VariableCost) - ProfitTotal);
             // A negative result means the other inputs cannot be met, so it is rejected rather
             // than stored.
             if (temp < 0.0m)
@@ -56,7 +56,7 @@ namespace VelbeVel
         {
             decimal temp;
             // Quantity must be non-zero; a negative price is rejected as invalid input.
-            temp = (ProfitTotal + FixedCost) / Convert.ToDecimal(Quantity) + VariableCost;
+            temp = (ProfitTotal + FixedCost) / Quantity + VariableCost;
             if (temp < 0.0m)
                 throw new ExceptionInvalidInput();
             UnitPrice = temp;
@@ -75,7 +75,7 @@ namespace VelbeVel
 
         public void GetProfit()
         {
-            ProfitTotal = Convert.ToDecimal(Quantity) * (UnitPrice - VariableCost) - FixedCost;
+            ProfitTotal = Quantity * (UnitPrice - VariableCost) - FixedCost;
         }
 
         public Object Clone()
