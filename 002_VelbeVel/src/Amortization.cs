@@ -27,7 +27,7 @@ namespace VelbeVel
                 
                 // Converts the nominal annual rate compounded CY times into a rate per payment
                 // period, e.g. 12% with CY=2 and PY=12 gives 1.06^(1/6)-1, about 0.975%.
-                decimal intCYPY = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0m + IY / 100.0m / CY), Convert.ToDouble(((double)CY) / Convert.ToDouble(PY))) - 1);
+                decimal intCYPY = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0m + IY / 100.0m / CY), ((double)CY) / Convert.ToDouble(PY)) - 1);
                 for (int i = 0; i <= Convert.ToInt32(N); i++)
                 {
                     for (int j = 0; j <= 4; j++)
