@@ -219,10 +219,8 @@ namespace VelbeVel
             if (intItrDate > Settlement)
             {
                 DateTime intItrCountDate=intItrDate;
-                int n = 0;
                 List<DateTime> l = new List<DateTime>();
                 int x = 0;
-                int intCurMonth=0;
                 int y = 0;
                 int intMonthDays = 0;
 
@@ -239,7 +237,6 @@ namespace VelbeVel
                     {
                         itrCountTemp = itrCountTemp.AddMonths(-1);
                         intItrCountDate = IsLastDayOfMonth(intItrCountDate.Year, intItrCountDate.Month, intItrCountDate.Day) ? new DateTime(itrCountTemp.Year, itrCountTemp.Month, GetDaysForMonth(itrCountTemp.Year, itrCountTemp.Month)) : itrCountTemp;
-                        n++;
                         DateTime m = new DateTime(intItrCountDate.Year, intItrCountDate.Month, intItrCountDate.Day);
                         l.Add(m);
                     }
@@ -247,7 +244,6 @@ namespace VelbeVel
                     {
                         intItrCountDate=intItrCountDate.AddDays(-1);
                         x++;
-                        intCurMonth = intItrCountDate.Month;
                     }
                     else
                         break;
@@ -290,10 +286,8 @@ namespace VelbeVel
             if (intItrDate > Settlement)
             {
                 DateTime intItrCountDate = intItrDate;
-                int n = 0;
                 List<DateTime> l = new List<DateTime>();
                 int x = 0;
-                int intCurMonth = 0;
                 int y = 0;
                 int intMonthDays = 0;
 
@@ -310,7 +304,6 @@ namespace VelbeVel
                     {
                         itrCountTemp = itrCountTemp.AddMonths(-1);
                         intItrCountDate = IsLastDayOfMonth(intItrCountDate.Year, intItrCountDate.Month, intItrCountDate.Day) ? new DateTime(itrCountTemp.Year, itrCountTemp.Month, GetDaysForMonth(itrCountTemp.Year, itrCountTemp.Month)) : itrCountTemp;
-                        n++;
                         DateTime m = new DateTime(intItrCountDate.Year, intItrCountDate.Month, intItrCountDate.Day);
                         l.Add(m);
                     }
@@ -318,7 +311,6 @@ namespace VelbeVel
                     {
                         intItrCountDate = intItrCountDate.AddDays(-1);
                         x++;
-                        intCurMonth = intItrCountDate.Month;
                     }
                     else
                         break;
