@@ -47,10 +47,9 @@ namespace VelbeVel
                             // the balance.
                             if (BEG == true && i==1)
                             {
-                                decimal intPrevIteration = 0.0m;
                                 schedule[i, 0] = i;
                                 schedule[i, 1] = PMT;
-                                schedule[i, 2] = intPrevIteration;
+                                schedule[i, 2] = 0.0m;
                                 schedule[i, 3] = PMT;
                                 schedule[i, 4] = schedule[i - 1, 4] + schedule[i, 3];
                             }
