@@ -531,7 +531,7 @@ namespace VelbeVel
             sw.Start();
 
             decimal TOTAL_INFLOW = 0.0M;
-            decimal IRR = 0.1M;
+            decimal IR = 0.1M;
             decimal increment;
             bool forward = true;
 
@@ -551,11 +551,11 @@ namespace VelbeVel
                     // Every payment except the last is discounted here; the last one is added
                     // together with FV below so it is not counted twice.
                     if (i != n)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     if (fv != 0.0M && i == n)
-                        TOTAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
+                        TOTAL_INFLOW += (fv + pmt) / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     else if (fv == 0.0M && i == n)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 }
 
                 // With negative payments the total falls as the rate rises, so a positive total
@@ -564,14 +564,14 @@ namespace VelbeVel
                 {
                     if (Math.Round(TOTAL_INFLOW, 2) > 0.00M)
                     {
-                        increment = GetInterestDecrement(IRR, forward);
-                        IRR -= increment;
+                        increment = GetInterestDecrement(IR, forward);
+                        IR -= increment;
                         forward = false;
                     }
                     else if (Math.Round(TOTAL_INFLOW, 2) < 0.00M)
                     {
-                        increment = GetInterestIncrement(IRR, forward);
-                        IRR += increment;
+                        increment = GetInterestIncrement(IR, forward);
+                        IR += increment;
                         forward = true;
                     }
                 }
@@ -579,14 +579,14 @@ namespace VelbeVel
                 {
                     if (Math.Round(TOTAL_INFLOW, 2) > 0.00M)
                     {
-                        increment = GetInterestIncrement(IRR, forward);
-                        IRR += increment;
+                        increment = GetInterestIncrement(IR, forward);
+                        IR += increment;
                         forward = true;
                     }
                     else if (Math.Round(TOTAL_INFLOW, 2) < 0.00M)
                     {
-                        increment = GetInterestDecrement(IRR, forward);
-                        IRR -= increment;
+                        increment = GetInterestDecrement(IR, forward);
+                        IR -= increment;
                         forward = false;
                     }
                 }
@@ -602,7 +602,7 @@ namespace VelbeVel
                 Math.Round(TOTAL_INFLOW, 2) == 0.00M
                 ));
 
-            irr = IRR;
+            irr = IR;
         }
         public void CalMIRR_FromAnnuityOrdinary()
         {
@@ -809,7 +809,7 @@ namespace VelbeVel
             sw.Start();
 
             decimal TOTAL_INFLOW = 0.0M;
-            decimal IRR = 0.1M;
+            decimal IR = 0.1M;
             decimal increment;
             bool forward = true;
 
@@ -826,25 +826,25 @@ namespace VelbeVel
                         TOTAL_INFLOW += pv;
                     }
                     if (i != n - 1.0M)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                     if (fv != 0.0M && i == n - 1)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i)) + fv / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i + 1));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i)) + fv / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i + 1));
                     else if (fv == 0.0M && i == n - 1)
-                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
+                        TOTAL_INFLOW += pmt / Convert.ToDecimal(Math.Pow(1 + (Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1), i));
                 }
 
                 if (pmt < 0.0M)
                 {
                     if (Math.Round(TOTAL_INFLOW, 2) > 0.00M)
                     {
-                        increment = GetInterestDecrement(IRR, forward);
-                        IRR -= increment;
+                        increment = GetInterestDecrement(IR, forward);
+                        IR -= increment;
                         forward = false;
                     }
                     else if (Math.Round(TOTAL_INFLOW, 2) < 0.00M)
                     {
-                        increment = GetInterestIncrement(IRR, forward);
-                        IRR += increment;
+                        increment = GetInterestIncrement(IR, forward);
+                        IR += increment;
                         forward = true;
                     }
                 }
@@ -852,14 +852,14 @@ namespace VelbeVel
                 {
                     if (Math.Round(TOTAL_INFLOW, 2) > 0.00M)
                     {
-                        increment = GetInterestIncrement(IRR, forward);
-                        IRR += increment;
+                        increment = GetInterestIncrement(IR, forward);
+                        IR += increment;
                         forward = true;
                     }
                     else if (Math.Round(TOTAL_INFLOW, 2) < 0.00M)
                     {
-                        increment = GetInterestDecrement(IRR, forward);
-                        IRR -= increment;
+                        increment = GetInterestDecrement(IR, forward);
+                        IR -= increment;
                         forward = false;
                     }
                 }
@@ -873,7 +873,7 @@ namespace VelbeVel
                 Math.Round(TOTAL_INFLOW, 2) == 0.00M
                 ));
 
-            irr = IRR;
+            irr = IR;
         }
         public void CalMIRR_FromAnnuityDue()
         {
@@ -1040,7 +1040,7 @@ namespace VelbeVel
             System.Diagnostics.Stopwatch sw = new Stopwatch();
             sw.Start();
             decimal CAL_INFLOW = 0;
-            decimal IRR = 0.1M;
+            decimal IR = 0.1M;
             decimal increment;
             bool forward = true;
 
@@ -1054,26 +1054,26 @@ namespace VelbeVel
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
                     {
-                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), i));
+                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), i));
                     }
                 }
                 else
                 {
                     for (int i = 1; i <= cf.Count - 1; i++)
                     {
-                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IRR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), (i - 1)));
+                        CAL_INFLOW += cf[i] / Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + Convert.ToDecimal(Math.Pow(Convert.ToDouble(1.0M + IR / cy), Convert.ToDouble(cy) / Convert.ToDouble(py)) - 1)), (i - 1)));
                     }
                 }
                 if (Math.Round(CAL_INFLOW, 2) > 0.00M)
                 {
-                    increment = GetInterestIncrement(IRR, forward);
-                    IRR += increment;
+                    increment = GetInterestIncrement(IR, forward);
+                    IR += increment;
                     forward = true;
                 }
                 else if (Math.Round(CAL_INFLOW, 2) < 0.00M)
                 {
-                    increment = GetInterestDecrement(IRR, forward);
-                    IRR -= increment;
+                    increment = GetInterestDecrement(IR, forward);
+                    IR -= increment;
                     forward = false;
                 }
                 if (sw.ElapsedMilliseconds > 10 * 1000)
@@ -1083,7 +1083,7 @@ namespace VelbeVel
                 }
             } while (!(Math.Round(CAL_INFLOW, 2) == 0.00M));
 
-            irr = IRR;
+            irr = IR;
             // Forces a garbage collection after the search, which can create many temporary
             // values.
             System.GC.Collect();
