@@ -21,7 +21,7 @@ namespace CalNew
                 TextViewTele.Animation = null;
 
                 // Text will be "1234.5 + =1234.5" Animation done, remove "=1234.5" Sohuld be like "1234.5 + ="
-                string strTele = TextViewTele.Text.ToString();
+                string strTele = TextViewTele.Text;
                 int nIndex = strTele.IndexOf(HISTORYEQUAL);
                 // Keeps the text up to and including the first HISTORYEQUAL and drops the result
                 // that follows it.
@@ -36,7 +36,7 @@ namespace CalNew
                     fontChangeTimes = 0;
                     }
                 }
-            catch (Exception loadException) {
+            catch (Exception ex) {
                 }
             }
 
@@ -46,15 +46,15 @@ namespace CalNew
                 TextViewMain.Text = "|";
                 TextViewMain.Animation = null;
 
-                Handler mayHandler = new Handler();
+                Handler handler = new Handler();
                 // The 100 ms delay lets the cleared "|" show before the blink restarts. The
                 // Handler posts to the looper of the thread that creates it.
-                mayHandler.PostDelayed(() =>
+                handler.PostDelayed(() =>
                 {
                     TextViewMain.StartAnimation(blink);
                 }, 100);
                 }
-            catch (Exception loadException) {
+            catch (Exception ex) {
                 }
             }
         public void SetBlinkText(TextView txt)
@@ -80,14 +80,14 @@ namespace CalNew
                     TextViewMain.Text = "|";
                     TextViewMain.Animation = null;
 
-                    Handler mayHandler = new Handler();
-                    mayHandler.PostDelayed(() =>
+                    Handler handler = new Handler();
+                    handler.PostDelayed(() =>
                     {
                         TextViewMain.StartAnimation(blink);
                     }, 100);
                     }
                 }
-            catch (Exception loadException) {
+            catch (Exception ex) {
                 }
             }
 
@@ -105,15 +105,15 @@ namespace CalNew
                 if (ComputedVal == false) {
                     // A computed result is never trimmed; only text the user typed loses its last
                     // character.
-                    string del = TextViewMain.Text.ToString().Substring(0,
-                        (TextViewMain.Text.ToString().Length - 1));
+                    string del = TextViewMain.Text.Substring(0,
+                        (TextViewMain.Text.Length - 1));
                     // Deleting the only character, or the only digit of a negative number, falls
                     // back to "0" and resets the digit count for the current operand.
                     if (del.Length == 0) {
                         TextViewMain.Text = "0";
                         DigitsAddedCurrenOp = 0;
                         }
-                    else if (del.Length == 1 && Convert.ToDecimal(TextViewMain.Text.ToString()) < 0) {
+                    else if (del.Length == 1 && Convert.ToDecimal(TextViewMain.Text) < 0) {
                         TextViewMain.Text = "0";
                         DigitsAddedCurrenOp = 0;
                         }
@@ -121,7 +121,7 @@ namespace CalNew
                         TextViewMain.Text = del;
                     }
                 }
-            catch (Exception loadException) {
+            catch (Exception ex) {
                 }
             }
         }
