@@ -17,7 +17,6 @@ namespace CalNew
         //---buttons click and touch events-------------------------------
         private void CPTBtn_Touch(object sender, View.TouchEventArgs e)
         {
-            float ua = 0;
             // Only a PSIBtn touch is examined; touches from other buttons sharing this handler
             // fall through.
             if (((Button)sender).Id == Resource.Id.PSIBtn)
