@@ -53,7 +53,6 @@ namespace CalNew
         /// </summary>
         private void FillBondWorkSheet()
         {
-            string keyc = string.Empty, valus = string.Empty;
             // The upper bound must equal the last case number, so a new field needs both a new
             // case and a higher bound.
             for (int i = 0; i <= 9; i++)
@@ -81,7 +80,6 @@ namespace CalNew
         /// </summary>
         private void FillFinVariables()
         {
-            string keyc = string.Empty, valus = string.Empty;
             // Bound 11 matches the last case, so adding a variable means raising it too.
             for (int i = 0; i <= 11; i++)
             {
