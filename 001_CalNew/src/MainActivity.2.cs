@@ -47,7 +47,6 @@ namespace CalNew
             // with screen density. The number pad keys use the base with no factor.
             textsize = HomeActivity.configApp.fontSize + Convert.ToSingle(HomeActivity.configApp.fontIncrement);
 
-            LinAboutThisApp = new LinearLayout(this);
             LinAboutThisApp = FindViewById<LinearLayout>(Resource.Id.LinAboutThisApp);
             // Touch fires for every motion event of a gesture (down, each move, up), so the
             // handler sees all of them and must pick out the action it reacts to.
@@ -55,55 +54,43 @@ namespace CalNew
 
             
             // LinShadeMenu gets no handler here; it is only looked up.
-            LinShadeMenu = new LinearLayout(this);
             LinShadeMenu = FindViewById<LinearLayout>(Resource.Id.LinShadeMenu);
             
 
-            LinShare = new LinearLayout(this);
             LinShare = FindViewById<LinearLayout>(Resource.Id.LinShare);
             LinShare.Touch += LinShare_Touch;
 
-            LinRate = new LinearLayout(this);
             LinRate = FindViewById<LinearLayout>(Resource.Id.LinRate);
             LinRate.Touch += LinRate_Touch;
 
-            LinSendFeedback = new LinearLayout(this);
             LinSendFeedback = FindViewById<LinearLayout>(Resource.Id.LinSendFeedback);
             LinSendFeedback.Touch += LinSendFeedback_Touch;
 
-            LinSettings = new LinearLayout(this);
             LinSettings = FindViewById<LinearLayout>(Resource.Id.LinSettings);
             LinSettings.Touch += LinSettings_Touch;
-            LinHistory = new LinearLayout(this);
             LinHistory = FindViewById<LinearLayout>(Resource.Id.LinHistory);
             LinHistory.Touch += LinHistory_Touch;
-            LinUpdateToPro = new LinearLayout(this);
             LinUpdateToPro = FindViewById<LinearLayout>(Resource.Id.LinUpdateToPro);
             LinUpdateToPro.Touch += LinUpdateToPro_Touch;
 
-            LinQuit = new LinearLayout(this);
             LinQuit = FindViewById<LinearLayout>(Resource.Id.LinQuit);
             LinQuit.Touch += LinQuit_Touch;
 
-            LinSideMenu = new LinearLayout(this);
             LinSideMenu = FindViewById<LinearLayout>(Resource.Id.LinSideMenu);
             // Three quarters of the width, with integer division truncating: lw 1280 gives 960,
             // and lw 1281 also gives 960 (3843 / 4).
             LinSideMenu.LayoutParameters.Width = lw * 3 / 4;
             LinSideMenu.Touch += LinSideMenu_Touch;
 
-            LinUpper = new LinearLayout(this);
             LinUpper = FindViewById<LinearLayout>(Resource.Id.LinUpper);
             // The height is split into 38 parts: 18 for the upper panel and 20 for the lower, so
             // together they fill it. The division is in float, so nothing is lost before the
             // multiply. With height 720: 720 / 38 = 18.947, giving 341 for the upper panel and 379
             // for the lower, 720 in all.
             LinUpper.LayoutParameters.Height = Convert.ToInt32((height / 38f) * 18);
-            LinLower = new LinearLayout(this);
             LinLower = FindViewById<LinearLayout>(Resource.Id.LinLower);
             LinLower.LayoutParameters.Height = Convert.ToInt32((height / 38f) * 20);
 
-            LinTopSubMenu = new LinearLayout(this);
             LinTopSubMenu = FindViewById<LinearLayout>(Resource.Id.LinTopSubMenu);
             // Vertical padding is half the horizontal. Convert.ToInt32 rounds halves to even, so
             // padding 5 gives 2 and padding 7 gives 4.
@@ -113,52 +100,46 @@ namespace CalNew
             // With height 720: 341.05 * 0.1764706 = 60.19, rounded to 60, and 341.05 * 0.8235294 =
             // 280.87, rounded to 281, 341 in all.
             LinTopSubMenu.LayoutParameters.Height = Convert.ToInt32(((height / 38f) * 18) * 0.1764706f);
-            LinTextViews = new LinearLayout(this);
             LinTextViews = FindViewById<LinearLayout>(Resource.Id.LinTextViews);
             LinTextViews.LayoutParameters.Height = Convert.ToInt32(((height / 38f) * 18) * 0.8235294f);
 
-            LinTele = new LinearLayout(this);
             LinTele = FindViewById<LinearLayout>(Resource.Id.LinTele);
             // padding / 2d and padding / 2f give the same rounded result for an integer padding,
             // so the left and right sides match.
             LinTele.SetPadding(Convert.ToInt32(padding / 2d), 0, Convert.ToInt32(padding / 2f), 0);
-            LinFinMain = new LinearLayout(this);
             LinFinMain = FindViewById<LinearLayout>(Resource.Id.linFinMain);
             // This starts from the view's current params. The margins, width, height and weight
             // are then set here, so whatever the layout file gave them does not apply.
-            LinearLayout.LayoutParams linLayout12 = new LinearLayout.LayoutParams(LinFinMain.LayoutParameters);
-            linLayout12.SetMargins(Convert.ToInt32(padding / 2f), 0, Convert.ToInt32(padding / 2f), 0);
-            linLayout12.Width = -1;
+            LinearLayout.LayoutParams linLayoutFin = new LinearLayout.LayoutParams(LinFinMain.LayoutParameters);
+            linLayoutFin.SetMargins(Convert.ToInt32(padding / 2f), 0, Convert.ToInt32(padding / 2f), 0);
+            linLayoutFin.Width = ViewGroup.LayoutParams.MatchParent;
             // A height of 0 leaves the height wholly to the weight. This applies when the parent
             // is a vertical LinearLayout.
-            linLayout12.Height = 0;
-            linLayout12.Weight = 24;
+            linLayoutFin.Height = 0;
+            linLayoutFin.Weight = 24;
             // Assigning LayoutParameters requests a new layout. Changing fields of the existing
             // params in place, as is done for the side menu and the upper and lower panels, only
             // shows up at the next layout pass.
-            LinFinMain.LayoutParameters = linLayout12;
+            LinFinMain.LayoutParameters = linLayoutFin;
 
-            LinHorzMain = new LinearLayout(this);
             LinHorzMain = FindViewById<LinearLayout>(Resource.Id.linHorzMain);
-            LinearLayout.LayoutParams linLayout1 = new LinearLayout.LayoutParams(LinHorzMain.LayoutParameters);
-            linLayout1.SetMargins(Convert.ToInt32(padding / 2f), 0, Convert.ToInt32(padding / 2f), 0);
-            linLayout1.Width = -1;
-            linLayout1.Height = 0;
-            linLayout1.Weight = 1.5f;
-            LinHorzMain.LayoutParameters = linLayout1;
+            LinearLayout.LayoutParams linLayoutHorz = new LinearLayout.LayoutParams(LinHorzMain.LayoutParameters);
+            linLayoutHorz.SetMargins(Convert.ToInt32(padding / 2f), 0, Convert.ToInt32(padding / 2f), 0);
+            linLayoutHorz.Width = ViewGroup.LayoutParams.MatchParent;
+            linLayoutHorz.Height = 0;
+            linLayoutHorz.Weight = 1.5f;
+            LinHorzMain.LayoutParameters = linLayoutHorz;
 
-            LinScroll = new LinearLayout(this);
             LinScroll = FindViewById<LinearLayout>(Resource.Id.LinScroll);
             LinearLayout.LayoutParams linLayoutScroll = new LinearLayout.LayoutParams(LinScroll.LayoutParameters);
             // Unlike the two panels above, the scroll panel also gets a bottom margin of half the
             // padding.
             linLayoutScroll.SetMargins(Convert.ToInt32(padding / 2f), 0, Convert.ToInt32(padding / 2f), Convert.ToInt32(padding / 2f));
-            linLayoutScroll.Width = -1;
+            linLayoutScroll.Width = ViewGroup.LayoutParams.MatchParent;
             linLayoutScroll.Height = 0;
             linLayoutScroll.Weight = 70;
             LinScroll.LayoutParameters = linLayoutScroll;
 
-            ScrollViewPad = new ScrollView(this);
             ScrollViewPad = FindViewById<ScrollView>(Resource.Id.ScrollViewPad);
 
             // Only the three listed values change the scrollbars. Any other value leaves the
@@ -215,101 +196,83 @@ namespace CalNew
             lb4 = FindViewById<LinearLayout>(Resource.Id.lb4);
             lb4.LayoutParameters.Height = Convert.ToInt32(((height - LinUpper.LayoutParameters.Height) * 0.7253886010362695 * 3d));
 
-            LinHoriz = new LinearLayout(this);
             LinHoriz = FindViewById<LinearLayout>(Resource.Id.linHoriz);
-            TextViewTrigram = new TextView(this);
             TextViewTrigram = FindViewById<TextView>(Resource.Id.TextViewTrigram);
             TextViewTrigram.SetTextSize(ComplexUnitType.Dip, (textsize * trigramFactor));
             // Color.ParseColor accepts #RRGGBB, #AARRGGBB or a named colour and throws on anything
             // else. Every Get...Color helper must therefore return one of those forms for each
             // theme value.
             TextViewTrigram.SetTextColor(Color.ParseColor(GetTopPadColor(HomeActivity.configApp.theme)));
-            TextViewTrigram.Text = char.ConvertFromUtf32(0x2630).ToString();
+            TextViewTrigram.Text = char.ConvertFromUtf32(0x2630);
             // The menu glyph reacts to Click, while the side-menu rows use Touch.
             TextViewTrigram.Click += TextViewTrigram_Click;
             TextViewTrigram.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            TextViewMenu = new TextView(this);
             TextViewMenu = FindViewById<TextView>(Resource.Id.TextViewMenu);
             TextViewMenu.SetTextSize(ComplexUnitType.Dip, (textsize * indFactor));
             TextViewMenu.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
 
-            TextViewDeg = new TextView(this);
             TextViewDeg = FindViewById<TextView>(Resource.Id.TextViewDeg);
             TextViewDeg.SetTextSize(ComplexUnitType.Dip, (textsize * indFactor));
             TextViewDeg.SetTextColor(Color.ParseColor(GetTopPadColor(HomeActivity.configApp.theme)));
             TextViewDeg.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            TextViewBegEnd = new TextView(this);
             TextViewBegEnd = FindViewById<TextView>(Resource.Id.TextViewBegEnd);
             TextViewBegEnd.SetTextSize(ComplexUnitType.Dip, (textsize * indFactor));
             TextViewBegEnd.SetTextColor(Color.ParseColor(GetTopPadColor(HomeActivity.configApp.theme)));
             TextViewBegEnd.SetTypeface(roboRegular, TypefaceStyle.Bold);
 
-            TextViewRegister = new TextView(this);
             TextViewRegister = FindViewById<TextView>(Resource.Id.TextViewRegister);
             TextViewRegister.SetTextSize(ComplexUnitType.Dip, (textsize * sideTitleFactor));
             TextViewRegister.SetTextColor(Color.Gray);
             TextViewRegister.SetText("Net Pro licensed to:", TextView.BufferType.Spannable);
             TextViewRegister.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TextViewEmail = new TextView(this);
             TextViewEmail = FindViewById<TextView>(Resource.Id.TextViewEmail);
             TextViewEmail.SetTextSize(ComplexUnitType.Dip, (textsize * sideTitleFactor));
             TextViewEmail.SetTextColor(Color.Gray);
             TextViewEmail.Text = HomeActivity.configApp.email;
             TextViewEmail.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TextViewHi = new TextView(this);
             TextViewHi = FindViewById<TextView>(Resource.Id.TextViewHi);
             TextViewHi.SetTextSize(ComplexUnitType.Dip, (textsize * sideHiFactor));
             TextViewHi.SetTextColor(Color.DarkGray);
             TextViewHi.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TextViewName = new TextView(this);
             TextViewName = FindViewById<TextView>(Resource.Id.TextViewName);
             TextViewName.SetTextSize(ComplexUnitType.Dip, (textsize * sideNameFactor));
             TextViewName.SetTextColor(Color.DarkGray);
             TextViewName.Text = HomeActivity.configApp.name;
             TextViewName.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TextViewAbout = new TextView(this);
             TextViewAbout = FindViewById<TextView>(Resource.Id.TextViewAbout);
             TextViewAbout.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewAbout.SetTextColor(Color.Black);
             TextViewAbout.SetTypeface(roboLight, TypefaceStyle.Normal);
-            TextViewHistory = new TextView(this);
             TextViewHistory = FindViewById<TextView>(Resource.Id.TextViewHistory);
             TextViewHistory.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewHistory.SetTextColor(Color.Black);
             TextViewHistory.SetTypeface(roboLight, TypefaceStyle.Normal);
-            TextViewContact = new TextView(this);
             TextViewContact = FindViewById<TextView>(Resource.Id.TextViewContact);
             TextViewContact.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewContact.SetTextColor(Color.Black);
             TextViewContact.SetTypeface(roboLight, TypefaceStyle.Normal);
-            TextViewOn = new TextView(this);
             TextViewOn = FindViewById<TextView>(Resource.Id.TextViewOn);
             TextViewOn.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewOn.SetTextColor(Color.Black);
             TextViewOn.SetTypeface(roboLight, TypefaceStyle.Normal);
 
-            TextViewRate = new TextView(this);
             TextViewRate = FindViewById<TextView>(Resource.Id.TextViewRate);
             TextViewRate.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewRate.SetTextColor(Color.Black);
             TextViewRate.SetTypeface(roboLight, TypefaceStyle.Normal);
-            TextViewSetting = new TextView(this);
             TextViewSetting = FindViewById<TextView>(Resource.Id.TextViewSetting);
             TextViewSetting.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewSetting.SetTextColor(Color.Black);
             TextViewSetting.SetTypeface(roboLight, TypefaceStyle.Normal);
-            TextViewShare = new TextView(this);
             TextViewShare = FindViewById<TextView>(Resource.Id.TextViewShare);
             TextViewShare.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewShare.SetTextColor(Color.Black);
             TextViewShare.SetTypeface(roboLight, TypefaceStyle.Normal);
-            TextViewUpgrade = new TextView(this);
             TextViewUpgrade = FindViewById<TextView>(Resource.Id.TextViewUpgrade);
             TextViewUpgrade.SetTextSize(ComplexUnitType.Dip, (textsize * sideMenuFactor));
             TextViewUpgrade.SetTextColor(Color.Black);
             TextViewUpgrade.SetTypeface(roboLight, TypefaceStyle.Normal);
 
-            TextViewExp = new TextView(this);
             TextViewExp = FindViewById<TextView>(Resource.Id.TextViewExp);
             TextViewExp.SetTextSize(ComplexUnitType.Dip, (textsize * expFormFactor));
             TextViewExp.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
@@ -321,7 +284,6 @@ namespace CalNew
             TextViewExp.Text = string.Empty;
             TextViewExp.TextChanged += TextViewExp_TextChanged;
             TextViewExp.OverScrollMode = OverScrollMode.Always;
-            TextViewErr = new TextView(this);
             TextViewErr = FindViewById<TextView>(Resource.Id.TextViewErr);
             TextViewErr.SetTextSize(ComplexUnitType.Dip, (textsize * errFormFactor));
             // Both branches give the same red.
@@ -329,7 +291,6 @@ namespace CalNew
             TextViewErr.SetTypeface(roboRegular, TypefaceStyle.Normal);
             TextViewErr.SetPadding(padding, 0, padding, 0);
 
-            TextViewMain = new TextView(this);
             TextViewMain = FindViewById<TextView>(Resource.Id.TextViewMain);
             TextViewMain.SetTextSize(ComplexUnitType.Dip, (textsize * mainFactor));
             TextViewMain.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
@@ -349,13 +310,11 @@ namespace CalNew
             // The animation applies to the whole TextViewMain, so any text later put into it fades
             // in and out with the "|" while the animation runs.
             TextViewMain.StartAnimation(blink);
-            TextViewTele = new TextView(this);
             TextViewTele = FindViewById<TextView>(Resource.Id.TextViewTele);
             TextViewTele.SetTextSize(ComplexUnitType.Dip, (textsize * teleFactor));
             TextViewTele.SetTextColor(Color.ParseColor("#888888"));
             TextViewTele.SetPadding(Convert.ToInt32(padding / 2f), 0, Convert.ToInt32(padding / 2f), 0);
             TextViewTele.SetTypeface(roboLight, TypefaceStyle.Bold);
-            CPTBtn = new Button(this);
             CPTBtn = FindViewById<Button>(Resource.Id.CPTBtn);
             CPTBtn.Click += CPTBtn_Click;
             SpannableString cpt = new SpannableString("cpt");
@@ -365,7 +324,6 @@ namespace CalNew
             CPTBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             CPTBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             CPTBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            EnterBtn = new Button(this);
             EnterBtn = FindViewById<Button>(Resource.Id.EnterBtn);
             EnterBtn.Click += EnterBtn_Click;
             SpannableString enter = new SpannableString("enter");
@@ -375,21 +333,18 @@ namespace CalNew
             EnterBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             EnterBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             EnterBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            DownBtn = new Button(this);
             DownBtn = FindViewById<Button>(Resource.Id.DownBtn);
             DownBtn.Click += DownBtn_Click;
-            DownBtn.SetText(char.ConvertFromUtf32(0x25BC).ToString(), TextView.BufferType.Spannable);
+            DownBtn.SetText(char.ConvertFromUtf32(0x25BC), TextView.BufferType.Spannable);
             DownBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             DownBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             DownBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            UpBtn = new Button(this);
             UpBtn = FindViewById<Button>(Resource.Id.UpBtn);
             UpBtn.Click += UpBtn_Click;
-            UpBtn.SetText(char.ConvertFromUtf32(0x25B2).ToString(), TextView.BufferType.Spannable);
+            UpBtn.SetText(char.ConvertFromUtf32(0x25B2), TextView.BufferType.Spannable);
             UpBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             UpBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             UpBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            DelBtn = new Button(this);
             DelBtn = FindViewById<Button>(Resource.Id.DelBtn);
             DelBtn.Click += DelBtn_Click;
             DelBtn.SetTextSize(ComplexUnitType.Dip, (textsize * delFactor));
@@ -401,98 +356,82 @@ namespace CalNew
                 DelBtn.SetTextColor(Color.ParseColor("#DF4312"));
             DelBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
             DelBtn.Text = char.ConvertFromUtf32(0x232B);
-            CEBtn = new Button(this);
             CEBtn = FindViewById<Button>(Resource.Id.CEBtn);
             CEBtn.Click += CEBtn_Click;
             CEBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             CEBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             CEBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            OpenBracketBtn = new Button(this);
             OpenBracketBtn = FindViewById<Button>(Resource.Id.OpenBracketBtn);
             OpenBracketBtn.Click += OpenBracketBtn_Click;
             OpenBracketBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             OpenBracketBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             OpenBracketBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            CloseBracketBtn = new Button(this);
             CloseBracketBtn = FindViewById<Button>(Resource.Id.CloseBracketBtn);
             CloseBracketBtn.Click += CloseBracketBtn_Click;
             CloseBracketBtn.SetTextSize(ComplexUnitType.Dip, (textsize * topFactor));
             CloseBracketBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             CloseBracketBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
-            NBtn = new Button(this);
             NBtn = FindViewById<Button>(Resource.Id.NBtn);
             NBtn.Click += NBtn_Click;
             NBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             NBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             NBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            IBtn = new Button(this);
             IBtn = FindViewById<Button>(Resource.Id.IBtn);
             IBtn.Click += IBtn_Click;
             IBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             IBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             IBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            PVBtn = new Button(this);
             PVBtn = FindViewById<Button>(Resource.Id.PVBtn);
             PVBtn.Click += PVBtn_Click;
             PVBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             PVBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             PVBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            FVBtn = new Button(this);
             FVBtn = FindViewById<Button>(Resource.Id.FVBtn);
             FVBtn.Click += FVBtn_Click;
             FVBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             FVBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             FVBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            PMTBtn = new Button(this);
             PMTBtn = FindViewById<Button>(Resource.Id.PMTBtn);
             PMTBtn.Click += PMTBtn_Click;
             PMTBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             PMTBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             PMTBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            PYBtn = new Button(this);
             PYBtn = FindViewById<Button>(Resource.Id.PYBtn);
             PYBtn.Click += PYBtn_Click;
             PYBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             PYBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             PYBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            CYBtn = new Button(this);
             CYBtn = FindViewById<Button>(Resource.Id.CYBtn);
             CYBtn.Click += CYBtn_Click;
             CYBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             CYBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             CYBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            IRRBtn = new Button(this);
             IRRBtn = FindViewById<Button>(Resource.Id.IRRBtn);
             IRRBtn.Click += IRRBtn_Click;
             IRRBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             IRRBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             IRRBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            NPVBtn = new Button(this);
             NPVBtn = FindViewById<Button>(Resource.Id.NPVBtn);
             NPVBtn.Click += NPVBtn_Click;
             NPVBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             NPVBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             NPVBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            CFBtn = new Button(this);
             CFBtn = FindViewById<Button>(Resource.Id.CFBtn);
             CFBtn.Click += CFBtn_Click;
             CFBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             CFBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             CFBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            EFFBtn = new Button(this);
             EFFBtn = FindViewById<Button>(Resource.Id.EFFBtn);
             EFFBtn.Click += EFFBtn_Click;
             EFFBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             EFFBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             EFFBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            MIRRBtn = new Button(this);
             MIRRBtn = FindViewById<Button>(Resource.Id.MIRRBtn);
             MIRRBtn.Click += MIRRBtn_Click;
             MIRRBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             MIRRBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             MIRRBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            BEGBtn = new Button(this);
             BEGBtn = FindViewById<Button>(Resource.Id.BEGBtn);
             BEGBtn.Click += BEGBtn_Click;
             // BEG uses a factor 0.1 smaller than the other financial keys, as does Deg further
@@ -500,69 +439,58 @@ namespace CalNew
             BEGBtn.SetTextSize(ComplexUnitType.Dip, (textsize * (arthfinFactor - 0.1f)));
             BEGBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             BEGBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            NomBtn = new Button(this);
             NomBtn = FindViewById<Button>(Resource.Id.NomBtn);
             NomBtn.Click += NomBtn_Click;
             NomBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             NomBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             NomBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            BondBtn = new Button(this);
             BondBtn = FindViewById<Button>(Resource.Id.BondBtn);
             BondBtn.Click += BondBtn_Click;
             BondBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             BondBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             BondBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            AmrtBtn = new Button(this);
             AmrtBtn = FindViewById<Button>(Resource.Id.AmrtBtn);
             AmrtBtn.Click += AmrtBtn_Click;
             AmrtBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             AmrtBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             AmrtBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            DeprBtn = new Button(this);
             DeprBtn = FindViewById<Button>(Resource.Id.DeprBtn);
             DeprBtn.Click += DeprBtn_Click;
             DeprBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             DeprBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             DeprBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            BreakEvnBtn = new Button(this);
             BreakEvnBtn = FindViewById<Button>(Resource.Id.BreakEvenBtn);
             BreakEvnBtn.Click += BreakEvnBtn_Click;
             BreakEvnBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             BreakEvnBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             BreakEvnBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            VarIBtn = new Button(this);
             VarIBtn = FindViewById<Button>(Resource.Id.VarIBtn);
             VarIBtn.Click += VarIBtn_Click;
             VarIBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             VarIBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             VarIBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            DataBtn = new Button(this);
             DataBtn = FindViewById<Button>(Resource.Id.DataBtn);
             DataBtn.Click += DataBtn_Click;
             DataBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             DataBtn.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
             DataBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            InvBtn = new Button(this);
             InvBtn = FindViewById<Button>(Resource.Id.InvBtn);
             InvBtn.Click += InvBtn_Click;
             InvBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             InvBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             InvBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            LnBtn = new Button(this);
             LnBtn = FindViewById<Button>(Resource.Id.LnBtn);
             LnBtn.Click += LnBtn_Click;
             LnBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             LnBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             LnBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            LogBtn = new Button(this);
             LogBtn = FindViewById<Button>(Resource.Id.LogBtn);
             LogBtn.Click += LogBtn_Click;
             LogBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             LogBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             LogBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            SqBtn = new Button(this);
             SqBtn = FindViewById<Button>(Resource.Id.SqBtn);
             SqBtn.Click += SqBtn_Click;
             SpannableString sq = new SpannableString("x2");
@@ -574,7 +502,6 @@ namespace CalNew
             SqBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             SqBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             SqBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TenxBtn = new Button(this);
             TenxBtn = FindViewById<Button>(Resource.Id.TenxBtn);
             TenxBtn.Click += TenxBtn_Click;
             // Only index 2, the "x", is raised; "10" stays on the baseline.
@@ -585,7 +512,6 @@ namespace CalNew
             TenxBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             TenxBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             TenxBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            XyBtn = new Button(this);
             XyBtn = FindViewById<Button>(Resource.Id.XyBtn);
             XyBtn.Click += XyBtn_Click;
             SpannableString xy = new SpannableString("yx");
@@ -595,7 +521,6 @@ namespace CalNew
             XyBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             XyBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             XyBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            RTBtn = new Button(this);
             RTBtn = FindViewById<Button>(Resource.Id.RTBtn);
             RTBtn.Click += RTBtn_Click;
             // The span covers only index 0, the leading "x", however many characters ROOT holds.
@@ -607,13 +532,11 @@ namespace CalNew
             RTBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             RTBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            SqrtBtn = new Button(this);
             SqrtBtn = FindViewById<Button>(Resource.Id.SqrtBtn);
             SqrtBtn.Click += SqrtBtn_Click;
             SqrtBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             SqrtBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             SqrtBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            ExBtn = new Button(this);
             ExBtn = FindViewById<Button>(Resource.Id.ExBtn);
             ExBtn.Click += ExBtn_Click;
             SpannableString ex = new SpannableString("ex");
@@ -623,25 +546,21 @@ namespace CalNew
             ExBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             ExBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             ExBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            DegBtn = new Button(this);
             DegBtn = FindViewById<Button>(Resource.Id.DegBtn);
             DegBtn.Click += DegBtn_Click;
             DegBtn.SetTextSize(ComplexUnitType.Dip, (textsize * (arthfinFactor - 0.1f)));
             DegBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             DegBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            FactBtn = new Button(this);
             FactBtn = FindViewById<Button>(Resource.Id.FactBtn);
             FactBtn.Click += FactBtn_Click;
             FactBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             FactBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             FactBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            SumBtn = new Button(this);
             SumBtn = FindViewById<Button>(Resource.Id.SumBtn);
             SumBtn.Click += SumBtn_Click;
             SumBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             SumBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             SumBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            CubeBtn = new Button(this);
             CubeBtn = FindViewById<Button>(Resource.Id.CubeBtn);
             CubeBtn.Click += CubeBtn_Click;
             SpannableString cube = new SpannableString("x3");
@@ -651,7 +570,6 @@ namespace CalNew
             CubeBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             CubeBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             CubeBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            CubeRtBtn = new Button(this);
             CubeRtBtn = FindViewById<Button>(Resource.Id.CubeRtBtn);
             CubeRtBtn.Click += CubeRtBtn_Click;
             // The leading "3" is raised and shrunk to sit before the root sign.
@@ -663,146 +581,123 @@ namespace CalNew
             CubeRtBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             CubeRtBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            SinBtn = new Button(this);
             SinBtn = FindViewById<Button>(Resource.Id.SinBtn);
             SinBtn.Click += SinBtn_Click;
             SinBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             SinBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             SinBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            CosBtn = new Button(this);
             CosBtn = FindViewById<Button>(Resource.Id.CosBtn);
             CosBtn.Click += CosBtn_Click;
             CosBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             CosBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             CosBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TanBtn = new Button(this);
             TanBtn = FindViewById<Button>(Resource.Id.TanBtn);
             TanBtn.Click += TanBtn_Click;
             TanBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             TanBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             TanBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            SinInvBtn = new Button(this);
             SinInvBtn = FindViewById<Button>(Resource.Id.SinInvBtn);
             SinInvBtn.Click += SinInvBtn_Click;
             SinInvBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             SinInvBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             SinInvBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            CosInvBtn = new Button(this);
             CosInvBtn = FindViewById<Button>(Resource.Id.CosInvBtn);
             CosInvBtn.Click += CosInvBtn_Click;
             CosInvBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             CosInvBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             CosInvBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TanInvBtn = new Button(this);
             TanInvBtn = FindViewById<Button>(Resource.Id.TanInvBtn);
             TanInvBtn.Click += TanInvBtn_Click;
             TanInvBtn.SetTextSize(ComplexUnitType.Dip, (textsize * arthfinFactor));
             TanInvBtn.SetTextColor(Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme)));
             TanInvBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            PercentBtn = new Button(this);
             PercentBtn = FindViewById<Button>(Resource.Id.PcBtn);
             PercentBtn.Click += PercentBtn_Click;
             // The number pad and operator keys use the base textsize with no factor.
             PercentBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             PercentBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             PercentBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            SignBtn = new Button(this);
             SignBtn = FindViewById<Button>(Resource.Id.SignBtn);
             SignBtn.Click += SignBtn_Click;
-            SignBtn.SetText(char.ConvertFromUtf32(0xB1).ToString(), TextView.BufferType.Spannable);
+            SignBtn.SetText(char.ConvertFromUtf32(0xB1), TextView.BufferType.Spannable);
             SignBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             SignBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             SignBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            DivBtn = new Button(this);
             DivBtn = FindViewById<Button>(Resource.Id.DivBtn);
             DivBtn.Click += DivBtn_Click;
             DivBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             DivBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             DivBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            MultBtn = new Button(this);
             MultBtn = FindViewById<Button>(Resource.Id.MultBtn);
             MultBtn.Click += MultBtn_Click;
-            MultBtn.SetText(char.ConvertFromUtf32(0xD7).ToString(), TextView.BufferType.Spannable);
+            MultBtn.SetText(char.ConvertFromUtf32(0xD7), TextView.BufferType.Spannable);
             MultBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             MultBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             MultBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            AddBtn = new Button(this);
             AddBtn = FindViewById<Button>(Resource.Id.AddBtn);
             AddBtn.Click += AddBtn_Click;
             AddBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             AddBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             AddBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            MinusBtn = new Button(this);
             MinusBtn = FindViewById<Button>(Resource.Id.MinusBtn);
             MinusBtn.Click += MinusBtn_Click;
             // The label is U+2212, a different character from the ASCII '-'.
-            MinusBtn.SetText(char.ConvertFromUtf32(0x2212).ToString(), TextView.BufferType.Spannable);
+            MinusBtn.SetText(char.ConvertFromUtf32(0x2212), TextView.BufferType.Spannable);
             MinusBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             MinusBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             MinusBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            SevenBtn = new Button(this);
             SevenBtn = FindViewById<Button>(Resource.Id.SevenBtn);
             SevenBtn.Click += SevenBtn_Click;
             SevenBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             SevenBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             SevenBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            EightBtn = new Button(this);
             EightBtn = FindViewById<Button>(Resource.Id.EightBtn);
             EightBtn.Click += EightBtn_Click;
             EightBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             EightBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             EightBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            NineBtn = new Button(this);
             NineBtn = FindViewById<Button>(Resource.Id.NineBtn);
             NineBtn.Click += NineBtn_Click;
             NineBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             NineBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             NineBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            FourBtn = new Button(this);
             FourBtn = FindViewById<Button>(Resource.Id.FourBtn);
             FourBtn.Click += FourBtn_Click;
             FourBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             FourBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             FourBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            FiveBtn = new Button(this);
             FiveBtn = FindViewById<Button>(Resource.Id.FiveBtn);
             FiveBtn.Click += FiveBtn_Click;
             FiveBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             FiveBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             FiveBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            SixBtn = new Button(this);
             SixBtn = FindViewById<Button>(Resource.Id.SixBtn);
             SixBtn.Click += SixBtn_Click;
             SixBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             SixBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             SixBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            OneBtn = new Button(this);
             OneBtn = FindViewById<Button>(Resource.Id.OneBtn);
             OneBtn.Click += OneBtn_Click;
             OneBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             OneBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             OneBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            TwoBtn = new Button(this);
             TwoBtn = FindViewById<Button>(Resource.Id.TwoBtn);
             TwoBtn.Click += TwoBtn_Click;
             TwoBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             TwoBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             TwoBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            ThreeBtn = new Button(this);
             ThreeBtn = FindViewById<Button>(Resource.Id.ThreeBtn);
             ThreeBtn.Click += ThreeBtn_Click;
             ThreeBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             ThreeBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             ThreeBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            EqualBtn = new Button(this);
             EqualBtn = FindViewById<Button>(Resource.Id.EqualsBtn);
             EqualBtn.Click += EqualBtn_Click;
-            EqualBtn.SetText(char.ConvertFromUtf32(0x3D).ToString(), TextView.BufferType.Spannable);
+            EqualBtn.SetText(char.ConvertFromUtf32(0x3D), TextView.BufferType.Spannable);
             EqualBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             EqualBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             EqualBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            ZeroBtn = new Button(this);
             ZeroBtn = FindViewById<Button>(Resource.Id.ZeroBtn);
             ZeroBtn.Click += ZeroBtn_Click;
             ZeroBtn.SetTextSize(ComplexUnitType.Dip, textsize);
@@ -811,13 +706,11 @@ namespace CalNew
             // of RequestFocus is not checked.
             ZeroBtn.RequestFocus(FocusSearchDirection.Down);
             ZeroBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            ZeroZeroBtn = new Button(this);
             ZeroZeroBtn = FindViewById<Button>(Resource.Id.ZeroZeroBtn);
             ZeroZeroBtn.Click += ZeroZeroBtn_Click;
             ZeroZeroBtn.SetTextSize(ComplexUnitType.Dip, textsize);
             ZeroZeroBtn.SetTextColor(Color.ParseColor(GetMatchingNumPadColor(HomeActivity.configApp.theme)));
             ZeroZeroBtn.SetTypeface(roboRegular, TypefaceStyle.Normal);
-            DecBtn = new Button(this);
             DecBtn = FindViewById<Button>(Resource.Id.DecBtn);
             DecBtn.Click += DecBtn_Click;
             DecBtn.SetTextSize(ComplexUnitType.Dip, textsize);
