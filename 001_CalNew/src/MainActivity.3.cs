@@ -24,11 +24,8 @@ namespace CalNew
         {
             try
             {
-                int x1 = ScrollViewPad.ScrollX;
-                int y1 = ScrollViewPad.ScrollY;
-
-                float x2 = e.Event.GetX();
-                float y2 = e.Event.GetY();
+                float touchX = e.Event.GetX();
+                float touchY = e.Event.GetY();
 
 
 
@@ -42,11 +39,11 @@ namespace CalNew
                 }
                 else if (HomeActivity.configApp.thumbPresent == CalNew.Config.thumb.right)
                 {
-                    isInScrollBar = x2 >= (HomeActivity.configApp.width - padding * 2.5f);
+                    isInScrollBar = touchX >= (HomeActivity.configApp.width - padding * 2.5f);
                 }
                 else if (HomeActivity.configApp.thumbPresent == CalNew.Config.thumb.left)
                 {
-                    isInScrollBar = x2 <= (padding * 2.5f);
+                    isInScrollBar = touchX <= (padding * 2.5f);
                 }
 
                 if (isInScrollBar)
@@ -60,7 +57,7 @@ namespace CalNew
                         {
                             // H1 scales with screen height. Example: height 1900 and padding 20
                             // give 1900 / 38 * 20 * 0.7253885865211487 - 10, about 715.4.
-                            float H1 = System.Convert.ToSingle(Convert.ToSingle(HomeActivity.configApp.height / 38d * 20 * 0.7253885865211487) - (float)padding / 2f);
+                            float H1 = Convert.ToSingle(HomeActivity.configApp.height / 38d * 20 * 0.7253885865211487) - padding / 2f;
 
                             for (int i = 0; i < e.Event.HistorySize; i++)
                             {
@@ -89,15 +86,14 @@ namespace CalNew
                                     // The window spans 15% of H1 on each side of the sample's Y.
                                     float upperLimit = historicalY - .15f * H1;
                                     float lowerLimit = historicalY + .15f * H1;
-                                    if (historicalY < y2)
+                                    if (historicalY < touchY)
                                     {
                                         // This is the distance from the sample to the current Y.
                                         // It is positive when the finger moved down, so the pad
                                         // scrolls down by the same number of pixels.
                                         // Convert.ToInt32 rounds to the nearest value, with halves
                                         // going to even.
-                                        int d1 = Convert.ToInt32(y2 - historicalY);
-                                        int sY = ScrollViewPad.ScrollY;
+                                        int deltaY = Convert.ToInt32(touchY - historicalY);
 
 
                                         // Only the first sample can trigger a scroll, and the
@@ -115,7 +111,7 @@ namespace CalNew
                                             {
                                                 // Posted so the scroll runs on a later pass of the
                                                 // UI loop rather than inside the touch dispatch.
-                                                ScrollViewPad.Post(() => ScrollViewPad.SmoothScrollBy(0, d1));
+                                                ScrollViewPad.Post(() => ScrollViewPad.SmoothScrollBy(0, deltaY));
 
                                                 break;
                                             }
@@ -125,10 +121,10 @@ namespace CalNew
                                         }
 
                                     }
-                                    else if (historicalY > y2)
+                                    else if (historicalY > touchY)
                                     {
                                         // The value is negative here, so the pad scrolls up.
-                                        int d1 = Convert.ToInt32(y2 - historicalY);
+                                        int deltaY = Convert.ToInt32(touchY - historicalY);
 
 
                                         if (i == 0)
@@ -138,7 +134,7 @@ namespace CalNew
                             (ScrollViewPad.ScrollY >= 1 * H1 && ScrollViewPad.ScrollY < (2 * H1) && ((ScrollViewPad.ScrollY - H1 + .33333333f * H1) <= lowerLimit || (ScrollViewPad.ScrollY - H1 + .33333333f * H1) >= upperLimit)) ||
                             (ScrollViewPad.ScrollY >= 2 * H1 && ScrollViewPad.ScrollY <= 3 * H1 && ((ScrollViewPad.ScrollY - 2 * H1 + .66666666f * H1) <= lowerLimit || (ScrollViewPad.ScrollY - 2 * H1 + .66666666f * H1) >= upperLimit)))
                                             {
-                                                ScrollViewPad.Post(() => ScrollViewPad.SmoothScrollBy(0, d1));
+                                                ScrollViewPad.Post(() => ScrollViewPad.SmoothScrollBy(0, deltaY));
                                                 break;
 
                                             }
@@ -177,13 +173,13 @@ namespace CalNew
                 // ends.
                 int posY = ((TextView)sender).Layout.GetLineTop(((TextView)sender).Layout.LineCount - 1);
                 int height = ((TextView)sender).Height;
-                // Despite the name this is the height of one line in pixels. All scroll offsets
-                // below are multiples of it.
-                int linesDisplayed = ((TextView)sender).LineHeight;
+                // This is the height of one line in pixels. All scroll offsets below are
+                // multiples of it.
+                int lineHeight = ((TextView)sender).LineHeight;
 
 
                 // exclute lines below visiable height
-                int diff = (posY + linesDisplayed) - height;
+                int diff = (posY + lineHeight) - height;
 
                 int lc = ((TextView)sender).Layout.LineCount - 1;
 
@@ -198,15 +194,15 @@ namespace CalNew
                 if (diff > 0 && scrollY == 0 && lineCountTextExp == 0)
                 {
                     lineCountTextExp = (((TextView)sender).Layout.LineCount) - 2;
-                    ((TextView)sender).ScrollTo(0, linesDisplayed);
+                    ((TextView)sender).ScrollTo(0, lineHeight);
                 }
-                else if (diff > 0 && lineCountTextExp > 0 && scrollY != (lc - lineCountTextExp) * linesDisplayed)
+                else if (diff > 0 && lineCountTextExp > 0 && scrollY != (lc - lineCountTextExp) * lineHeight)
                 {
-                    ((TextView)sender).ScrollTo(0, (lc - lineCountTextExp) * linesDisplayed);
+                    ((TextView)sender).ScrollTo(0, (lc - lineCountTextExp) * lineHeight);
                 }
-                else if (lineCountTextExp > 0 && (lineCountTextExp + scrollY / linesDisplayed) != lc)
+                else if (lineCountTextExp > 0 && (lineCountTextExp + scrollY / lineHeight) != lc)
                 {
-                    ((TextView)sender).ScrollTo(0, (lc - lineCountTextExp) * linesDisplayed);
+                    ((TextView)sender).ScrollTo(0, (lc - lineCountTextExp) * lineHeight);
                 }
 
 
@@ -229,7 +225,7 @@ namespace CalNew
             {
                 // When the text is exactly "|", the view's animation is stopped before the new
                 // text replaces it.
-                if (TextViewMain.Text.ToString().Equals("|"))
+                if (TextViewMain.Text.Equals("|"))
                 {
                     TextViewMain.ClearAnimation();
                 }
@@ -242,16 +238,16 @@ namespace CalNew
 
                 // In a before-change event AfterCount is the length of the text about to be
                 // inserted, so the estimate is for the new text, not the old.
-                var before = e.AfterCount;
+                var insertedCount = e.AfterCount;
 
                 // One character is left out, so shrinking starts only when the text is at least a
                 // character over. Example: size 80 gives 60 per character, and 12 characters give
                 // 12 * 60 - 60 = 660.
-                float measuredWidth = (float)before * originalItemWidth - originalItemWidth;
+                float measuredWidth = insertedCount * originalItemWidth - originalItemWidth;
 
 
 
-                float viewWidth = (float)TextViewMain.Width;
+                float viewWidth = TextViewMain.Width;
 
                 // Shrink only when the text is growing and the estimate already fills the width.
                 if (measuredWidth >= viewWidth && e.AfterCount > e.BeforeCount)
@@ -262,7 +258,7 @@ namespace CalNew
 
                         var itemWidth = current * 0.75f;
 
-                        var measuredWidth2 = (float)before * itemWidth;
+                        var measuredWidth2 = insertedCount * itemWidth;
 
                         if (LinTele.Visibility == ViewStates.Visible)
                         {
@@ -276,7 +272,7 @@ namespace CalNew
 
                                 itemWidth = current * 0.75f;
 
-                                measuredWidth2 = (float)before * itemWidth;
+                                measuredWidth2 = insertedCount * itemWidth;
 
                                 TextViewMain.Paint.TextSize = current;
 
@@ -291,7 +287,7 @@ namespace CalNew
 
                                 itemWidth = current * 0.75f;
 
-                                measuredWidth2 = (float)before * itemWidth;
+                                measuredWidth2 = insertedCount * itemWidth;
 
                                 TextViewMain.Paint.TextSize = current;
 
@@ -311,7 +307,7 @@ namespace CalNew
 
                         var itemWidth = current * 0.75f;
 
-                        var measuredWidth2 = (float)before * itemWidth;
+                        var measuredWidth2 = insertedCount * itemWidth;
 
                         if (LinTele.Visibility == ViewStates.Visible)
                         {
@@ -323,7 +319,7 @@ namespace CalNew
 
                                 itemWidth = current * 0.75f;
 
-                                measuredWidth2 = (float)before * itemWidth;
+                                measuredWidth2 = insertedCount * itemWidth;
 
                                 TextViewMain.Paint.TextSize = current;
 
@@ -340,7 +336,7 @@ namespace CalNew
 
                                 itemWidth = current * 0.75f;
 
-                                measuredWidth2 = (float)before * itemWidth;
+                                measuredWidth2 = insertedCount * itemWidth;
 
                                 TextViewMain.Paint.TextSize = current;
 
@@ -1050,7 +1046,7 @@ namespace CalNew
                 SettingsUtil.SoundOnOff(this, HomeActivity.configApp, OpenBracketBtn);
                 CEBtnTextRestore();
 
-                string value = TextViewMain.Text.ToString();
+                string value = TextViewMain.Text;
                 value = CheckDecimalCompleteOrNegativeValueBracketsOrPowerValue(value);
 
                 if (StandardExpression.ToString().Length > 0)
@@ -1125,9 +1121,9 @@ namespace CalNew
 
                 // This is checked before anything is appended, so it reflects the expression as it
                 // was before this press. A non-negative result counts as found.
-                bool isWPrev = CalculationUtil.WSquareExists(StandardExpression) >= 0 ? true : false;
+                bool isWPrev = CalculationUtil.WSquareExists(StandardExpression) >= 0;
 
-                string value = TextViewMain.Text.ToString();
+                string value = TextViewMain.Text;
                 // When ComputedVal is false, this display value is what the branches below append
                 // together with ")".
                 value = CheckDecimalCompleteOrNegativeValueBracketsOrPowerValue(value);
