@@ -38,11 +38,11 @@ namespace CalNew
                         // an invalid operation instead.
                         if (CalculationUtil.ValidateBrackets(StandardExpression))                                             // very important
                         {
-                            decimal des;
+                            decimal result;
                             HistoryItem item = new HistoryItem();
                             if (ComputedVal == false)                       // take into consideration the history
                             {
-                                string mainTextStatement = TextViewMain.Text.ToString();
+                                string mainTextStatement = TextViewMain.Text;
                                 mainTextStatement = CheckDecimalCompleteOrNegativeValueBracketsOrPowerValue(mainTextStatement);
                                 // The number on display joins the expression only when digits were
                                 // typed after +, -, × or ÷. Otherwise an empty span is appended.
@@ -61,10 +61,10 @@ namespace CalNew
                             item.Indexes = HistoryItem.GetSpannableIndexes(StandardExpression);
                             StandardExpression = AdditionalOpExceptionHandler(StandardExpression);          // deal with additional operator exception ex :- 5+ 6 * ¹ / - --> 2 then we need to add * - --> 1 they didn't take it into consideration.
                             string ExpressionContainer = CalculationUtil.ReStandardExpression(StandardExpression);      // we  are using a temp Exprsssion in order not to modify the standard Expression container, we just pass it the ReStandard expression, cause we need that in order to have a validation text for easy evaluation
-                            des = CalculationUtil.BracketEvaluate(ExpressionContainer,TrigMode);                        // so that all brackets placed are for a multiplication instruction
+                            result = CalculationUtil.BracketEvaluate(ExpressionContainer,TrigMode);                        // so that all brackets placed are for a multiplication instruction
                             // Grows the result from its centre over 400 ms after a 20 ms delay.
                             // With RepeatCount at 0, the reverse mode never plays.
-                            scale = new ScaleAnimation(0.0f, 1.0f, 0.0f, 1.0f,Dimension.RelativeToSelf, (float)0.5, Dimension.RelativeToSelf,(float)0.5);
+                            scale = new ScaleAnimation(0.0f, 1.0f, 0.0f, 1.0f,Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf,0.5f);
                             scale.RepeatMode = RepeatMode.Reverse;
                             scale.Duration = 400;
                             scale.RepeatCount = 0;
@@ -72,8 +72,8 @@ namespace CalNew
                             TextViewMain.StartAnimation(scale);
                             // The same formatted string is stored as the history answer, so
                             // history and display match.
-                            TextViewMain.Text = SettingsUtil.ToDisplayableResultString(des.ToString(),HomeActivity.configApp);          // output result based on preferences (SettingsUtil.ToDisplayableResultString(des.ToString(),HomeActivity.configApp))
-                            item.Answer = SettingsUtil.ToDisplayableResultString(des.ToString(), HomeActivity.configApp);
+                            TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(),HomeActivity.configApp);          // output result based on preferences (SettingsUtil.ToDisplayableResultString(result.ToString(),HomeActivity.configApp))
+                            item.Answer = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
                             // Reached only after evaluation succeeds. If BracketEvaluate throws,
                             // nothing goes into history and StandardExpression is kept.
                             HomeActivity.calHistory.Add(item);
@@ -96,9 +96,9 @@ namespace CalNew
                 }
 
             }
-            catch (System.Exception j)                                                                                       // general use exceptions
+            catch (System.Exception ex)                                                                                       // general use exceptions
             {
-                RaiseError(j);
+                RaiseError(ex);
             }
         }
 
@@ -234,7 +234,7 @@ namespace CalNew
                         // Worksheet keys are the enum's underlying value written as a number,
                         // since GetHashCode of an enum returns that value. Enum.Parse accepts
                         // numeric text, so the key maps back to the function being edited.
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                     else
                     {
@@ -243,7 +243,7 @@ namespace CalNew
                         ComputedVal = true;
                         TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
                         Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                 }
             }
@@ -332,7 +332,7 @@ namespace CalNew
                         ComputedVal = true;
                         TextViewMain.Text = vals[currentIndex - 1].ToString();
                         Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                     else
                     {
@@ -341,7 +341,7 @@ namespace CalNew
                         ComputedVal = true;
                         TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
                         Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                 }
             }
@@ -356,7 +356,7 @@ namespace CalNew
             {
                 // The press is ignored when the display holds 16 or more characters of a number
                 // still being typed, unless the last operator was Xy. After ROOT it always runs.
-                if (!((TextViewMain.Text.ToString().Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
+                if (!((TextViewMain.Text.Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
                 {
                     ShowRoundCircle(SignBtn,false);
                     SettingsUtil.VibrateOnOff(this, HomeActivity.configApp);
@@ -369,8 +369,8 @@ namespace CalNew
                         TextViewMain.Text = "-";
                         ++DigitsAddedCurrenOp;
                     }
-                    else if (!TextViewMain.Text.ToString().Contains("-")) TextViewMain.Text = "-" + TextViewMain.Text;                    // concatenate "-" sign
-                    else if (TextViewMain.Text.ToString().Contains("-")) TextViewMain.Text = TextViewMain.Text.Substring(1);           // removed "-" sign
+                    else if (!TextViewMain.Text.Contains("-")) TextViewMain.Text = "-" + TextViewMain.Text;                    // concatenate "-" sign
+                    else if (TextViewMain.Text.Contains("-")) TextViewMain.Text = TextViewMain.Text.Substring(1);           // removed "-" sign
                 }
             }
             catch (System.Exception ex)
@@ -384,7 +384,7 @@ namespace CalNew
             try
             {
                 // Same length guard as SignBtn_Click.
-                if (!((TextViewMain.Text.ToString().Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
+                if (!((TextViewMain.Text.Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
                 {
                     ShowRoundCircle(DecBtn,false);
                     SettingsUtil.VibrateOnOff(this, HomeActivity.configApp);
@@ -397,7 +397,7 @@ namespace CalNew
                     // its limit (fontChangeTimes at 3 or -3), digits were typed, and the text
                     // already reaches 2.4 times the width limit. Example: a limit of 400 gives
                     // 960, so at a text size of 60 the 16th character reaches it.
-                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && numOfChar >= (textViewTextSizeDP * (float)2.4) && DigitsAddedCurrenOp != 0)
+                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && numOfChar >= (textViewTextSizeDP * 2.4f) && DigitsAddedCurrenOp != 0)
                     {
                         // max digits reached, the decimal point is ignored
                     }
@@ -417,7 +417,7 @@ namespace CalNew
                             ++DigitsAddedCurrenOp;
                             ComputedVal = false;
                         }
-                        else if (!TextViewMain.Text.ToString().Contains(".")) TextViewMain.Text = TextViewMain.Text + ".";
+                        else if (!TextViewMain.Text.Contains(".")) TextViewMain.Text = TextViewMain.Text + ".";
                     }
                 }
             }
@@ -431,7 +431,7 @@ namespace CalNew
         {
             try
             {
-                string d;
+                string key;
                 string[] keys = new string[100];
                 string[] vals = new string[100];
                 ShowTopButtonRipple(CEBtn);
@@ -465,7 +465,7 @@ namespace CalNew
                     AnimSet.FillEnabled = false;
                     AnimSet.AnimationEnd += AnimSet_AnimationEnd;
                     TextViewMain.StartAnimation(AnimSet);
-                    if (TextViewTele.Text.ToString().Length > 0)
+                    if (TextViewTele.Text.Length > 0)
                     {
                         translate = new TranslateAnimation(0, 0, 0, -0.75f * TextViewTele.Height);
                         alpha = new AlphaAnimation(1.0f, 0.0f);
@@ -487,8 +487,8 @@ namespace CalNew
                         {
                             if (!(currentIndex - 1 > entries.Count - 1))
                             {
-                                d = keys[currentIndex - 1];
-                                entries[d] = string.Empty;
+                                key = keys[currentIndex - 1];
+                                entries[key] = string.Empty;
                             }
                         }
                     }
