@@ -5,7 +5,6 @@ using Android.Text;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using VelbeVel;
 
 namespace CalNew
 {

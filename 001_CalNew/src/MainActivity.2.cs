@@ -1,9 +1,7 @@
 using System;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.Graphics;
-using Android.OS;
 using Android.Text;
 using Android.Text.Method;
 using Android.Text.Style;
@@ -11,7 +9,6 @@ using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using VelbeVel;
 
 namespace CalNew
 {

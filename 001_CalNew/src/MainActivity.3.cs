@@ -1,6 +1,5 @@
 using System;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.Media;
 using Android.OS;
@@ -8,7 +7,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using VelbeVel;
-using static Android.Views.View;
 using static Android.Widget.TextView;
 
 namespace CalNew

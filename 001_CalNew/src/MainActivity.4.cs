@@ -1,10 +1,8 @@
 using Android.App;
 using Android.Widget;
-using Android.OS;
 using Android.Content.PM;
 using System;
 using Android.Text;
-using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Media;
 using Android.Content;
@@ -12,7 +10,6 @@ using System.Collections.Generic;
 using Android.Views;
 using Android.Views.Animations;
 using VelbeVel;
-using Java.Lang;
 using System.Linq;
 
 namespace CalNew

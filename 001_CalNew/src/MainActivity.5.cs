@@ -1,11 +1,8 @@
 using System;
-using Android;
 using Android.App;
 using Android.Widget;
-using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Content;
 using Android.Content.PM;
 using VelbeVel;

@@ -1,10 +1,8 @@
 using System;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
-using Android.Views;
 using Android.Graphics;
 using Android.Views.Animations;
 using VelbeVel;

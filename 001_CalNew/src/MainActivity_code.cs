@@ -1,15 +1,12 @@
 using System;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.Content.Res;
 using Android.OS;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using VelbeVel;
 
 namespace CalNew
     {
