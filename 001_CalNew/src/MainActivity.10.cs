@@ -84,18 +84,18 @@ namespace CalNew
             {
                 switch (i)
                 {
-                    case 0: RecordEntry(EnumFinFunctions.CYr.GetHashCode().ToString(), FinanceCal.CY.ToString()); ; break;
-                    case 1: RecordEntry(EnumFinFunctions.Eff.GetHashCode().ToString(), FinanceCal.EFF.ToString()); ; break;
-                    case 2: RecordEntry(EnumFinFunctions.Fv.GetHashCode().ToString(), FinanceCal.FV.ToString()); ; break;
-                    case 3: RecordEntry(EnumFinFunctions.Irr.GetHashCode().ToString(), FinanceCal.IRR.ToString()); ; break;
-                    case 4: RecordEntry(EnumFinFunctions.IYr.GetHashCode().ToString(), FinanceCal.IY.ToString()); ; break;
-                    case 5: RecordEntry(EnumFinFunctions.Mirr.GetHashCode().ToString(), FinanceCal.MIRR.ToString()); ; break;
-                    case 6: RecordEntry(EnumFinFunctions.N.GetHashCode().ToString(), FinanceCal.N.ToString()); ; break;
-                    case 7: RecordEntry(EnumFinFunctions.Nom.GetHashCode().ToString(), FinanceCal.NOM.ToString()); ; break;
-                    case 8: RecordEntry(EnumFinFunctions.Npv.GetHashCode().ToString(), FinanceCal.NPV.ToString()); ; break;
-                    case 9: RecordEntry(EnumFinFunctions.Pmt.GetHashCode().ToString(), FinanceCal.PMT.ToString()); ; break;
-                    case 10: RecordEntry(EnumFinFunctions.Pv.GetHashCode().ToString(), FinanceCal.PV.ToString()); ; break;
-                    case 11: RecordEntry(EnumFinFunctions.PYr.GetHashCode().ToString(), FinanceCal.PY.ToString()); ; break;
+                    case 0: RecordEntry(EnumFinFunctions.CYr.GetHashCode().ToString(), FinanceCal.CY.ToString()); break;
+                    case 1: RecordEntry(EnumFinFunctions.Eff.GetHashCode().ToString(), FinanceCal.EFF.ToString()); break;
+                    case 2: RecordEntry(EnumFinFunctions.Fv.GetHashCode().ToString(), FinanceCal.FV.ToString()); break;
+                    case 3: RecordEntry(EnumFinFunctions.Irr.GetHashCode().ToString(), FinanceCal.IRR.ToString()); break;
+                    case 4: RecordEntry(EnumFinFunctions.IYr.GetHashCode().ToString(), FinanceCal.IY.ToString()); break;
+                    case 5: RecordEntry(EnumFinFunctions.Mirr.GetHashCode().ToString(), FinanceCal.MIRR.ToString()); break;
+                    case 6: RecordEntry(EnumFinFunctions.N.GetHashCode().ToString(), FinanceCal.N.ToString()); break;
+                    case 7: RecordEntry(EnumFinFunctions.Nom.GetHashCode().ToString(), FinanceCal.NOM.ToString()); break;
+                    case 8: RecordEntry(EnumFinFunctions.Npv.GetHashCode().ToString(), FinanceCal.NPV.ToString()); break;
+                    case 9: RecordEntry(EnumFinFunctions.Pmt.GetHashCode().ToString(), FinanceCal.PMT.ToString()); break;
+                    case 10: RecordEntry(EnumFinFunctions.Pv.GetHashCode().ToString(), FinanceCal.PV.ToString()); break;
+                    case 11: RecordEntry(EnumFinFunctions.PYr.GetHashCode().ToString(), FinanceCal.PY.ToString()); break;
                 }
             }
         }
