@@ -130,7 +130,7 @@ namespace CalNew
                             // and its label share one index. Example: with CF at 3, key cf3 is
                             // recorded and CF is left at 4. The value starts empty, which the
                             // stepping code shows as 0.
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + CF.ToString() + HISTORYEQUAL;
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + CF.ToString() + HISTORYEQUAL;
                             InitializeFormulaCalc();
                             RecordEntry(EnumFinFunctions.Cf.ToString().ToLower() + CF++, string.Empty);
                             FinFunction = EnumFinFunctions.Cf;
@@ -138,7 +138,7 @@ namespace CalNew
                         }
                         else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()].ToString() + dataY.ToString() + HISTORYEQUAL;
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()] + dataY.ToString() + HISTORYEQUAL;
                             InitializeFormulaCalc();
                             RecordEntry(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode()) + dataY++, string.Empty);
                             FinFunction = EnumFinFunctions.DataY;
@@ -146,7 +146,7 @@ namespace CalNew
                         }
                         else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()].ToString() + dataX.ToString() + HISTORYEQUAL;
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()] + dataX.ToString() + HISTORYEQUAL;
                             InitializeFormulaCalc();
                             RecordEntry(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode()) + dataX++, string.Empty);
                             FinFunction = EnumFinFunctions.DataX;
@@ -160,25 +160,25 @@ namespace CalNew
                         // Cash-flow keys are "cf" plus an index, so Substring(2) leaves the index;
                         // data keys use a one-character prefix, hence Substring(1) below. An empty
                         // stored value is shown as 0.
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.Cf;
                         CF++;
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()].ToString() + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()] + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataX;
                         dataX++;
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()].ToString() + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()] + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataY;
                         // While both counters are still 0, they advance together here; otherwise
                         // only dataY moves.
@@ -196,18 +196,18 @@ namespace CalNew
                     {
                         if (vals[currentIndex - 2] == EnumDeprConvention.DayConverting.ToString())
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex]].ToString() + HISTORYEQUAL + vals[currentIndex].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex]] + HISTORYEQUAL + vals[currentIndex];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex].ToString();
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex]].ToString());
+                        TextViewMain.Text = vals[currentIndex];
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex]]);
                             FinFunction = EnumFinFunctions.DeprYearToCompute;
                             currentIndex++;
                         }
                         else { 
-                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString() + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]] + HISTORYEQUAL + vals[currentIndex - 1];
                             ComputedVal = true;
-                            TextViewMain.Text = vals[currentIndex - 1].ToString();
-                            Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                            TextViewMain.Text = vals[currentIndex - 1];
+                            Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                             FinFunction = EnumFinFunctions.DeprDateOfPurchase;
                         }
                     }
@@ -223,11 +223,11 @@ namespace CalNew
                         // Dates, types, conventions and methods are shown exactly as stored. Only
                         // the numeric entries in the else branch go through
                         // ToDisplayableResultString.
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString();
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                        TextViewMain.Text = vals[currentIndex - 1];
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                         // Worksheet keys are the enum's underlying value written as a number,
                         // since GetHashCode of an enum returns that value. Enum.Parse accepts
                         // numeric text, so the key maps back to the function being edited.
@@ -235,11 +235,11 @@ namespace CalNew
                     }
                     else
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                         FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                 }
@@ -270,9 +270,9 @@ namespace CalNew
                     else return;                                                            // the index has reached the first value
                     if (keys[currentIndex - 1].Contains(EnumFinFunctions.Cf.ToString().ToLower()))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + (vals[currentIndex - 1].ToString() == string.Empty ? "0" : vals[currentIndex - 1].ToString());
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + (vals[currentIndex - 1] == string.Empty ? "0" : vals[currentIndex - 1]);
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.Cf;
                         // While stepping down, CF is kept one ahead of the cash flow on display, so
                         // stepping up takes it back by one. Example: from cf3 with CF at 4, cf2 is
@@ -281,9 +281,9 @@ namespace CalNew
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()].ToString() + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()] + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" :SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" :SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataX;
                         // Stepping up from a y entry undoes the dataY++ that stepping down onto it
                         // made, so both counters stay one ahead of the entries shown.
@@ -291,9 +291,9 @@ namespace CalNew
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()].ToString()+ keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()]+ keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataY;
                         dataX--;
                     }
@@ -301,17 +301,17 @@ namespace CalNew
                     {
                         if (vals[currentIndex - 2] == EnumDeprConvention.DayConverting.ToString())
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprConv.GetHashCode().ToString()].ToString() + HISTORYEQUAL + vals[currentIndex - 2].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprConv.GetHashCode().ToString()] + HISTORYEQUAL + vals[currentIndex - 2];
                             ComputedVal = true;
-                            TextViewMain.Text = vals[currentIndex - 2].ToString();
+                            TextViewMain.Text = vals[currentIndex - 2];
                             FinFunction = EnumFinFunctions.DeprConv;
                             currentIndex--;
                         }
                         else
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprDateOfPurchase.GetHashCode().ToString()].ToString() + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprDateOfPurchase.GetHashCode().ToString()] + HISTORYEQUAL + vals[currentIndex - 1];
                             ComputedVal = true;
-                            TextViewMain.Text = vals[currentIndex-1].ToString();
+                            TextViewMain.Text = vals[currentIndex-1];
                             FinFunction = EnumFinFunctions.DeprDateOfPurchase;
                         }
                     }
@@ -324,20 +324,20 @@ namespace CalNew
                          keys[currentIndex-1].Equals(EnumFinFunctions.DeprConv.GetHashCode().ToString())||
                         keys[currentIndex-1].Equals(EnumFinFunctions.DeprMethod.GetHashCode().ToString()))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString();
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                        TextViewMain.Text = vals[currentIndex - 1];
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                         FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                     else
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                         FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                 }
