@@ -387,14 +387,14 @@ namespace CalNew
                     SettingsUtil.VibrateOnOff(this, HomeActivity.configApp);
                     SettingsUtil.SoundOnOff(this, HomeActivity.configApp, DecBtn);
                     CEBtnTextRestore();
-                    float textViewTextSizeDP = ConfigurationUtil.GetTextSizeInDP(this, Convert.ToSingle(TextViewMain.Width));
+                    float viewWidthDP = ConfigurationUtil.GetTextSizeInDP(this, Convert.ToSingle(TextViewMain.Width));
                     float mDigitTextSize = TextViewMain.TextSize;
-                    float numOfChar = TextViewMain.Text.ToCharArray().Length * mDigitTextSize;  // max characters in TextViewMain should be 2.3, due to width constrain we only consider 2.4 to be safe
+                    float textWidth = TextViewMain.Text.Length * mDigitTextSize;  // max characters in TextViewMain should be 2.3, due to width constrain we only consider 2.4 to be safe
                     // The point is dropped only when all three hold: the font has been shrunk to
                     // its limit (fontChangeTimes at 3 or -3), digits were typed, and the text
                     // already reaches 2.4 times the width limit. Example: a limit of 400 gives
                     // 960, so at a text size of 60 the 16th character reaches it.
-                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && numOfChar >= (textViewTextSizeDP * 2.4f) && DigitsAddedCurrenOp != 0)
+                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && textWidth >= (viewWidthDP * 2.4f) && DigitsAddedCurrenOp != 0)
                     {
                         // max digits reached, the decimal point is ignored
                     }
