@@ -1,10 +1,8 @@
 using Android.App;
 using Android.Widget;
-using Android.OS;
 using Android.Content.PM;
 using System;
 using Android.Text;
-using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Media;
 using Android.Content;
@@ -12,7 +10,6 @@ using System.Collections.Generic;
 using Android.Views;
 using Android.Views.Animations;
 using VelbeVel;
-using Java.Lang;
 using System.Linq;
 
 namespace CalNew
@@ -38,11 +35,11 @@ namespace CalNew
                         // an invalid operation instead.
                         if (CalculationUtil.ValidateBrackets(StandardExpression))                                             // very important
                         {
-                            decimal des;
+                            decimal result;
                             HistoryItem item = new HistoryItem();
                             if (ComputedVal == false)                       // take into consideration the history
                             {
-                                string mainTextStatement = TextViewMain.Text.ToString();
+                                string mainTextStatement = TextViewMain.Text;
                                 mainTextStatement = CheckDecimalCompleteOrNegativeValueBracketsOrPowerValue(mainTextStatement);
                                 // The number on display joins the expression only when digits were
                                 // typed after +, -, × or ÷. Otherwise an empty span is appended.
@@ -61,10 +58,10 @@ namespace CalNew
                             item.Indexes = HistoryItem.GetSpannableIndexes(StandardExpression);
                             StandardExpression = AdditionalOpExceptionHandler(StandardExpression);          // deal with additional operator exception ex :- 5+ 6 * ¹ / - --> 2 then we need to add * - --> 1 they didn't take it into consideration.
                             string ExpressionContainer = CalculationUtil.ReStandardExpression(StandardExpression);      // we  are using a temp Exprsssion in order not to modify the standard Expression container, we just pass it the ReStandard expression, cause we need that in order to have a validation text for easy evaluation
-                            des = CalculationUtil.BracketEvaluate(ExpressionContainer,TrigMode);                        // so that all brackets placed are for a multiplication instruction
+                            result = CalculationUtil.BracketEvaluate(ExpressionContainer,TrigMode);                        // so that all brackets placed are for a multiplication instruction
                             // Grows the result from its centre over 400 ms after a 20 ms delay.
                             // With RepeatCount at 0, the reverse mode never plays.
-                            scale = new ScaleAnimation(0.0f, 1.0f, 0.0f, 1.0f,Dimension.RelativeToSelf, (float)0.5, Dimension.RelativeToSelf,(float)0.5);
+                            scale = new ScaleAnimation(0.0f, 1.0f, 0.0f, 1.0f,Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf,0.5f);
                             scale.RepeatMode = RepeatMode.Reverse;
                             scale.Duration = 400;
                             scale.RepeatCount = 0;
@@ -72,8 +69,8 @@ namespace CalNew
                             TextViewMain.StartAnimation(scale);
                             // The same formatted string is stored as the history answer, so
                             // history and display match.
-                            TextViewMain.Text = SettingsUtil.ToDisplayableResultString(des.ToString(),HomeActivity.configApp);          // output result based on preferences (SettingsUtil.ToDisplayableResultString(des.ToString(),HomeActivity.configApp))
-                            item.Answer = SettingsUtil.ToDisplayableResultString(des.ToString(), HomeActivity.configApp);
+                            TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(),HomeActivity.configApp);          // output result based on preferences (SettingsUtil.ToDisplayableResultString(result.ToString(),HomeActivity.configApp))
+                            item.Answer = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
                             // Reached only after evaluation succeeds. If BracketEvaluate throws,
                             // nothing goes into history and StandardExpression is kept.
                             HomeActivity.calHistory.Add(item);
@@ -96,9 +93,9 @@ namespace CalNew
                 }
 
             }
-            catch (System.Exception j)                                                                                       // general use exceptions
+            catch (System.Exception ex)                                                                                       // general use exceptions
             {
-                RaiseError(j);
+                RaiseError(ex);
             }
         }
 
@@ -133,7 +130,7 @@ namespace CalNew
                             // and its label share one index. Example: with CF at 3, key cf3 is
                             // recorded and CF is left at 4. The value starts empty, which the
                             // stepping code shows as 0.
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + CF.ToString() + HISTORYEQUAL;
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + CF.ToString() + HISTORYEQUAL;
                             InitializeFormulaCalc();
                             RecordEntry(EnumFinFunctions.Cf.ToString().ToLower() + CF++, string.Empty);
                             FinFunction = EnumFinFunctions.Cf;
@@ -141,7 +138,7 @@ namespace CalNew
                         }
                         else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()].ToString() + dataY.ToString() + HISTORYEQUAL;
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()] + dataY.ToString() + HISTORYEQUAL;
                             InitializeFormulaCalc();
                             RecordEntry(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode()) + dataY++, string.Empty);
                             FinFunction = EnumFinFunctions.DataY;
@@ -149,7 +146,7 @@ namespace CalNew
                         }
                         else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()].ToString() + dataX.ToString() + HISTORYEQUAL;
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()] + dataX.ToString() + HISTORYEQUAL;
                             InitializeFormulaCalc();
                             RecordEntry(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode()) + dataX++, string.Empty);
                             FinFunction = EnumFinFunctions.DataX;
@@ -163,25 +160,25 @@ namespace CalNew
                         // Cash-flow keys are "cf" plus an index, so Substring(2) leaves the index;
                         // data keys use a one-character prefix, hence Substring(1) below. An empty
                         // stored value is shown as 0.
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.Cf;
                         CF++;
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()].ToString() + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()] + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataX;
                         dataX++;
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()].ToString() + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()] + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataY;
                         // While both counters are still 0, they advance together here; otherwise
                         // only dataY moves.
@@ -199,18 +196,18 @@ namespace CalNew
                     {
                         if (vals[currentIndex - 2] == EnumDeprConvention.DayConverting.ToString())
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex]].ToString() + HISTORYEQUAL + vals[currentIndex].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex]] + HISTORYEQUAL + vals[currentIndex];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex].ToString();
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex]].ToString());
+                        TextViewMain.Text = vals[currentIndex];
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex]]);
                             FinFunction = EnumFinFunctions.DeprYearToCompute;
                             currentIndex++;
                         }
                         else { 
-                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString() + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]] + HISTORYEQUAL + vals[currentIndex - 1];
                             ComputedVal = true;
-                            TextViewMain.Text = vals[currentIndex - 1].ToString();
-                            Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                            TextViewMain.Text = vals[currentIndex - 1];
+                            Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                             FinFunction = EnumFinFunctions.DeprDateOfPurchase;
                         }
                     }
@@ -226,24 +223,24 @@ namespace CalNew
                         // Dates, types, conventions and methods are shown exactly as stored. Only
                         // the numeric entries in the else branch go through
                         // ToDisplayableResultString.
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString();
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
+                        TextViewMain.Text = vals[currentIndex - 1];
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
                         // Worksheet keys are the enum's underlying value written as a number,
                         // since GetHashCode of an enum returns that value. Enum.Parse accepts
                         // numeric text, so the key maps back to the function being edited.
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                     else
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                 }
             }
@@ -273,9 +270,9 @@ namespace CalNew
                     else return;                                                            // the index has reached the first value
                     if (keys[currentIndex - 1].Contains(EnumFinFunctions.Cf.ToString().ToLower()))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + (vals[currentIndex - 1].ToString() == string.Empty ? "0" : vals[currentIndex - 1].ToString());
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + keys[currentIndex - 1].Substring(2) + HISTORYEQUAL + (vals[currentIndex - 1] == string.Empty ? "0" : vals[currentIndex - 1]);
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.Cf;
                         // While stepping down, CF is kept one ahead of the cash flow on display, so
                         // stepping up takes it back by one. Example: from cf3 with CF at 4, cf2 is
@@ -284,9 +281,9 @@ namespace CalNew
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()].ToString() + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataX.GetHashCode().ToString()] + keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" :SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" :SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataX;
                         // Stepping up from a y entry undoes the dataY++ that stepping down onto it
                         // made, so both counters stay one ahead of the entries shown.
@@ -294,9 +291,9 @@ namespace CalNew
                     }
                     else if (keys[currentIndex - 1].Contains(char.ConvertFromUtf32(EnumFinFunctions.DataY.GetHashCode())))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()].ToString()+ keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataY.GetHashCode().ToString()]+ keys[currentIndex - 1].Substring(1) + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString() == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
+                        TextViewMain.Text = vals[currentIndex - 1] == string.Empty ? "0" : SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
                         FinFunction = EnumFinFunctions.DataY;
                         dataX--;
                     }
@@ -304,17 +301,17 @@ namespace CalNew
                     {
                         if (vals[currentIndex - 2] == EnumDeprConvention.DayConverting.ToString())
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprConv.GetHashCode().ToString()].ToString() + HISTORYEQUAL + vals[currentIndex - 2].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprConv.GetHashCode().ToString()] + HISTORYEQUAL + vals[currentIndex - 2];
                             ComputedVal = true;
-                            TextViewMain.Text = vals[currentIndex - 2].ToString();
+                            TextViewMain.Text = vals[currentIndex - 2];
                             FinFunction = EnumFinFunctions.DeprConv;
                             currentIndex--;
                         }
                         else
                         {
-                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprDateOfPurchase.GetHashCode().ToString()].ToString() + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                            TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprDateOfPurchase.GetHashCode().ToString()] + HISTORYEQUAL + vals[currentIndex - 1];
                             ComputedVal = true;
-                            TextViewMain.Text = vals[currentIndex-1].ToString();
+                            TextViewMain.Text = vals[currentIndex-1];
                             FinFunction = EnumFinFunctions.DeprDateOfPurchase;
                         }
                     }
@@ -327,21 +324,21 @@ namespace CalNew
                          keys[currentIndex-1].Equals(EnumFinFunctions.DeprConv.GetHashCode().ToString())||
                         keys[currentIndex-1].Equals(EnumFinFunctions.DeprMethod.GetHashCode().ToString()))
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = vals[currentIndex - 1].ToString();
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        TextViewMain.Text = vals[currentIndex - 1];
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                     else
                     {
-                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]].ToString()
-                            + HISTORYEQUAL + vals[currentIndex - 1].ToString();
+                        TextViewTele.Text = FinTeleTextStatements.Statements[keys[currentIndex - 1]]
+                            + HISTORYEQUAL + vals[currentIndex - 1];
                         ComputedVal = true;
-                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1].ToString(),HomeActivity.configApp);
-                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]].ToString());
-                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1].ToString());
+                        TextViewMain.Text = SettingsUtil.ToDisplayableResultString(vals[currentIndex - 1],HomeActivity.configApp);
+                        Showtooltip(FinTeleTextStatements.Descriptions[keys[currentIndex - 1]]);
+                        FinFunction = (EnumFinFunctions)System.Enum.Parse(FinFunction.GetType(), keys[currentIndex - 1]);
                     }
                 }
             }
@@ -356,7 +353,7 @@ namespace CalNew
             {
                 // The press is ignored when the display holds 16 or more characters of a number
                 // still being typed, unless the last operator was Xy. After ROOT it always runs.
-                if (!((TextViewMain.Text.ToString().Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
+                if (!((TextViewMain.Text.Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
                 {
                     ShowRoundCircle(SignBtn,false);
                     SettingsUtil.VibrateOnOff(this, HomeActivity.configApp);
@@ -369,8 +366,8 @@ namespace CalNew
                         TextViewMain.Text = "-";
                         ++DigitsAddedCurrenOp;
                     }
-                    else if (!TextViewMain.Text.ToString().Contains("-")) TextViewMain.Text = "-" + TextViewMain.Text;                    // concatenate "-" sign
-                    else if (TextViewMain.Text.ToString().Contains("-")) TextViewMain.Text = TextViewMain.Text.Substring(1);           // removed "-" sign
+                    else if (!TextViewMain.Text.Contains("-")) TextViewMain.Text = "-" + TextViewMain.Text;                    // concatenate "-" sign
+                    else if (TextViewMain.Text.Contains("-")) TextViewMain.Text = TextViewMain.Text.Substring(1);           // removed "-" sign
                 }
             }
             catch (System.Exception ex)
@@ -384,20 +381,20 @@ namespace CalNew
             try
             {
                 // Same length guard as SignBtn_Click.
-                if (!((TextViewMain.Text.ToString().Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
+                if (!((TextViewMain.Text.Length >= 16) && ComputedVal == false && LastOp != CurrentOperation.Xy) || LastOp == CurrentOperation.ROOT)
                 {
                     ShowRoundCircle(DecBtn,false);
                     SettingsUtil.VibrateOnOff(this, HomeActivity.configApp);
                     SettingsUtil.SoundOnOff(this, HomeActivity.configApp, DecBtn);
                     CEBtnTextRestore();
-                    float textViewTextSizeDP = ConfigurationUtil.GetTextSizeInDP(this, Convert.ToSingle(TextViewMain.Width));
+                    float viewWidthDP = ConfigurationUtil.GetTextSizeInDP(this, Convert.ToSingle(TextViewMain.Width));
                     float mDigitTextSize = TextViewMain.TextSize;
-                    float numOfChar = TextViewMain.Text.ToCharArray().Length * mDigitTextSize;  // max characters in TextViewMain should be 2.3, due to width constrain we only consider 2.4 to be safe
+                    float textWidth = TextViewMain.Text.Length * mDigitTextSize;  // max characters in TextViewMain should be 2.3, due to width constrain we only consider 2.4 to be safe
                     // The point is dropped only when all three hold: the font has been shrunk to
                     // its limit (fontChangeTimes at 3 or -3), digits were typed, and the text
                     // already reaches 2.4 times the width limit. Example: a limit of 400 gives
                     // 960, so at a text size of 60 the 16th character reaches it.
-                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && numOfChar >= (textViewTextSizeDP * (float)2.4) && DigitsAddedCurrenOp != 0)
+                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && textWidth >= (viewWidthDP * 2.4f) && DigitsAddedCurrenOp != 0)
                     {
                         // max digits reached, the decimal point is ignored
                     }
@@ -417,7 +414,7 @@ namespace CalNew
                             ++DigitsAddedCurrenOp;
                             ComputedVal = false;
                         }
-                        else if (!TextViewMain.Text.ToString().Contains(".")) TextViewMain.Text = TextViewMain.Text + ".";
+                        else if (!TextViewMain.Text.Contains(".")) TextViewMain.Text = TextViewMain.Text + ".";
                     }
                 }
             }
@@ -431,7 +428,7 @@ namespace CalNew
         {
             try
             {
-                string d;
+                string key;
                 string[] keys = new string[100];
                 string[] vals = new string[100];
                 ShowTopButtonRipple(CEBtn);
@@ -465,7 +462,7 @@ namespace CalNew
                     AnimSet.FillEnabled = false;
                     AnimSet.AnimationEnd += AnimSet_AnimationEnd;
                     TextViewMain.StartAnimation(AnimSet);
-                    if (TextViewTele.Text.ToString().Length > 0)
+                    if (TextViewTele.Text.Length > 0)
                     {
                         translate = new TranslateAnimation(0, 0, 0, -0.75f * TextViewTele.Height);
                         alpha = new AlphaAnimation(1.0f, 0.0f);
@@ -487,8 +484,8 @@ namespace CalNew
                         {
                             if (!(currentIndex - 1 > entries.Count - 1))
                             {
-                                d = keys[currentIndex - 1];
-                                entries[d] = string.Empty;
+                                key = keys[currentIndex - 1];
+                                entries[key] = string.Empty;
                             }
                         }
                     }

@@ -1,11 +1,8 @@
 using System;
-using Android;
 using Android.App;
 using Android.Widget;
-using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Content;
 using Android.Content.PM;
 using VelbeVel;
@@ -17,7 +14,6 @@ namespace CalNew
         //---buttons click and touch events-------------------------------
         private void CPTBtn_Touch(object sender, View.TouchEventArgs e)
         {
-            float ua = 0;
             // Only a PSIBtn touch is examined; touches from other buttons sharing this handler
             // fall through.
             if (((Button)sender).Id == Resource.Id.PSIBtn)
