@@ -1,18 +1,6 @@
 using System;
-using System.Diagnostics;
-using Activity = Android.App.Activity;
 using Android.App;
 using Android.OS;
-using Android.Content;
-using Android.Content.PM;
-using Android.Util;
-using Android.Runtime;
-using System.Runtime;
-using Android.Content.Res;
-using Android.Widget;
-using Android.Text;
-using Android.Text.Style;
-using Android.Graphics;
 
 namespace CalNew
 {
@@ -32,7 +20,6 @@ namespace CalNew
             try
             {
                 string teleanswer;
-                HistoryItem hi = new HistoryItem();
 
                 ShowTopButtonRipple(CPTBtn);
                 // Feedback comes before any calculation, so the press is felt and heard even when
