@@ -1,7 +1,6 @@
 using Android.Animation;
 using Android.App;
 using Android.Content;
-using Android.Content.PM;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
@@ -9,13 +8,7 @@ using Android.Views;
 using Android.Widget;
 using VelbeVel;
 using CalNew.Animations;
-using Java.Lang;
 using System;
-using System.Linq;
-using System.Runtime.CompilerServices;
-using Debug = System.Diagnostics.Debug;
-using Exception = System.Exception;
-using String = System.String;
 
 namespace CalNew
 {
@@ -247,7 +240,7 @@ namespace CalNew
 				TextViewBegEnd.Text = (FinMode == EnumFinModes.Beg) ? "BGN" : EnumFinModes.End.ToString().ToUpper();
 				BEGBtn.Text = (FinMode == EnumFinModes.Beg) ? EnumFinModes.End.ToString().ToUpper() : "BGN";
 				// Keeps the calculator's flag in step with FinMode.
-				FinanceCal.BEG = FinMode == EnumFinModes.Beg ? true : false;
+				FinanceCal.BEG = FinMode == EnumFinModes.Beg;
 			}
 			catch (Exception ex)
 			{
@@ -271,7 +264,7 @@ namespace CalNew
 				// enum's GetHashCode returns its underlying value), followed by "0".
 				// ConvertFromUtf32 throws for negative, surrogate-range or above-0x10FFFF values,
 				// and that exception reaches RaiseError.
-				currentIndex = GetCurrentIndex(Char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode()).ToString() + 0.ToString());
+				currentIndex = GetCurrentIndex(Char.ConvertFromUtf32(EnumFinFunctions.DataX.GetHashCode()) + 0.ToString());
 				// Same pattern as the cash-flow key: dataX is placed in the label before it is
 				// incremented, and the entries key uses the incremented value. Every press
 				// advances dataX by one.
@@ -329,7 +322,7 @@ namespace CalNew
 				WorkSheetMode = EnumWorkSheetModes.Amortization; //WorkSheetMode chagned
 				// Rebuilt on every press with a reference to FinanceCal, so it works from the
 				// calculator's current values.
-				FinanceCal.Amortize = new Amortization(FinanceCal);; // Amortization object instanciated with reference of FinanceCalculation object
+				FinanceCal.Amortize = new Amortization(FinanceCal); // Amortization object instanciated with reference of FinanceCalculation object
 				FillAmortWorkSheet();// fill amortize worksheet
 				currentIndex = GetCurrentIndex(Convert.ToInt32(EnumFinFunctions.AmrtP).ToString());
 			}
@@ -489,9 +482,9 @@ namespace CalNew
         /// <summary>
         /// To handle rounded animation shows on pressing number
         /// </summary>
-        /// <param name="a">Button to show animation for</param>
+        /// <param name="button">Button to show animation for</param>
         /// <param name="fin">true is finacial; false if is number</param>
-        public void ShowRoundCircle(Button a,bool fin=false)
+        public void ShowRoundCircle(Button button,bool fin=false)
 		{
 			AnimationDrawable roundedAnim;
 			Drawable imgDrawable;
@@ -507,7 +500,7 @@ namespace CalNew
 			}
             // A new drawable is set as the background on each press. The Black theme uses the
             // reversed circle resources.
-            a.SetBackgroundDrawable(roundedAnim);
+            button.SetBackgroundDrawable(roundedAnim);
 			if (roundedAnim.IsRunning)
 			{
 				roundedAnim.Stop();
@@ -520,12 +513,12 @@ namespace CalNew
         /// <summary>
         /// To handle ripple animation on sidebar buttons either Quit, UpdateToPRo, Settings or History linearLayout
         /// </summary>
-        /// <param name="a">linearLayout to be asigned</param>
-        public void ShowRippleEffect(LinearLayout a)
+        /// <param name="layout">linearLayout to be asigned</param>
+        public void ShowRippleEffect(LinearLayout layout)
 		{
 			SideBarAnimationDrawable sideRippleAnim = new SideBarAnimationDrawable(this);
 			// Each call installs a new ripple drawable as the background.
-			a.SetBackgroundDrawable(sideRippleAnim);
+			layout.SetBackgroundDrawable(sideRippleAnim);
 			
 			if (sideRippleAnim.IsRunning)
 			{
@@ -539,68 +532,68 @@ namespace CalNew
         /// <summary>
         /// To handle ripple animation effect on top four buttons
         /// </summary>
-        /// <param name="a">buttons</param>
-        public void ShowTopButtonRipple(Button a)
+        /// <param name="button">buttons</param>
+        public void ShowTopButtonRipple(Button button)
 		{
 			Color endColor;
 			// The key is dimmed at once with normal weight. CE uses fixed end colours for each
 			// theme, while the other top keys take the matching pad colour.
-			if (a.Id == Resource.Id.CEBtn)
+			if (button.Id == Resource.Id.CEBtn)
 			{
-				a.SetTextColor(Android.Graphics.Color.Gray);
-				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
+				button.SetTextColor(Android.Graphics.Color.Gray);
+				button.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				if (HomeActivity.configApp.theme == "Black")
 					endColor = Color.ParseColor("#6B2712");
 				else
 					endColor = Color.ParseColor("#8B3318");
             }
-			else if (a.Id == Resource.Id.DelBtn)
+			else if (button.Id == Resource.Id.DelBtn)
 			{
-				a.SetTextColor(Android.Graphics.Color.LightGray);
-				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
+				button.SetTextColor(Android.Graphics.Color.LightGray);
+				button.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				endColor = Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme));
 			}
-			else if(a.Id == Resource.Id.OpenBracketBtn)
+			else if(button.Id == Resource.Id.OpenBracketBtn)
 			{
-				a.SetTextColor(Android.Graphics.Color.LightGray);
-				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
+				button.SetTextColor(Android.Graphics.Color.LightGray);
+				button.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				endColor = Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme));
 			}
-			else if(a.Id == Resource.Id.CloseBracketBtn)
+			else if(button.Id == Resource.Id.CloseBracketBtn)
 			{
-				a.SetTextColor(Android.Graphics.Color.LightGray);
-				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
+				button.SetTextColor(Android.Graphics.Color.LightGray);
+				button.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				endColor = Color.ParseColor(GetMatchingArthPadColor(HomeActivity.configApp.theme));
 			}
 			else
 			{
-				a.SetTextColor(Android.Graphics.Color.Gray);
-				a.SetTypeface(roboRegular, TypefaceStyle.Normal);
+				button.SetTextColor(Android.Graphics.Color.Gray);
+				button.SetTypeface(roboRegular, TypefaceStyle.Normal);
 				endColor = Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme));
 			}
 			// A Handler created without arguments posts to this thread's looper. After 1000 ms the
 			// end colour and bold weight come back.
-			Android.OS.Handler aa = new Android.OS.Handler();
-			if(a.Id == Resource.Id.CEBtn)
+			Android.OS.Handler handler = new Android.OS.Handler();
+			if(button.Id == Resource.Id.CEBtn)
 			{
-				aa.PostDelayed(() => {
-					a.SetTextColor(endColor);
-					a.SetTypeface(roboRegular, TypefaceStyle.Bold);
+				handler.PostDelayed(() => {
+					button.SetTextColor(endColor);
+					button.SetTypeface(roboRegular, TypefaceStyle.Bold);
 				},1000);
 			}
 			else
 			{
-				aa.PostDelayed(() => {
-					a.SetTextColor(endColor);
-					a.SetTypeface(roboRegular, TypefaceStyle.Bold);
+				handler.PostDelayed(() => {
+					button.SetTextColor(endColor);
+					button.SetTypeface(roboRegular, TypefaceStyle.Bold);
 				}, 1000);
 			}
 		}
 
-		public void HideTopButtonRipple(Button a)
+		public void HideTopButtonRipple(Button button)
 		{
 			// Always uses the finance pad colour, whichever button is passed.
-			a.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
+			button.SetTextColor(Color.ParseColor(GetMatchingFinPadColor(HomeActivity.configApp.theme)));
 		}
 
         /// <summary>
@@ -641,8 +634,8 @@ namespace CalNew
 				// The strip is visible here, or partly visible while its weight is still
 				// animating. Only the text before the first '=' is compared, so a value after the
 				// '=' does not change the result.
-				string[] tseString = TextViewTele.Text.ToString().Split('=');
-				string teleString1 = tseString[0] + MainActivity.HISTORYEQUAL;
+				string[] teleParts = TextViewTele.Text.ToString().Split('=');
+				string teleString1 = teleParts[0] + MainActivity.HISTORYEQUAL;
 				string teleString2 = teleText.Split('=')[0] + MainActivity.HISTORYEQUAL;
 				// Pressing the same key again closes the strip. A different key only swaps the
 				// text, with no animation and no font change.
@@ -650,8 +643,7 @@ namespace CalNew
 				{
 					LinTele.Visibility = ViewStates.Gone;
 					float finaltsize = TextViewMain.TextSize;
-					float MainTextWidth = TextViewMain.Text.ToString().Length * finaltsize;
-					float ScreenWidth = Convert.ToSingle(TextViewMain.Width);
+					float ScreenWidth = TextViewMain.Width;
 					// Undoes the 0.8 shrink. For example, with a 40 px size and 10 characters, the
 					// new size is 50 and the estimated width is 10 × 50 = 500. It is applied only
 					// if 500 < 1.6 × view width, i.e. the view is wider than 312.5 px.
@@ -687,8 +679,7 @@ namespace CalNew
 			{
 				LinTele.Visibility = ViewStates.Gone;
 				float finaltsize = TextViewMain.TextSize;
-				float MainTextWidth = TextViewMain.Text.ToString().Length * finaltsize;
-				float ScreenWidth = Convert.ToSingle(TextViewMain.Width);
+				float ScreenWidth = TextViewMain.Width;
 				// Same size restore and width limit as when the strip is closed in
 				// ShowHideTeletxt.
 				float DisableFinalFactor = finaltsize / 0.8f;
@@ -710,25 +701,25 @@ namespace CalNew
         /// <summary>
         /// To set tooltip with its description
         /// </summary>
-        /// <param name="x">description</param>
-        public void Showtooltip(string x)
+        /// <param name="description">description</param>
+        public void Showtooltip(string description)
 		{
 			long delay = 500;
-			Handler handlers = new Handler();
+			Handler handler = new Handler();
 			if (HomeActivity.configApp.tooltip)
 			{
 				// The first tooltip appears after a 500 ms delay. Later tooltips for a different
 				// text appear at once.
 				if (tip == null)
 				{
-					tip = new TooltipCustom(ApplicationContext, this, LinUpper, x);
-					handlers.PostDelayed(tip, delay);
+					tip = new TooltipCustom(ApplicationContext, this, LinUpper, description);
+					handler.PostDelayed(tip, delay);
 				}
 				else
 				{
 					// A repeat of the same text dismisses a shown tooltip. If it has not appeared
 					// yet, it is kept, so the pending delayed tooltip still shows.
-					if (tip.tiptext.Text.Equals(x))
+					if (tip.tiptext.Text.Equals(description))
 					{
 						if (tip.isTooltipShown())
 						{
@@ -745,7 +736,7 @@ namespace CalNew
 							tip.dismissTooltip();
 							tip = null;
 						}
-						tip = new TooltipCustom(ApplicationContext, this, LinUpper, x);
+						tip = new TooltipCustom(ApplicationContext, this, LinUpper, description);
 						tip.showToolTip();
 					}
 				}
@@ -835,9 +826,9 @@ namespace CalNew
 							if (HomeActivity.calHistory.Count > 0)
 								HistoryItem.AddToHistoryFile(HomeActivity.calHistory, this);
 							string link = "https://play.google.com/store/apps/details?id=net.android.pro";
-							Intent lintent = new Intent(Intent.ActionView);
-							lintent.SetData(Android.Net.Uri.Parse(link));
-							StartActivity(lintent);
+							Intent intent = new Intent(Intent.ActionView);
+							intent.SetData(Android.Net.Uri.Parse(link));
+							StartActivity(intent);
 						}
 						break;
 					case MotionEventActions.Down:
@@ -868,8 +859,8 @@ namespace CalNew
 						else
 						{
 							x1 = x2 = 0;
-							Intent lintent1 = new Intent(this, typeof(HistoryActivity));
-							StartActivity(lintent1);
+							Intent intent = new Intent(this, typeof(HistoryActivity));
+							StartActivity(intent);
 						}
 						break;
 					case MotionEventActions.Down:
@@ -903,8 +894,8 @@ namespace CalNew
 							// History is written before the settings screen opens.
 							if (HomeActivity.calHistory.Count > 0)
 								HistoryItem.AddToHistoryFile(HomeActivity.calHistory, this);
-							Intent lintent3 = new Intent(this, typeof(SettingsActivity));
-							StartActivity(lintent3);
+							Intent intent = new Intent(this, typeof(SettingsActivity));
+							StartActivity(intent);
 						}
 						break;
 					case MotionEventActions.Down:
