@@ -1,17 +1,10 @@
 using System;
 using Android.App;
 using Android.Content;
-using Android.Content.Res;
-using Android.Hardware;
-using Android.Icu.Util;
-using Android.OS;
 using Android.Text;
-using Android.Text.Method;
 using Android.Text.Style;
-using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
-using Android.Webkit;
 using Android.Widget;
 using VelbeVel;
 
@@ -279,42 +272,42 @@ namespace CalNew
         }
         private string GetMatchingNumPadColor(string themeName)
         {
-            string topPadColorHex = string.Empty;
+            string padColorHex = string.Empty;
             if (themeName == "Black")
             {
-                topPadColorHex = "#B9B9B9";
+                padColorHex = "#B9B9B9";
             }
             else if (themeName == "White")
             {
-                topPadColorHex = "#000000";
+                padColorHex = "#000000";
             }
-            return topPadColorHex;
+            return padColorHex;
         }
         private string GetMatchingArthPadColor(string themeName)
         {
-            string topPadColorHex = string.Empty;
+            string padColorHex = string.Empty;
             if (themeName == "Black")
             {
-                topPadColorHex = "#888888";
+                padColorHex = "#888888";
             }
             else if (themeName == "White")
             {
-                topPadColorHex = "#444444";
+                padColorHex = "#444444";
             }
-            return topPadColorHex;
+            return padColorHex;
         }
         private string GetMatchingFinPadColor(string themeName)
         {
-            string topPadColorHex = string.Empty;
+            string padColorHex = string.Empty;
             if (themeName == "Black")
             {
-                topPadColorHex = "#CF7600";
+                padColorHex = "#CF7600";
             }
             else if (themeName == "White")
             {
-                topPadColorHex = "#F48E0B";
+                padColorHex = "#F48E0B";
             }
-            return topPadColorHex;
+            return padColorHex;
         }
         
         private void RaiseError(Exception ex)
@@ -376,7 +369,7 @@ namespace CalNew
             { message = "not a number"; }
             else if(ex is ExceptionTimeout)
             {
-                message = ex.Message.ToString();
+                message = ex.Message;
             }
             else
                 message = "variable missing / invalid";
@@ -424,20 +417,20 @@ namespace CalNew
 
         public void ShowErrorAlert(Exception ex)
         {
-            DialogError a = new DialogError(this, this);
+            DialogError dialog = new DialogError(this, this);
             // The dialog's positive button quits the app rather than just closing the dialog.
             DialogError.PositiveClick ok = new DialogError.PositiveClick(QuitApp);
-            a.positiveBtn = ok;
+            dialog.positiveBtn = ok;
             // Only the two email exceptions show their own message. Everything else gets the
             // generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                a.message = ex.Message.ToString();
+                dialog.message = ex.Message;
             }
             else
-                a.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
+                dialog.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
 
-            a.Show();
+            dialog.Show();
         }
         private void QuitApp()
         {
@@ -541,7 +534,7 @@ namespace CalNew
             // Xy, and ROOT skips the whole check, so the degree typed for a root is never blocked.
             if(!(TextViewMain.Text.ToString().Length >= 16 && !ComputedVal && LastOp != CurrentOperation.Xy)|| LastOp == CurrentOperation.ROOT)
             {
-                float viewPortWidth = Convert.ToSingle(TextViewMain.Width);
+                float viewPortWidth = TextViewMain.Width;
                 float textSize = TextViewMain.TextSize;
                 // This is a rough width estimate of three quarters of the text size per character.
                 // For example, 12 characters at a text size of 48 come to 12 × 36 = 432, which
@@ -720,7 +713,7 @@ namespace CalNew
                 }
                  // The cube root is computed as a power of one third in double, so 27 gives a
                  // value very close to 3, not necessarily exactly 3.
-                 result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)), Convert.ToDouble(0.3333333333333333)));
+                 result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)), 0.3333333333333333));
                 s = new SpannableString($"3{ROOT}{number}");
                 s.SetSpan(new SuperscriptSpan(), 0, 1, SpanTypes.ExclusiveExclusive);
                 s.SetSpan(new RelativeSizeSpan(0.75f), 0, 1, SpanTypes.ExclusiveExclusive);
@@ -831,7 +824,7 @@ namespace CalNew
                 }
 
 
-                result = Convert.ToDecimal(CalculationUtil.GetFactorial(decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp))));
+                result = CalculationUtil.GetFactorial(decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)));
                 s = new SpannableString($"({number})!");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -839,7 +832,7 @@ namespace CalNew
             else if (c == CurrentOperation.Per)
             {
                 // The input is divided by 100 in decimal, so 50 becomes 0.5.
-                result = Convert.ToDecimal(decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 100.0m);
+                result = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 100.0m;
                 s = new SpannableString($"({number})%");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -848,7 +841,7 @@ namespace CalNew
             {
                 // This is decimal division, so an input of 0 throws DivideByZeroException, which
                 // RaiseError shows as "infinity".
-                result = Convert.ToDecimal(1m / decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)));
+                result = 1m / decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
                 s = new SpannableString($"(1/{number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
