@@ -1,9 +1,6 @@
 using System;
 using Android.App;
 using Android.Widget;
-using Android.OS;
-using Android.Views;
-using Android.Content;
 using VelbeVel;
 using Android.Text;
 
@@ -370,13 +367,13 @@ namespace CalNew
         /// already. NumOperatorOrOperatorNum relies on this to avoid adding the number a second
         /// time.
         /// </summary>
-        private bool IsLastOperationFunc(CurrentOperation xo)
+        private bool IsLastOperationFunc(CurrentOperation operation)
         {
-            if (xo == CurrentOperation.Sqr || xo == CurrentOperation.CUBE || xo == CurrentOperation.Xy || xo == CurrentOperation.Sqrt ||
-                xo == CurrentOperation.CUBERT || xo == CurrentOperation.ROOT || xo == CurrentOperation.TENX || xo == CurrentOperation.E ||
-                xo == CurrentOperation.Per || xo == CurrentOperation.FACT || xo == CurrentOperation.ACOS || xo == CurrentOperation.ASIN ||
-                xo == CurrentOperation.ATAN || xo == CurrentOperation.COS || xo == CurrentOperation.SIN || xo == CurrentOperation.TAN ||
-                xo == CurrentOperation.Lg || xo == CurrentOperation.Ln || xo == CurrentOperation.Recpro)
+            if (operation == CurrentOperation.Sqr || operation == CurrentOperation.CUBE || operation == CurrentOperation.Xy || operation == CurrentOperation.Sqrt ||
+                operation == CurrentOperation.CUBERT || operation == CurrentOperation.ROOT || operation == CurrentOperation.TENX || operation == CurrentOperation.E ||
+                operation == CurrentOperation.Per || operation == CurrentOperation.FACT || operation == CurrentOperation.ACOS || operation == CurrentOperation.ASIN ||
+                operation == CurrentOperation.ATAN || operation == CurrentOperation.COS || operation == CurrentOperation.SIN || operation == CurrentOperation.TAN ||
+                operation == CurrentOperation.Lg || operation == CurrentOperation.Ln || operation == CurrentOperation.Recpro)
                 return true;
             return false;
         }
@@ -434,38 +431,38 @@ namespace CalNew
             return SpannableStringUtil.ToSpannableString(origin, s);
         }
 
-        private bool IsLastClossingBracket(SpannableString z)
+        private bool IsLastClossingBracket(SpannableString expression)
         {
             // Compares plain text only; spans play no part.
-            return z.ToString().EndsWith(")");
+            return expression.ToString().EndsWith(")");
         }
 
-        private bool IsLastOpeningBracket(SpannableString z)
+        private bool IsLastOpeningBracket(SpannableString expression)
         {
-            return z.ToString().EndsWith("(");
+            return expression.ToString().EndsWith("(");
         }
 
         /// <summary>
         /// Completes a trailing "." only, so "12." becomes "12.0". Other decimal separators are not
         /// touched.
         /// </summary>
-        private string DecimalComplete(string a)
+        private string DecimalComplete(string text)
         {
-            if (a.EndsWith("."))
+            if (text.EndsWith("."))
             {
-                a += "0";
-                return a;
+                text += "0";
+                return text;
             }
-            return a;
+            return text;
         }
 
         /// <summary>
-        /// Checks the given text but appends "0" to TextViewMain itself, so a must be the display
+        /// Checks the given text but appends "0" to TextViewMain itself, so text must be the display
         /// text.
         /// </summary>
-        private void DecimalCompleteView(string a)
+        private void DecimalCompleteView(string text)
         {
-            if (a.EndsWith("."))
+            if (text.EndsWith("."))
             {
                 TextViewMain.Text += "0";
             }
