@@ -333,7 +333,7 @@ namespace CalNew
                     // OverflowException; the outer catch handles both. int.Parse uses the current
                     // culture. This read must stay before the main display is overwritten further
                     // down.
-                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text.ToString()));
+                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
                     // The summary line shows only the payment. The history string built below
                     // carries all four figures.
                     TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL
@@ -379,7 +379,7 @@ namespace CalNew
                 {
                     // The steps match the AmrtP branch except that currentIndex is not advanced.
                     FinanceCal.Amortize.CreateSchedule();
-                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text.ToString()));
+                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
                     TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp);
@@ -411,7 +411,7 @@ namespace CalNew
                     FinanceCal.Amortize.CreateSchedule();
                     // As in the AmrtP branch, the main display must hold an integer period here,
                     // and it is overwritten below with the interest.
-                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text.ToString()));
+                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
                     TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()].ToString() + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.interest.ToString(),
                                                 HomeActivity.configApp);
@@ -444,7 +444,7 @@ namespace CalNew
                     FinanceCal.Amortize.CreateSchedule();
                     // As in the AmrtP branch, the main display must hold an integer period here,
                     // and it is overwritten below with the principal repaid.
-                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text.ToString()));
+                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
                     TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPrin.GetHashCode().ToString()].ToString() + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.principalrepaid.ToString(),
                                                 HomeActivity.configApp);
@@ -476,7 +476,7 @@ namespace CalNew
                     FinanceCal.Amortize.CreateSchedule();
                     // As in the AmrtP branch, the main display must hold an integer period here,
                     // and it is overwritten below with the balance.
-                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text.ToString()));
+                    FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
                     TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtBal.GetHashCode().ToString()].ToString() + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.balance.ToString(),
                                                 HomeActivity.configApp);

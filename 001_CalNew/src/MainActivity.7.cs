@@ -634,7 +634,7 @@ namespace CalNew
 				// The strip is visible here, or partly visible while its weight is still
 				// animating. Only the text before the first '=' is compared, so a value after the
 				// '=' does not change the result.
-				string[] teleParts = TextViewTele.Text.ToString().Split('=');
+				string[] teleParts = TextViewTele.Text.Split('=');
 				string teleString1 = teleParts[0] + MainActivity.HISTORYEQUAL;
 				string teleString2 = teleText.Split('=')[0] + MainActivity.HISTORYEQUAL;
 				// Pressing the same key again closes the strip. A different key only swaps the
@@ -649,7 +649,7 @@ namespace CalNew
 					// if 500 < 1.6 × view width, i.e. the view is wider than 312.5 px.
 					// fontChangeTimes is incremented either way.
 					float DisableFinalFactor = finaltsize / 0.8f;
-					float dtextWidth = TextViewMain.Text.ToString().Length * DisableFinalFactor;
+					float dtextWidth = TextViewMain.Text.Length * DisableFinalFactor;
 					if (dtextWidth < ScreenWidth * 1.6f)
 						TextViewMain.Paint.TextSize = DisableFinalFactor;
 					fontChangeTimes++;
@@ -683,7 +683,7 @@ namespace CalNew
 				// Same size restore and width limit as when the strip is closed in
 				// ShowHideTeletxt.
 				float DisableFinalFactor = finaltsize / 0.8f;
-				float dtextWidth = TextViewMain.Text.ToString().Length * DisableFinalFactor;
+				float dtextWidth = TextViewMain.Text.Length * DisableFinalFactor;
 				if (dtextWidth < ScreenWidth * 1.6f)
 					TextViewMain.Paint.TextSize = DisableFinalFactor;
 				fontChangeTimes++;

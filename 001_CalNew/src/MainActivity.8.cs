@@ -532,14 +532,14 @@ namespace CalNew
             // Digit entry stops once the display holds 16 characters, separators included. The
             // limit is lifted while the value shown is a computed result or the last operation was
             // Xy, and ROOT skips the whole check, so the degree typed for a root is never blocked.
-            if(!(TextViewMain.Text.ToString().Length >= 16 && !ComputedVal && LastOp != CurrentOperation.Xy)|| LastOp == CurrentOperation.ROOT)
+            if(!(TextViewMain.Text.Length >= 16 && !ComputedVal && LastOp != CurrentOperation.Xy)|| LastOp == CurrentOperation.ROOT)
             {
                 float viewPortWidth = TextViewMain.Width;
                 float textSize = TextViewMain.TextSize;
                 // This is a rough width estimate of three quarters of the text size per character.
                 // For example, 12 characters at a text size of 48 come to 12 × 36 = 432, which
                 // blocks input on a view 400 wide once fontChangeTimes has reached -3.
-                float estimatedTextWidth = TextViewMain.Text.ToString().Length * (textSize * 0.75f);
+                float estimatedTextWidth = TextViewMain.Text.Length * (textSize * 0.75f);
 
                 // This check and the one below differ only in the thousandSeparator flag, so
                 // together they ignore the key whichever setting is on. The first digit of an
@@ -575,7 +575,7 @@ namespace CalNew
                                 // The display is replaced only when it already holds text. An
                                 // empty display is left as it is and the digit count does not
                                 // change.
-                                if (TextViewMain.Text.ToString().Equals("|") || TextViewMain.Text.ToString().Length > 0)
+                                if (TextViewMain.Text.Equals("|") || TextViewMain.Text.Length > 0)
                                 {
                                     TextViewMain.Text = num.Equals(NumKeys.DOUBLEZERO) ? ZERO : Convert.ToInt32(num).ToString();
                                     DigitsAddedCurrenOp += 1;
@@ -592,9 +592,9 @@ namespace CalNew
                                 // After one digit, a display holding just the ZERO key's digit
                                 // ignores further 0 or 00 presses, which keeps leading zeros out.
                                 // The enum's GetHashCode is compared as the digit text.
-                                if (!(DigitsAddedCurrenOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text.ToString()) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
+                                if (!(DigitsAddedCurrenOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
                                 {
-                                    string value = TextViewMain.Text.ToString() + (NumKeys.DOUBLEZERO.Equals(num) ? "00" : Convert.ToInt32(num).ToString());
+                                    string value = TextViewMain.Text + (NumKeys.DOUBLEZERO.Equals(num) ? "00" : Convert.ToInt32(num).ToString());
 
                                     // Bond settlement and redemption dates and the depreciation
                                     // purchase date are entered without grouping. Every other
@@ -614,7 +614,7 @@ namespace CalNew
                             }
                             else
                             {
-                                if (!(DigitsAddedCurrenOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text.ToString()) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
+                                if (!(DigitsAddedCurrenOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
                                 {
                                     string value = TextViewMain.Text + (NumKeys.DOUBLEZERO.Equals(num) ? "00" : Convert.ToInt32(num).ToString());
                                     TextViewMain.Text = value;
@@ -629,7 +629,7 @@ namespace CalNew
         private void BasicOperatorKeyPress(CurrentOperation c)
         {
                         
-            string number = TextViewMain.Text.ToString();
+            string number = TextViewMain.Text;
             PresentOp = c;
             NumOperatorOrOperatorNum(number, PresentOp);
             // Any operator press marks the calculation as continuing rather than new.
@@ -638,7 +638,7 @@ namespace CalNew
 
         private void FuncOperatorKeyPress(CurrentOperation c)
         {
-            string number = TextViewMain.Text.ToString();
+            string number = TextViewMain.Text;
             // The cleaned number is used only for the expression line. Every calculation below
             // reads TextViewMain again, with thousand separators removed.
             number = CheckDecimalCompleteOrNegativeValueBracketsOrPowerValue(number);
@@ -659,7 +659,7 @@ namespace CalNew
 
                 // A negative radicand raises ExceptionInvalidInput, whose own message is what
                 // RaiseError displays.
-                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) < 0m)
+                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) < 0m)
                 {
                     throw new ExceptionInvalidInput("invalid input");
                 }
@@ -673,7 +673,7 @@ namespace CalNew
                 // The square is computed in double and then converted. Convert.ToDecimal throws
                 // OverflowException for results beyond the decimal range, and also for infinity or
                 // NaN.
-                result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)), 2));
+                result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text,HomeActivity.configApp)), 2));
                 s = new SpannableString($"{number}2");
                 s.SetSpan(new SuperscriptSpan(), s.Length() - 1, s.Length(), SpanTypes.ExclusiveExclusive);
                 s.SetSpan(new RelativeSizeSpan(0.75f), s.Length() - 1, s.Length(), SpanTypes.ExclusiveExclusive);
@@ -681,7 +681,7 @@ namespace CalNew
             }
             else if (c == CurrentOperation.CUBE)
             {
-                result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)), 3));
+                result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text,HomeActivity.configApp)), 3));
                 s = new SpannableString($"{number}3");
                 s.SetSpan(new SuperscriptSpan(), s.Length() - 1, s.Length(), SpanTypes.ExclusiveExclusive);
                 s.SetSpan(new RelativeSizeSpan(0.75f), s.Length() - 1, s.Length(), SpanTypes.ExclusiveExclusive);
@@ -693,12 +693,12 @@ namespace CalNew
 
                 // Negative input is rejected before Math.Sqrt, which would otherwise return NaN
                 // and make Convert.ToDecimal throw.
-                if ((decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) < 0m)
+                if ((decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))) < 0m)
                 {
                     throw new ExceptionInvalidInput("invalid input");
                 }
 
-                result = Convert.ToDecimal(Math.Sqrt(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp))));
+                result = Convert.ToDecimal(Math.Sqrt(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text,HomeActivity.configApp))));
                 s = new SpannableString($"{ROOT}{number}");
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
             }
@@ -707,13 +707,13 @@ namespace CalNew
                 // Negative input is rejected because Math.Pow with a negative base and a
                 // fractional exponent returns NaN. As a result, cube roots of negative numbers are
                 // never produced here.
-                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) < 0m)
+                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) < 0m)
                 {
                     throw new ExceptionInvalidInput("invalid input");
                 }
                  // The cube root is computed as a power of one third in double, so 27 gives a
                  // value very close to 3, not necessarily exactly 3.
-                 result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)), 0.3333333333333333));
+                 result = Convert.ToDecimal(Math.Pow(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text,HomeActivity.configApp)), 0.3333333333333333));
                 s = new SpannableString($"3{ROOT}{number}");
                 s.SetSpan(new SuperscriptSpan(), 0, 1, SpanTypes.ExclusiveExclusive);
                 s.SetSpan(new RelativeSizeSpan(0.75f), 0, 1, SpanTypes.ExclusiveExclusive);
@@ -725,11 +725,11 @@ namespace CalNew
             {
                 // Zero passes this check. Math.Log10(0) is negative infinity, and
                 // Convert.ToDecimal then throws OverflowException.
-                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) < 0m)
+                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) < 0m)
                 {
                     throw new ExceptionInvalidInput("invalid input");
                 }
-                result = Convert.ToDecimal(Math.Log10(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = Convert.ToDecimal(Math.Log10(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 // The expression label is the lower-cased enum name, so an input of 100 shows
                 // "lg(100)" and the display becomes 2.
                 s = new SpannableString($"{CurrentOperation.Lg.ToString().ToLower()}({number})");
@@ -740,11 +740,11 @@ namespace CalNew
             {
                 // Zero passes this check, just as it does for lg, and the conversion of negative
                 // infinity throws OverflowException.
-                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) < 0m)
+                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) < 0m)
                 {
                     throw new ExceptionInvalidInput("invalid input");
                 }
-                result = Convert.ToDecimal(Math.Log(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)),Math.E));
+                result = Convert.ToDecimal(Math.Log(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)),Math.E));
                 s = new SpannableString($"{CurrentOperation.Ln.ToString().ToLower()}({number})");
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
             }
@@ -753,8 +753,8 @@ namespace CalNew
             {
                 // In DEG mode the radian result is converted to degrees, so atan(1) = π/4 is shown
                 // as 45.
-                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
-                    Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))) / Math.PI * 180) :
+                    Convert.ToDecimal(Math.Atan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.ATAN.ToString().ToLower()}({number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -764,8 +764,8 @@ namespace CalNew
             {
                 // Math.Acos returns NaN outside -1..1, and converting NaN to decimal throws
                 // OverflowException.
-                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
-                    Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))) / Math.PI * 180) :
+                    Convert.ToDecimal(Math.Acos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.ACOS.ToString().ToLower()}({number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -775,8 +775,8 @@ namespace CalNew
             {
                 // The same -1..1 domain applies to Math.Asin. In DEG mode asin(0.5) gives about
                 // 30.
-                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))) / Math.PI * 180) :
-                    Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))) / Math.PI * 180) :
+                    Convert.ToDecimal(Math.Asin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.ASIN.ToString().ToLower()}({number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -787,8 +787,8 @@ namespace CalNew
                 // In DEG mode the input is converted to radians first, so 45 becomes π/4 and tan
                 // gives about 1. Because π/2 is not exact in double, 90 returns a very large
                 // finite value instead of throwing.
-                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Tan((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
-                    Convert.ToDecimal(Math.Tan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Tan((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) / 180 * Math.PI))) :
+                    Convert.ToDecimal(Math.Tan(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.TAN.ToString().ToLower()}({number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -798,8 +798,8 @@ namespace CalNew
             {
                 // In DEG mode 60 becomes π/3, so cos gives about 0.5, with a small binary rounding
                 // error possible.
-                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Cos((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
-                    Convert.ToDecimal(Math.Cos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Cos((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) / 180 * Math.PI))) :
+                    Convert.ToDecimal(Math.Cos(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.COS.ToString().ToLower()}({number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -808,8 +808,8 @@ namespace CalNew
             else if (c == CurrentOperation.SIN)
             {
                 // In DEG mode 30 becomes π/6, so sin gives about 0.5.
-                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Sin((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 180 * Math.PI))) :
-                    Convert.ToDecimal(Math.Sin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                result = TrigMode == EnumTrigModes.Deg ? Convert.ToDecimal(Math.Sin((double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) / 180 * Math.PI))) :
+                    Convert.ToDecimal(Math.Sin(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
                 s = new SpannableString($"{CurrentOperation.SIN.ToString().ToLower()}({number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -818,13 +818,13 @@ namespace CalNew
             else if (c == CurrentOperation.FACT)
             {                
                 // Negative input is rejected before GetFactorial is called.
-                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) < 0m)
+                if (decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) < 0m)
                 {
                     throw new ExceptionInvalidInput("invalid input");
                 }
 
 
-                result = CalculationUtil.GetFactorial(decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(),HomeActivity.configApp)));
+                result = CalculationUtil.GetFactorial(decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text,HomeActivity.configApp)));
                 s = new SpannableString($"({number})!");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -832,7 +832,7 @@ namespace CalNew
             else if (c == CurrentOperation.Per)
             {
                 // The input is divided by 100 in decimal, so 50 becomes 0.5.
-                result = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) / 100.0m;
+                result = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) / 100.0m;
                 s = new SpannableString($"({number})%");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);
@@ -841,7 +841,7 @@ namespace CalNew
             {
                 // This is decimal division, so an input of 0 throws DivideByZeroException, which
                 // RaiseError shows as "infinity".
-                result = 1m / decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                result = 1m / decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
                 s = new SpannableString($"(1/{number})");
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(result.ToString(), HomeActivity.configApp);

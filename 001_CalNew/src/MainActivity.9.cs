@@ -19,7 +19,7 @@ namespace CalNew
 
             if (!ComputedVal || NewCalculation)
             {
-                string input = TextViewMain.Text.ToString();
+                string input = TextViewMain.Text;
                 // Normalising the operand may already rewrite StandardExpression, so it has to
                 // happen before the new term is appended below.
                 input = CheckDecimalCompleteOrNegativeValueBracketsOrPowerValue(input);
@@ -31,7 +31,7 @@ namespace CalNew
                     // throws OverflowException once e^x passes the decimal maximum of about
                     // 7.9e28, which happens for x above roughly 66.5. It also keeps at most 15
                     // significant digits.
-                    answer = Convert.ToDecimal(Math.Exp(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                    answer = Convert.ToDecimal(Math.Exp(double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
 
                     expressOperation = new SpannableString("e" + input);
                     // Index 1 skips the "e", so only the exponent is raised and shrunk. Index 2
@@ -45,7 +45,7 @@ namespace CalNew
                 {
                     // 10^28 still fits a decimal; an exponent of 29 or more makes
                     // Convert.ToDecimal throw OverflowException.
-                    answer = Convert.ToDecimal(Math.Pow(10, double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp))));
+                    answer = Convert.ToDecimal(Math.Pow(10, double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp))));
 
                     expressOperation = new SpannableString("10" + input);
                     expressOperation.SetSpan(new Android.Text.Style.SuperscriptSpan(), 2, expressOperation.Length(), SpanTypes.ExclusiveExclusive);
@@ -111,7 +111,7 @@ namespace CalNew
 
             // A trailing "." on the display is completed to ".0" here, before any branch parses
             // the display text.
-            DecimalCompleteView(TextViewMain.Text.ToString());
+            DecimalCompleteView(TextViewMain.Text);
 
             #region handling binary operations
             if (LastOp.Equals(CurrentOperation.MINUS))
@@ -120,7 +120,7 @@ namespace CalNew
                 // value is taken on its own instead of being combined. Decimal arithmetic past the
                 // decimal range throws OverflowException.
                 answer = ((LastSummation != string.Empty) && (op != CurrentOperation.BRACKETOPEN)) ?
-                    decimal.Parse(LastSummation) - decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    decimal.Parse(LastSummation) - decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
 
@@ -135,7 +135,7 @@ namespace CalNew
             else if (LastOp.Equals(CurrentOperation.ADD))
             {
                 answer = (LastSummation != string.Empty && (op != CurrentOperation.BRACKETOPEN)) ?
-                    decimal.Parse(LastSummation) + decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    decimal.Parse(LastSummation) + decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
 
@@ -148,7 +148,7 @@ namespace CalNew
             {
                 // A display of zero throws DivideByZeroException from decimal division.
                 answer = (LastSummation != string.Empty && (op != CurrentOperation.BRACKETOPEN)) ?
-                    decimal.Parse(LastSummation) / decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    decimal.Parse(LastSummation) / decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
 
@@ -160,7 +160,7 @@ namespace CalNew
             else if (LastOp.Equals(CurrentOperation.MULTIPLY))
             {
                 answer = (LastSummation != string.Empty && (op != CurrentOperation.BRACKETOPEN)) ?
-                    decimal.Parse(LastSummation) * decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    decimal.Parse(LastSummation) * decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
 
@@ -177,7 +177,7 @@ namespace CalNew
                 // anything beyond the decimal range, e.g. a negative base with a fractional
                 // exponent.
                 answer = (DigitsAddedCurrenOp != 0 && LastSummation != string.Empty) ?
-                    Convert.ToDecimal(Math.Pow(double.Parse(LastSummation), double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)))) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    Convert.ToDecimal(Math.Pow(double.Parse(LastSummation), double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)))) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewExp.SetText(StandardExpression, TextView.BufferType.Spannable);
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
@@ -197,7 +197,7 @@ namespace CalNew
                 // before Math.Pow runs. NaN or infinity from Math.Pow makes Convert.ToDecimal
                 // throw OverflowException.
                 answer = (DigitsAddedCurrenOp != 0 && LastSummation != string.Empty) ?
-                    Convert.ToDecimal(Math.Pow((double.Parse(LastSummation) < 0) ? throw new ExceptionInvalidInput("invalid input") : double.Parse(LastSummation), 1 / double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp)))) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    Convert.ToDecimal(Math.Pow((double.Parse(LastSummation) < 0) ? throw new ExceptionInvalidInput("invalid input") : double.Parse(LastSummation), 1 / double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)))) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewExp.SetText(StandardExpression, TextView.BufferType.Spannable);
                 TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
@@ -211,9 +211,9 @@ namespace CalNew
             {
                 // "|" marks an empty entry and cannot be parsed, so LastSummation keeps its
                 // earlier value and only the pending op changes.
-                if (!TextViewMain.Text.ToString().Equals("|"))
+                if (!TextViewMain.Text.Equals("|"))
                 {
-                    answer = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    answer = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
                     TextViewMain.Text = SettingsUtil.ToDisplayableResultString(answer.ToString(), HomeActivity.configApp);
                     LastSummation = answer.ToString();
                 }
@@ -226,119 +226,119 @@ namespace CalNew
                 // For a unary function the result is already on the display, so it becomes the
                 // running value without further arithmetic. The same holds for every branch down
                 // to TENX and for BRACKETOPEN.
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Recpro))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Ln))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Lg))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Per))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.FACT))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Sqr))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Sqrt))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.SIN))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.COS))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.TAN))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ASIN))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ACOS))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ATAN))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.CUBE))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.CUBERT))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.TENX))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
@@ -348,7 +348,7 @@ namespace CalNew
             #region brackets
             else if (LastOp.Equals(CurrentOperation.BRACKETOPEN))
             {
-                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp);
+                LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
                 DigitsAddedCurrenOp = 0;
                 ComputedVal = true;
@@ -745,7 +745,7 @@ namespace CalNew
                 }
                 else if (FinFunction == EnumFinFunctions.BondSDT || FinFunction == EnumFinFunctions.BondRDT || FinFunction == EnumFinFunctions.DeprDateOfPurchase)
                 {
-                    DateTime date = DateTime.ParseExact(TextViewMain.Text.ToString(), "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    DateTime date = DateTime.ParseExact(TextViewMain.Text, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     if (FinFunction == EnumFinFunctions.BondSDT) BondCal.SettelementDate = date;
                     else if (FinFunction == EnumFinFunctions.BondRDT) BondCal.RedemptionDate = date;
                     else DeprecCal.DeprDateOfPurchase = date;
@@ -753,7 +753,7 @@ namespace CalNew
                 }
                 else
                 {
-                    decimal number = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text.ToString(), HomeActivity.configApp));
+                    decimal number = decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
                     // Whole-number items keep the rounded value, and that value is recorded.
                     if (FinFunction == EnumFinFunctions.N) FinanceCal.N = number;
                     else if (FinFunction == EnumFinFunctions.IYr) FinanceCal.IY = number;
