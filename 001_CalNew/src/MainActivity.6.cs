@@ -41,7 +41,7 @@ namespace CalNew
                     // The statement text is looked up by the enum member's GetHashCode() rendered
                     // as text. For an int-backed enum that is the member's numeric value, so
                     // renumbering EnumFinFunctions changes every key used against Statements.
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.N.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.N.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.N.ToString(), HomeActivity.configApp);
                     
                     // In each synchronous branch the summary line is written before ScaleResult
@@ -84,7 +84,7 @@ namespace CalNew
                             // touch a view directly. Every view change in this branch is posted
                             // with RunOnUiThread.
                             FinanceCal.CalculateIYR();
-                            teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.IYr.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                            teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.IYr.GetHashCode().ToString()] + HISTORYEQUAL +
                                 SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.IY.ToString(), HomeActivity.configApp);
                             // The UI thread runs these posts in the order they were queued. That
                             // keeps the order of the synchronous branches: summary line, then
@@ -140,7 +140,7 @@ namespace CalNew
                 {
                     // This branch follows the same order as the N branch, with PV as the result.
                     FinanceCal.CalculatePV();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Pv.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Pv.GetHashCode().ToString()] + HISTORYEQUAL +
                                 SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.PV.ToString(), HomeActivity.configApp);
                     this.TextViewTele.Text = teleanswer;
                     ScaleResult();
@@ -157,7 +157,7 @@ namespace CalNew
                 {
                     // This branch follows the same order as the N branch, with FV as the result.
                     FinanceCal.CalculateFV();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Fv.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Fv.GetHashCode().ToString()] + HISTORYEQUAL +
                          SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.FV.ToString(),
                                                 HomeActivity.configApp);
 
@@ -189,7 +189,7 @@ namespace CalNew
                         {
                             // This runs on the worker thread, like CalculateIYR above.
                             FinanceCal.CalculateIRR(this);
-                            teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Irr.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                            teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Irr.GetHashCode().ToString()] + HISTORYEQUAL +
                                 SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.IRR.ToString(), HomeActivity.configApp);
                             RunOnUiThread(() =>
                             {
@@ -234,7 +234,7 @@ namespace CalNew
                 {
                     // Unlike IRR, this runs on the UI thread and blocks it until done.
                     FinanceCal.CalculateMIRR();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Mirr.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Mirr.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.MIRR.ToString(),
                                                 HomeActivity.configApp);
 
@@ -252,7 +252,7 @@ namespace CalNew
                 {
                     // This branch follows the same order as the N branch, with NPV as the result.
                     FinanceCal.CalculateNPV();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Npv.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Npv.GetHashCode().ToString()] + HISTORYEQUAL +
                        SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.NPV.ToString(),
                                                 HomeActivity.configApp);
 
@@ -270,7 +270,7 @@ namespace CalNew
                 {
                     // This branch follows the same order as the N branch, with PMT as the result.
                     FinanceCal.CalculatePMT();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Pmt.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Pmt.GetHashCode().ToString()] + HISTORYEQUAL +
                     SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.PMT.ToString(),
                                                 HomeActivity.configApp);
 
@@ -291,7 +291,7 @@ namespace CalNew
                     // The Nom and Eff branches convert between the two rate forms on the UI
                     // thread. Each shows and records only its own result.
                     FinanceCal.GetNom();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Nom.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Nom.GetHashCode().ToString()] + HISTORYEQUAL +
                     SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.NOM.ToString(),
                                                 HomeActivity.configApp);
 
@@ -308,7 +308,7 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.Eff)
                 {
                     FinanceCal.GetEff();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Eff.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Eff.GetHashCode().ToString()] + HISTORYEQUAL +
                     SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.EFF.ToString(),
                                                 HomeActivity.configApp);
 
@@ -336,7 +336,7 @@ namespace CalNew
                     FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
                     // The summary line shows only the payment. The history string built below
                     // carries all four figures.
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp);
                     
@@ -344,7 +344,7 @@ namespace CalNew
                     // balance, in that order, joined with HISTORYCOMMA, with no separator after
                     // the last part. All four amortization branches build the same string and
                     // differ only in what the summary line and main display show.
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()] + HISTORYEQUAL +
@@ -380,11 +380,11 @@ namespace CalNew
                     // The steps match the AmrtP branch except that currentIndex is not advanced.
                     FinanceCal.Amortize.CreateSchedule();
                     FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp);
                   
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()] + HISTORYEQUAL +
@@ -412,11 +412,11 @@ namespace CalNew
                     // As in the AmrtP branch, the main display must hold an integer period here,
                     // and it is overwritten below with the interest.
                     FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.interest.ToString(),
                                                 HomeActivity.configApp);
 
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()] + HISTORYEQUAL +
@@ -445,11 +445,11 @@ namespace CalNew
                     // As in the AmrtP branch, the main display must hold an integer period here,
                     // and it is overwritten below with the principal repaid.
                     FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPrin.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPrin.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.principalrepaid.ToString(),
                                                 HomeActivity.configApp);
 
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()] + HISTORYEQUAL +
@@ -477,11 +477,11 @@ namespace CalNew
                     // As in the AmrtP branch, the main display must hold an integer period here,
                     // and it is overwritten below with the balance.
                     FinanceCal.Amortize.GetPeriodData(int.Parse(this.TextViewMain.Text));
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtBal.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtBal.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.balance.ToString(),
                                                 HomeActivity.configApp);
 
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.AmrtPay.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.FinanceCal.Amortize.periodData.payment.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
                     teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.AmrtInter.GetHashCode().ToString()] + HISTORYEQUAL +
@@ -508,7 +508,7 @@ namespace CalNew
                     // The break-even branches each file history under their own enum name, and
                     // none calls RecordEntry. The worksheet fill comes after the history entry.
                     BreakEvenCal.GetVariableCost();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()] + HISTORYEQUAL
                     + SettingsUtil.ToDisplayableResultStringTeleFin(this.BreakEvenCal.VariableCost.ToString(),
                                                 HomeActivity.configApp);
 
@@ -526,7 +526,7 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.BreakEvenFCost)
                 {
                     BreakEvenCal.GetFixedCost();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BreakEvenCal.FixedCost.ToString(),
                                                 HomeActivity.configApp);
 
@@ -545,7 +545,7 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.BreakEvenP)
                 {
                     BreakEvenCal.GetUnitPrice();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BreakEvenCal.UnitPrice.ToString(),
                                                 HomeActivity.configApp);
 
@@ -564,7 +564,7 @@ namespace CalNew
                 {
 
                     BreakEvenCal.GetQuantity();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BreakEvenCal.Quantity.ToString(),
                                                 HomeActivity.configApp);
 
@@ -584,7 +584,7 @@ namespace CalNew
                 {
 
                     BreakEvenCal.GetProfit();
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BreakEvenCal.ProfitTotal.ToString(),
                                                 HomeActivity.configApp);
 
@@ -606,7 +606,7 @@ namespace CalNew
                     // whichever input row was active. Only the figure on the main display and the
                     // currentIndex step differ between them.
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString()
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()]
                         + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
@@ -614,15 +614,15 @@ namespace CalNew
                     // InitializeFormulaCalc run. A later CPT press therefore takes the Depr
                     // branch, which recomputes without moving currentIndex.
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
                     // The history string always holds depreciation, remaining book value and
                     // remaining depreciable value, in that order, whichever row started the press.
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -646,18 +646,18 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.DeprCost)
                 {
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString()
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()]
                         + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL 
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL 
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -676,18 +676,18 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.DeprSalvage)
                 {
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -705,18 +705,18 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.DeprLife)
                 {
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -734,18 +734,18 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.DeprConv)
                 {
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -763,18 +763,18 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.DeprDateOfPurchase)
                 {
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -792,18 +792,18 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.DeprYearToCompute)
                 {
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -823,18 +823,18 @@ namespace CalNew
                     // Every other depreciation branch routes later presses here. This branch
                     // refreshes the figures and the worksheet without moving currentIndex.
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -853,18 +853,18 @@ namespace CalNew
                     // becomes Depr below. The next CPT press therefore shows the depreciation
                     // amount instead.
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -882,18 +882,18 @@ namespace CalNew
                     // The main display gets the remaining depreciable value, but FinFunction still
                     // becomes Depr below. The next press shows the depreciation amount.
                     DeprecCal.CalculateDepreciation(DeprecCal.DeprYearToCompute);
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
 
                     FinFunction = EnumFinFunctions.Depr;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.Depr.GetHashCode().ToString()] +
                             HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingBookValue.ToString(),
                                                 HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DeprecCal.DeprRemainingDeprValue.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -921,22 +921,22 @@ namespace CalNew
                     // The summary line shows only the x mean. The history string carries seven
                     // figures in a fixed order: x mean, y mean, x and y variance, x and y
                     // deviation, covariance.
-                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataXMean.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.DataXMean.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Meanx.ToString(),
                                                 HomeActivity.configApp);
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.DataXMean.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.DataXMean.GetHashCode().ToString()] + HISTORYEQUAL +
                             SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Meanx.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataYMean.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataYMean.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.MeanY.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataXVar.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataXVar.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Varx.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataYVar.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataYVar.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Vary.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataXStd.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataXStd.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Stdx.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataYStd.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataYStd.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Stdy.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataCoXY.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.DataCoXY.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.DataCal.Covarxy.ToString(), HomeActivity.configApp);
                     ScaleResult();
 
@@ -963,7 +963,7 @@ namespace CalNew
                     // moves.
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -974,11 +974,11 @@ namespace CalNew
                     // The history string always starts with price, then accrued interest, then
                     // modified duration, joined with HISTORYCOMMA, whichever bond figure was
                     // chosen.
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -996,7 +996,7 @@ namespace CalNew
                 {
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1004,11 +1004,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1021,7 +1021,7 @@ namespace CalNew
                 {
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1029,11 +1029,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1046,7 +1046,7 @@ namespace CalNew
                 {
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1054,11 +1054,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1071,7 +1071,7 @@ namespace CalNew
                 {
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1079,11 +1079,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1096,7 +1096,7 @@ namespace CalNew
                 {
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1104,11 +1104,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1121,7 +1121,7 @@ namespace CalNew
                 {
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1129,11 +1129,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1148,7 +1148,7 @@ namespace CalNew
                     // here without moving currentIndex.
                     BondCal.CalculateBondFigures();
                     FillBondWorkSheet();
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1156,11 +1156,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1173,7 +1173,7 @@ namespace CalNew
                     FillBondWorkSheet();
                     // The main display and summary line show accrued interest, but history is
                     // still filed under BondPri with price first.
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1181,11 +1181,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
@@ -1198,7 +1198,7 @@ namespace CalNew
                     FillBondWorkSheet();
                     // The main display and summary line show modified duration, but history is
                     // still filed under BondPri with price first.
-                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL
+                    this.TextViewTele.Text = FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL
                         + SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(),
                                                 HomeActivity.configApp);
                     ScaleResult();
@@ -1206,11 +1206,11 @@ namespace CalNew
                                                 HomeActivity.configApp);
 
                     ComputedVal = true;
-                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer = FinTeleTextStatements.Statements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.Price.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.AccruedInterest.ToString(), HomeActivity.configApp) + HISTORYCOMMA;
-                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL +
+                    teleanswer += FinTeleTextStatements.Statements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL +
                         SettingsUtil.ToDisplayableResultStringTeleFin(this.BondCal.ModifiedDuration.ToString(), HomeActivity.configApp);
 
                     RecordHistoryItem(BondCal, teleanswer, DateTime.Now, EnumFinFunctions.BondPri.ToString());
