@@ -21,7 +21,7 @@ namespace CalNew
         /// functions, 3-letter names, 2-letter logs) or over a number before it. From a '%' or '!'
         /// it stops at the matching '('.
         /// </summary>
-        public static int BracketPairBackward(string g, int startindex)
+        public static int BracketPairBackward(string expression, int startindex)
         {
             int m = 0;
             int count2 = 0;
@@ -30,13 +30,13 @@ namespace CalNew
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
-                if (g[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
+                if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -45,11 +45,11 @@ namespace CalNew
                             // Arc function names are checked first. This keeps "acos" from being
                             // taken as "cos" with a stray 'a' left in front.
                             if (backIndex - CurrentOperation.ACOS.ToString().Length >= 0
-                                   && (g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                   && (expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ACOS.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ASIN.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ATAN.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.ACOS.ToString().Length;
@@ -59,11 +59,11 @@ namespace CalNew
                                 }
                             }
                             if (backIndex - CurrentOperation.COS.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
-                            .Equals(CurrentOperation.COS.ToString().ToLower()) || g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
-                            .Equals(CurrentOperation.SIN.ToString().ToLower()) || g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            .Equals(CurrentOperation.COS.ToString().ToLower()) || expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            .Equals(CurrentOperation.SIN.ToString().ToLower()) || expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                             .Equals(CurrentOperation.TAN.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.COS.ToString().Length;
@@ -73,9 +73,9 @@ namespace CalNew
                                 }
                             }
                             else if (backIndex - CurrentOperation.Ln.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
                             .Equals(CurrentOperation.Ln.ToString().ToLower()) ||
-                            g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
+                            expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
                             .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.Lg.ToString().Length;
@@ -85,44 +85,44 @@ namespace CalNew
                                 }
                             }
                             else if (backIndex - 1 >= 0
-                            && (Char.IsDigit(g[backIndex - 1]) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT).ToString())))
+                            && (Char.IsDigit(expression[backIndex - 1]) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT).ToString())))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex - 1]) ||
-                                 g[backIndex - 1].Equals((Char)CurrentOperation.Per.GetHashCode()) ||
-                                 g[backIndex - 1].Equals((Char)CurrentOperation.FACT.GetHashCode()) ||
-                                 g[backIndex - 1].ToString().Equals(".") ||
-                                 g[backIndex - 1].ToString().Equals(",") ||
-                                 g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                 g[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex - 1]) ||
+                                 expression[backIndex - 1].Equals((Char)CurrentOperation.Per.GetHashCode()) ||
+                                 expression[backIndex - 1].Equals((Char)CurrentOperation.FACT.GetHashCode()) ||
+                                 expression[backIndex - 1].ToString().Equals(".") ||
+                                 expression[backIndex - 1].ToString().Equals(",") ||
+                                 expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                 expression[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                while (backIndex > 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                             {
                                 backIndex--;
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex - 1]) ||
-                                    g[backIndex - 1].ToString().Equals(".") ||
-                                    g[backIndex - 1].ToString().Equals(",") ||
-                                    g[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode()) ||
-                                    g[backIndex - 1].Equals((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()) ||
-                                    g[backIndex - 1].Equals((Char)CurrentOperation.BRACKETOPEN.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex - 1]) ||
+                                    expression[backIndex - 1].ToString().Equals(".") ||
+                                    expression[backIndex - 1].ToString().Equals(",") ||
+                                    expression[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode()) ||
+                                    expression[backIndex - 1].Equals((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()) ||
+                                    expression[backIndex - 1].Equals((Char)CurrentOperation.BRACKETOPEN.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
@@ -132,13 +132,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -147,13 +147,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -166,11 +166,11 @@ namespace CalNew
                 {
                     // When startindex is not a bracket, the walk covers the number that ends
                     // there, together with any root, brackets and sign characters mixed into it.
-                    if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1]) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString())))
+                    if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1]) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString())))
                     {
                         backIndex--;
-                        while (backIndex > 0 && (Char.IsDigit(g[backIndex - 1]) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()) ||
-                            g[backIndex - 1].ToString().Equals(".") || g[backIndex - 1].ToString().Equals(",") || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(root) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
+                        while (backIndex > 0 && (Char.IsDigit(expression[backIndex - 1]) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()) ||
+                            expression[backIndex - 1].ToString().Equals(".") || expression[backIndex - 1].ToString().Equals(",") || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(root) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
                         {
                             backIndex--;
                         }
@@ -185,7 +185,7 @@ namespace CalNew
         /// Variant of BracketPairBackward. Its digit walks test the current character instead of
         /// the one before it, and after a root it also skips back to an earlier bracketed group.
         /// </summary>
-        public static int BracketPairBackwardCopies2(string g, int startindex)
+        public static int BracketPairBackwardCopies2(string expression, int startindex)
         {
             int m = 0;
             int count2 = 0;
@@ -194,14 +194,14 @@ namespace CalNew
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
-                if (g[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
+                if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                         count2++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -209,11 +209,11 @@ namespace CalNew
                             if (count2 >= 1)
                             {
                                 if (backIndex - CurrentOperation.ACOS.ToString().Length >= 0
-                                   && (g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                   && (expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ACOS.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ASIN.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ATAN.ToString().ToLower())))
                                 {
                                     backIndex -= CurrentOperation.ACOS.ToString().Length;
@@ -223,13 +223,13 @@ namespace CalNew
                                     }
                                 }
                                 if (backIndex - CurrentOperation.COS.ToString().Length >= 0
-                                && (g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                && (expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                 .Equals(CurrentOperation.COS.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                  .Equals(CurrentOperation.SIN.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                  .Equals(CurrentOperation.TAN.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                  .Equals(CurrentOperation.Lg.ToString().ToLower())))
                                 {
                                     backIndex -= CurrentOperation.COS.ToString().Length;
@@ -239,9 +239,9 @@ namespace CalNew
                                     }
                                 }
                                 else if (backIndex - CurrentOperation.Ln.ToString().Length >= 0
-                                && (g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
+                                && (expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
                                 .Equals(CurrentOperation.Ln.ToString().ToLower()) ||
-                                g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
+                                expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
                                 .Equals(CurrentOperation.Lg.ToString().ToLower())))
                                 {
                                     backIndex -= CurrentOperation.Lg.ToString().Length;
@@ -250,41 +250,41 @@ namespace CalNew
                                         break;
                                     }
                                 }
-                                else if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                                else if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                                 {
                                     backIndex--;
-                                    while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                     g[backIndex].Equals('.') ||
-                                     g[backIndex].Equals(',') ||
-                                     g[backIndex].Equals(',') ||
-                                     g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                     g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                    while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                     expression[backIndex].Equals('.') ||
+                                     expression[backIndex].Equals(',') ||
+                                     expression[backIndex].Equals(',') ||
+                                     expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                     expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                     {
                                         backIndex--;
                                     }
                                     break;
                                 }
-                                else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                                else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                                 {
                                     backIndex--;
                                     break;
                                 }
-                                else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                                else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                                 {
                                     backIndex--;
-                                    while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                        g[backIndex].Equals('.') ||
-                                        g[backIndex].Equals(',') ||
-                                        g[backIndex].Equals(',') ||
-                                        g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                    while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                        expression[backIndex].Equals('.') ||
+                                        expression[backIndex].Equals(',') ||
+                                        expression[backIndex].Equals(',') ||
+                                        expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                     {
                                         backIndex--;
                                     }
                                     if (backIndex > 0)
                                     {
-                                        if (g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                                        if (expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                                         {
-                                            while (!g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                            while (!expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                             {
                                                 backIndex--;
                                             }
@@ -294,38 +294,38 @@ namespace CalNew
                                 }
                                 break;
                             }
-                            if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                            if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals('.') ||
-                                    g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                    g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                    expression[backIndex].Equals('.') ||
+                                    expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                    expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                while (backIndex > 0 && expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString()))
                             {
                                 backIndex--;
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                   g[backIndex].Equals('.') ||
-                                   g[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                   expression[backIndex].Equals('.') ||
+                                   expression[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString())))
                                 {
                                     backIndex--;
                                 }
@@ -335,13 +335,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -350,13 +350,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -367,26 +367,26 @@ namespace CalNew
                 }
                 else
                 {
-                    if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                    if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                     {
                         backIndex--;
-                        while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                            g[backIndex].ToString().Equals(".") ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) ||
-                            g[backIndex].ToString().Equals(root) ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
+                        while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                            expression[backIndex].ToString().Equals(".") ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) ||
+                            expression[backIndex].ToString().Equals(root) ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
                         {
                             backIndex--;
                         }
                         break;
                     }
-                    else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                    else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                     {
                         backIndex--;
                         break;
                     }
-                    else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                    else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                     {
                         backIndex--;
                         break;
@@ -398,7 +398,7 @@ namespace CalNew
         /// <summary>
         /// Another variant of BracketPairBackward with narrower character sets in its digit walks.
         /// </summary>
-        public static int BracketPairBackwardCopied1(string g, int startindex)
+        public static int BracketPairBackwardCopied1(string expression, int startindex)
         {
             int m = 0;
             int count2 = 0;
@@ -407,24 +407,24 @@ namespace CalNew
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
-                if (g[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
+                if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
                         {
 
                             if (backIndex - CurrentOperation.ACOS.ToString().Length >= 0
-                                && (g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                && (expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                 .Equals(CurrentOperation.ACOS.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                  .Equals(CurrentOperation.ASIN.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                  .Equals(CurrentOperation.ATAN.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.ACOS.ToString().Length;
@@ -434,13 +434,13 @@ namespace CalNew
                                 }
                             }
                             if (backIndex - CurrentOperation.COS.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                             .Equals(CurrentOperation.COS.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.SIN.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.TAN.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.COS.ToString().Length;
@@ -450,9 +450,9 @@ namespace CalNew
                                 }
                             }
                             else if (backIndex - CurrentOperation.Ln.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
                             .Equals(CurrentOperation.Ln.ToString().ToLower()) ||
-                            g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
+                            expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
                             .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.Lg.ToString().Length;
@@ -461,39 +461,39 @@ namespace CalNew
                                     break;
                                 }
                             }
-                            else if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                            else if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals('.') ||
-                                    g[backIndex].Equals(',') ||
-                                    g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                    g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                    expression[backIndex].Equals('.') ||
+                                    expression[backIndex].Equals(',') ||
+                                    expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                    expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                             {
                                 backIndex--;
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals('.') ||
-                                    g[backIndex].Equals(',') ||
-                                    g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                    expression[backIndex].Equals('.') ||
+                                    expression[backIndex].Equals(',') ||
+                                    expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 if (backIndex > 0)
                                 {
-                                    if (g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                                    if (expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                                     {
-                                        while (!g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                        while (!expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                         {
                                             backIndex--;
                                         }
@@ -505,13 +505,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -520,13 +520,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -537,14 +537,14 @@ namespace CalNew
                 }
                 else
                 {
-                    if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex])))
+                    if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex])))
                     {
                         backIndex--;
-                        while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                            g[backIndex].ToString().Equals(".") ||
-                            g[backIndex].ToString().Equals(",") ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                            g[backIndex].ToString().Equals(root)))
+                        while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                            expression[backIndex].ToString().Equals(".") ||
+                            expression[backIndex].ToString().Equals(",") ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                            expression[backIndex].ToString().Equals(root)))
                         {
                             backIndex--;
                         }
@@ -559,13 +559,13 @@ namespace CalNew
         /// balances. ')' counts up and '(' counts down, so the first '(' sets m to -1 and its
         /// partner brings it back to 0.
         /// </summary>
-        public static int BracketPairForward(string g, int startindex)
+        public static int BracketPairForward(string expression, int startindex)
         {
 
             int m = 0;
-            for (int index = startindex; index <= g.Length - 1; index++)
+            for (int index = startindex; index <= expression.Length - 1; index++)
             {
-                if (g[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                if (expression[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
                 {
                     m++;
                     if (m == 0)
@@ -574,7 +574,7 @@ namespace CalNew
                     }
 
                 }
-                else if (g[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                else if (expression[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
                 {
                     m--;
                     if (m == 0)
@@ -588,9 +588,9 @@ namespace CalNew
         /// <summary>
         /// Returns the position of the first empty placeholder square, or -1 if there is none.
         /// </summary>
-        public static int WSquareExists(SpannableString g)
+        public static int WSquareExists(SpannableString expression)
         {
-            string s = g.ToString();
+            string s = expression.ToString();
             return s.IndexOf(MainActivity.EMPTYSQUARE);
         }
         /// <summary>
@@ -1156,9 +1156,9 @@ namespace CalNew
         /// are skipped, and every other character is looked up by its code as a CurrentOperation
         /// value.
         /// </summary>
-        public static bool IsAnyOperatorPresent(string z)
+        public static bool IsAnyOperatorPresent(string expression)
         {
-            foreach (char c in z.ToCharArray())
+            foreach (char c in expression.ToCharArray())
             {
                 if (!Char.IsDigit(c) && c != '.')
                 {
@@ -1254,14 +1254,14 @@ namespace CalNew
         /// character ('+', '-', '/', 'x', '^', '~'). With no operator left, it returns the rest of
         /// the string.
         /// </summary>
-        public static string GetNumOfExpression(int index, string x)
+        public static string GetNumOfExpression(int index, string expression)
         {
-            if (x.Length > 0)
+            if (expression.Length > 0)
             {
                 int end = 0;
-                int ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
+                int ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
                 if (ind == -1)
-                    end = x.Length - index;
+                    end = expression.Length - index;
                 else
                 {
                     // An operator exactly at index is taken as the operand's own sign, as in "-3".
@@ -1269,17 +1269,17 @@ namespace CalNew
                     // number.
                     if (ind == index)
                     {
-                        ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index + 1);
+                        ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index + 1);
                         if (ind == -1)
-                            end = x.Length - index;
+                            end = expression.Length - index;
                         else
                             end = ind - index;
                     }
-                    else if ((x[ind].Equals('-') || x[ind].Equals('+')) && x[ind - 1].Equals('E'))
+                    else if ((expression[ind].Equals('-') || expression[ind].Equals('+')) && expression[ind - 1].Equals('E'))
                     {
-                        ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, ind + 1);
+                        ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, ind + 1);
                         // With no operator after the exponent, the operand runs to the end.
-                        end = ind == -1 ? x.Length - index : ind - index;
+                        end = ind == -1 ? expression.Length - index : ind - index;
                     }
                     else
                     {
@@ -1287,7 +1287,7 @@ namespace CalNew
                     }
 
                 }
-                return x.Substring(index, end);
+                return expression.Substring(index, end);
             }
             return string.Empty;
 
@@ -1338,15 +1338,15 @@ namespace CalNew
         /// Maps the first binary operator character at or after index to its CurrentOperation
         /// value. It returns NULL for an empty string.
         /// </summary>
-        public static CurrentOperation GetMultiOperandOfExpression(int index, string x)
+        public static CurrentOperation GetMultiOperandOfExpression(int index, string expression)
         {
             CurrentOperation ope = CurrentOperation.NULL;
-            if (x.Length > 0)
+            if (expression.Length > 0)
             {
-                int ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
+                int ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
                 // The caller must ensure an operator exists, because ind of -1 would index out of
                 // range here.
-                char oper = x[ind];
+                char oper = expression[ind];
                 switch (oper)
                 {
                     case '/':
@@ -1371,9 +1371,9 @@ namespace CalNew
             }
             return ope;
         }
-        public static bool IsDouble(string y)
+        public static bool IsDouble(string text)
         {
-            return y.Contains(".");
+            return text.Contains(".");
         }
         /// <summary>
         /// Formatting with "G11" keeps 11 significant digits, which hides double noise. For
