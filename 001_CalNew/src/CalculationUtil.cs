@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Android.Text;
-using Android.Widget;
 using Android.Text.Style;
 
 namespace CalNew
@@ -24,19 +22,17 @@ namespace CalNew
         public static int BracketPairBackward(string expression, int startindex)
         {
             int m = 0;
-            int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A).ToString();
-            string powerOfX = Char.ConvertFromUtf32(9633).ToString();
+            string root = Char.ConvertFromUtf32(0x221A);
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
                 if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -189,19 +185,18 @@ namespace CalNew
         {
             int m = 0;
             int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A).ToString();
-            string powerOfX = Char.ConvertFromUtf32(9633).ToString();
+            string root = Char.ConvertFromUtf32(0x221A);
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
                 if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                         count2++;
                     }
-                    else if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -401,19 +396,17 @@ namespace CalNew
         public static int BracketPairBackwardCopied1(string expression, int startindex)
         {
             int m = 0;
-            int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A).ToString();
-            string powerOfX = Char.ConvertFromUtf32(9633).ToString();
+            string root = Char.ConvertFromUtf32(0x221A);
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
                 if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (expression[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -565,7 +558,7 @@ namespace CalNew
             int m = 0;
             for (int index = startindex; index <= expression.Length - 1; index++)
             {
-                if (expression[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                if (expression[index].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                 {
                     m++;
                     if (m == 0)
@@ -574,7 +567,7 @@ namespace CalNew
                     }
 
                 }
-                else if (expression[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                else if (expression[index].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                 {
                     m--;
                     if (m == 0)
@@ -608,7 +601,7 @@ namespace CalNew
                 if (st[i].Equals(')'))
                     countCloseB++;
             }
-            return countOpenB == countCloseB ? true : false;
+            return countOpenB == countCloseB;
         }
         /// <summary>
         /// Like ReStandardExpression, but it stops after marking superscripts. A superscript after
@@ -623,7 +616,7 @@ namespace CalNew
             {
                 int start;
                 int end;
-                string root = Char.ConvertFromUtf32(0x221A).ToString();
+                string root = Char.ConvertFromUtf32(0x221A);
                 // NextSpanTransition gives the next start or end of a SuperscriptSpan. start and
                 // end therefore bound one superscript run, and start equals Length when none
                 // remains.
@@ -682,7 +675,7 @@ namespace CalNew
             {
                 int start;
                 int end;
-                string root = Char.ConvertFromUtf32(0x221A).ToString();
+                string root = Char.ConvertFromUtf32(0x221A);
                 start = s.NextSpanTransition(current, s.Length(), new SuperscriptSpan().Class);
                 end = s.NextSpanTransition(start, s.Length(), new SuperscriptSpan().Class);
                 if (start <= s.Length() - 1)
@@ -814,7 +807,7 @@ namespace CalNew
                     }
                 }
             }
-            string sqrt = Char.ConvertFromUtf32(0x221A).ToString();
+            string sqrt = Char.ConvertFromUtf32(0x221A);
             for (int j = 0; j <= sn.Length - 1; j++)
             {
                 // A √ with no digit right before it is a square root and is recoded as Sqrt. A √
@@ -944,7 +937,6 @@ namespace CalNew
         public static string DetectConsecutiveSigns(string s)
         {
             string temp = string.Empty;
-            int i = 0;
             int j = 0;
             while (j <= s.Length - 1)
             {
@@ -971,7 +963,6 @@ namespace CalNew
                     temp += s[j].ToString();
                 };
                 j = j + 1;
-                i++;
             }
             return temp;
         }
@@ -983,8 +974,6 @@ namespace CalNew
         public static decimal BracketEvaluate(string input, EnumTrigModes trigMode)
         {
             string localinput = input;
-            Stack<string> stackOfChars = new Stack<string>();
-            Stack<double> stackOfDobules = new Stack<double>();
             for (int i = 0; i < localinput.Length; i++)
             {
                 string s1 = localinput.Substring(i, 1);
@@ -1100,16 +1089,16 @@ namespace CalNew
                     switch (operand)
                     {
                         case CurrentOperation.DIVIDE:
-                            op = ((decimal)(num1 / num2)).ToString();
+                            op = (num1 / num2).ToString();
                             break;
                         case CurrentOperation.MULTIPLY:
-                            op = ((decimal)(num1 * num2)).ToString();
+                            op = (num1 * num2).ToString();
                             break;
                         case CurrentOperation.ADD:
-                            op = ((decimal)(num1 + num2)).ToString();
+                            op = (num1 + num2).ToString();
                             break;
                         case CurrentOperation.MINUS:
-                            op = ((decimal)(num1 - num2)).ToString();
+                            op = (num1 - num2).ToString();
                             break;
                         // ROOT reads as "index ~ radicand", so the result is num2 ^ (1 / num1).
                         // For "3~8" that is 8^(1/3) = 2. Both operands pass through double, so
@@ -1130,7 +1119,7 @@ namespace CalNew
                 }
 
                 else
-                    s = s.Replace((x == string.Empty ? y : x + y).ToString(), (num1).ToString());
+                    s = s.Replace((x == string.Empty ? y : x + y), (num1).ToString());
                 // The loop stops as soon as the folded string is a plain number. This also covers
                 // a result with a leading '-'.
                 decimal tt = 0.0m;
@@ -1209,26 +1198,26 @@ namespace CalNew
                 case 'T':
                     // In degree mode tan 45 computes tan(45/180·π) = 1. The double result is cast
                     // to decimal, so values near ±90° can exceed decimal range.
-                    oper = (Decimal)(trigMode == 0 ? Math.Tan(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Tan(Convert.ToDouble(oper)));
+                    oper = (Decimal)(trigMode == EnumTrigModes.Deg ? Math.Tan(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Tan(Convert.ToDouble(oper)));
                     break;
                 case 'C':
-                    oper = (decimal)(trigMode == 0 ? Math.Cos(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Cos(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? Math.Cos(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Cos(Convert.ToDouble(oper)));
                     break;
                 case 'N':
-                    oper = (decimal)(trigMode == 0 ? Math.Sin(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Sin(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? Math.Sin(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Sin(Convert.ToDouble(oper)));
                     break;
                 case 'U':
                     // The inverse functions return radians, so degree mode multiplies by 180/π.
                     // For example, atan 1 gives 45.
-                    oper = (decimal)(trigMode == 0 ? (Math.Atan(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Atan(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? (Math.Atan(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Atan(Convert.ToDouble(oper)));
                     break;
                 case 'V':
                     // acos and asin of values outside [-1, 1] give NaN, and the cast to decimal
                     // throws.
-                    oper = (decimal)(trigMode == 0 ? (Math.Acos(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Acos(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? (Math.Acos(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Acos(Convert.ToDouble(oper)));
                     break;
                 case 'W':
-                    oper = (decimal)(trigMode == 0 ? (Math.Asin(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Asin(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? (Math.Asin(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Asin(Convert.ToDouble(oper)));
                     break;
                 case '!':
                     {
@@ -1427,7 +1416,7 @@ namespace CalNew
                 decimal t = a + f + 0.5m;
                 // This is sqrt(2π) · t^(z - 0.5) · e^(-t) · series, where z - 0.5 = a + 0.5. For a
                 // = 0.5 the result is about 0.8862, which is Γ(1.5).
-                return Convert.ToDecimal(Math.Sqrt(2 * Math.PI) * Math.Pow((double)t, Convert.ToDouble(a + +0.5m)) * Math.Exp((double)-t) * y);
+                return Convert.ToDecimal(Math.Sqrt(2 * Math.PI) * Math.Pow((double)t, Convert.ToDouble(a + 0.5m)) * Math.Exp((double)-t) * y);
             }
         }
     }
