@@ -1046,8 +1046,8 @@ namespace CalNew
                 string x = string.Empty;
                 string y1 = string.Empty;
                 string y2 = string.Empty;
-                string op = string.Empty;
-                CurrentOperation operand;
+                string result = string.Empty;
+                CurrentOperation operation;
                 decimal num1 = 0.0m;
                 decimal num2 = 0.0m;
                 // A leading prefix operator, such as a function letter or a unary '-', is applied
@@ -1071,7 +1071,7 @@ namespace CalNew
                 // operand is just replaced by its computed value.
                 if (outerIndex < s.Length - 1)
                 {
-                    operand = GetMultiOperandOfExpression(outerIndex, s);
+                    operation = GetMultiOperandOfExpression(outerIndex, s);
                     outerIndex++;
                     if (IsSingleOperandPresent(s[outerIndex]))
                     {
@@ -1086,36 +1086,36 @@ namespace CalNew
                         num2 = decimal.Parse(y1, NumberStyles.Number | NumberStyles.AllowExponent);
                     }
 
-                    switch (operand)
+                    switch (operation)
                     {
                         case CurrentOperation.DIVIDE:
-                            op = (num1 / num2).ToString();
+                            result = (num1 / num2).ToString();
                             break;
                         case CurrentOperation.MULTIPLY:
-                            op = (num1 * num2).ToString();
+                            result = (num1 * num2).ToString();
                             break;
                         case CurrentOperation.ADD:
-                            op = (num1 + num2).ToString();
+                            result = (num1 + num2).ToString();
                             break;
                         case CurrentOperation.MINUS:
-                            op = (num1 - num2).ToString();
+                            result = (num1 - num2).ToString();
                             break;
                         // ROOT reads as "index ~ radicand", so the result is num2 ^ (1 / num1).
                         // For "3~8" that is 8^(1/3) = 2. Both operands pass through double, so
                         // results carry double precision.
                         case CurrentOperation.ROOT:
-                            op = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2), Convert.ToDouble((new decimal(1) / num1)))).ToString();
+                            result = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2), Convert.ToDouble((new decimal(1) / num1)))).ToString();
                             break;
                         case CurrentOperation.Xy:
                             // Powers are computed in double. Convert.ToDecimal throws when the
                             // result is outside decimal range or is NaN or infinity.
-                            op = Convert.ToDecimal(Math.Pow((double)(num1), Convert.ToDouble(num2))).ToString();
+                            result = Convert.ToDecimal(Math.Pow((double)(num1), Convert.ToDouble(num2))).ToString();
                             break;
                     }
 
                     // The exact original text of both operands and the operator is rebuilt, so the
                     // textual replacement matches the substring consumed on this pass.
-                    s = ReplaceStringWithResult((x == string.Empty ? y : x + y) + ((Char)operand).ToString() + (y2 == string.Empty ? y1 : y2 + y1), s, op);
+                    s = ReplaceStringWithResult((x == string.Empty ? y : x + y) + ((Char)operation).ToString() + (y2 == string.Empty ? y1 : y2 + y1), s, result);
                 }
 
                 else
