@@ -37,14 +37,14 @@ namespace CalNew
         /// ConvertFromUtf32 throws for values outside the Unicode range or inside the surrogate
         /// range, so a new symbol must be a valid scalar value.
         /// </summary>
-        public static String DOWNARROW = char.ConvertFromUtf32(9660).ToString();
-        public static String UPARROW = char.ConvertFromUtf32(9650).ToString();
+        public static String DOWNARROW = char.ConvertFromUtf32(9660);
+        public static String UPARROW = char.ConvertFromUtf32(9650);
         /// <summary>
         /// The statistics labels wrap their argument in this pair instead of plain parentheses, so
         /// "e(x)" keeps its argument visually apart from the ordinary text around it.
         /// </summary>
-        public static String OPENBRACKET = char.ConvertFromUtf32(10088).ToString();
-        public static String CLOSEBRACKET = char.ConvertFromUtf32(10089).ToString();
+        public static String OPENBRACKET = char.ConvertFromUtf32(10088);
+        public static String CLOSEBRACKET = char.ConvertFromUtf32(10089);
 
 
         /// <summary>

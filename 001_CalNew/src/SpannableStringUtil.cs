@@ -1,5 +1,4 @@
 using Android.Text;
-using Android.Text.Method;
 using Android.Text.Style;
 
 namespace CalNew
@@ -17,15 +16,15 @@ namespace CalNew
             SpannableString enclose;
             int index;
             //Show sign of some square and cube etc etc 
-            string square_root = char.ConvertFromUtf32(0x221A).ToString();
-            string cube_root = $"3{char.ConvertFromUtf32(0x221A).ToString()}";
+            string square_root = char.ConvertFromUtf32(0x221A);
+            string cube_root = $"3{char.ConvertFromUtf32(0x221A)}";
             SpannableString square = new SpannableString("2");
             square.SetSpan(new SuperscriptSpan(), 0, square.Length(), SpanTypes.ExclusiveExclusive);
             square.SetSpan(new RelativeSizeSpan(0.75f), 0, square.Length(), SpanTypes.ExclusiveExclusive);
             SpannableString cube = new SpannableString("3");
             cube.SetSpan(new SuperscriptSpan(), 0, cube.Length(), SpanTypes.ExclusiveExclusive);
             cube.SetSpan(new RelativeSizeSpan(0.75f), 0, cube.Length(), SpanTypes.ExclusiveExclusive);
-            string xy = char.ConvertFromUtf32(0x25a1).ToString();
+            string xy = char.ConvertFromUtf32(0x25a1);
             SpannableString close_bracket = new SpannableString(")");
 
             if (c == CurrentOperation.E)
