@@ -1,11 +1,5 @@
-using System;
 using Android.App;
 using Android.Content;
-using Android.Widget;
-using VelbeVel;
-using Android.Graphics;
-using Android.Hardware.Display;
-using Android.Util;
 namespace CalNew
 {
     /// <summary>
@@ -20,7 +14,7 @@ namespace CalNew
         /// </summary>
         public static void RedirectActivity(string name, Activity activity)
         {
-            Intent launchHomeApp;
+            Intent launchIntent;
             switch (name)
             {
                 case "MAINACTIVITY":
@@ -28,78 +22,78 @@ namespace CalNew
                     // typeof on the class would give the same type without running its
                     // constructor.
                     var mainActClass = new MainActivity();
-                    launchHomeApp = new Intent(activity, mainActClass.GetType());
+                    launchIntent = new Intent(activity, mainActClass.GetType());
                     // NewTask makes the started screen begin a task of its own. Only the main,
                     // settings and payment keys set it.
-                    launchHomeApp.SetFlags(ActivityFlags.NewTask);
-                    activity.StartActivity(launchHomeApp);
+                    launchIntent.SetFlags(ActivityFlags.NewTask);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "SETTINGSACTIVITY":
                     var settingsActClass = new SettingsActivity();
-                    launchHomeApp = new Intent(activity, settingsActClass.GetType());
-                    launchHomeApp.SetFlags(ActivityFlags.NewTask);
-                    activity.StartActivity(launchHomeApp);
+                    launchIntent = new Intent(activity, settingsActClass.GetType());
+                    launchIntent.SetFlags(ActivityFlags.NewTask);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "ABOUTACTIVITY":
                     var aboutusActClass = new AboutUsActivity();
-                    launchHomeApp = new Intent(activity, aboutusActClass.GetType());
-                    activity.StartActivity(launchHomeApp);
+                    launchIntent = new Intent(activity, aboutusActClass.GetType());
+                    activity.StartActivity(launchIntent);
                     break;
                 case "HISTORYACTIVITY":
                     var historyActClass = new HistoryActivity();
-                    launchHomeApp = new Intent(activity, historyActClass.GetType());
-                    activity.StartActivity(launchHomeApp);
+                    launchIntent = new Intent(activity, historyActClass.GetType());
+                    activity.StartActivity(launchIntent);
                     break;
                 case "DECIMALACTIVITY":
                     var decimalActClass = new DecimalActivity();
-                    launchHomeApp = new Intent(activity, decimalActClass.GetType());
-                    activity.StartActivity(launchHomeApp);
+                    launchIntent = new Intent(activity, decimalActClass.GetType());
+                    activity.StartActivity(launchIntent);
                     break;
                 case "PAYMENTACTIVITY":
                     var paymentActClass = new PaymentActivity();
-                    launchHomeApp = new Intent(activity, paymentActClass.GetType());
-                    launchHomeApp.SetFlags(ActivityFlags.NewTask);
+                    launchIntent = new Intent(activity, paymentActClass.GetType());
+                    launchIntent.SetFlags(ActivityFlags.NewTask);
                     // Finish is called before StartActivity. The switch happens either way,
                     // because Finish only queues the current screen's teardown and the start
                     // request is still sent.
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "COMPOUNDACTIVITY":
                     var compoundActClass = new CompoundActivity();
-                    launchHomeApp = new Intent(activity, compoundActClass.GetType());
+                    launchIntent = new Intent(activity, compoundActClass.GetType());
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "THEMEACTIVITY":
                     var themeActClass = new ThemeActivity();
-                    launchHomeApp = new Intent(activity, themeActClass.GetType());
+                    launchIntent = new Intent(activity, themeActClass.GetType());
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "FONTACTIVITY":
                     var fontActClass = new FontActivity();
-                    launchHomeApp = new Intent(activity, fontActClass.GetType());
+                    launchIntent = new Intent(activity, fontActClass.GetType());
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "SCROLLTHUMBACTIVITY":
                     var scrollThumbActClass = new ScrollThumbActivity();
-                    launchHomeApp = new Intent(activity, scrollThumbActClass.GetType());
+                    launchIntent = new Intent(activity, scrollThumbActClass.GetType());
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "DEPRECIATIONACTIVITY":
                     var depactClass = new DepreciationActivity();
-                    launchHomeApp = new Intent(activity, depactClass.GetType());
+                    launchIntent = new Intent(activity, depactClass.GetType());
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
                 case "ACCOUNTINGYEARACTIVITY":
                     var accountingyearActClass = new AccountingYearActivity();
-                    launchHomeApp = new Intent(activity, accountingyearActClass.GetType());
+                    launchIntent = new Intent(activity, accountingyearActClass.GetType());
                     activity.Finish();
-                    activity.StartActivity(launchHomeApp);
+                    activity.StartActivity(launchIntent);
                     break;
             }
         }
@@ -110,22 +104,22 @@ namespace CalNew
         /// </summary>
         public static void NavigateToActivity(string name, Activity activity)
         {
-            Intent launchHomeApp;
+            Intent launchIntent;
             switch (name)
             {
                 case "MAINACTIVITY":
                     var mainActClass = new MainActivity();
-                    launchHomeApp = new Intent(activity, mainActClass.GetType());
+                    launchIntent = new Intent(activity, mainActClass.GetType());
                     // Only SettingsActivity starts MainActivity. Any other caller is closed
                     // instead, which returns to whatever lies below it on the back stack.
                     if (activity.GetType() == typeof(SettingsActivity))
-                        activity.StartActivity(launchHomeApp);
+                        activity.StartActivity(launchIntent);
                     else
                         activity.Finish();
                     break;
                 case "SETTINGSACTIVITY":
                     var settingsActClass = new SettingsActivity();
-                    launchHomeApp = new Intent(activity, settingsActClass.GetType());
+                    launchIntent = new Intent(activity, settingsActClass.GetType());
                     break;
                 case "ABOUTACTIVITY":
                     var aboutusActClass = new AboutUsActivity();
