@@ -2,10 +2,7 @@ using System;
 using Android.Content;
 using Android.Media;
 using Android.OS;
-using Android.Telephony;
 using Android.Views;
-using Android.Views.InputMethods;
-using Android.Widget;
 using VelbeVel;
 
 namespace CalNew
@@ -34,11 +31,10 @@ namespace CalNew
         {
             if (!str.Equals(string.Empty) && IsANumber(str))
             {
-                System.Globalization.NumberFormatInfo modNumber = new System.Globalization.NumberFormatInfo();
+                System.Globalization.NumberFormatInfo modNumber;
                 System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
 
-                // This takes the culture's own NumberFormat instance, which is why the
-                // NumberFormatInfo created just above is never used. Only the Currency group
+                // This takes the culture's own NumberFormat instance. Only the Currency group
                 // settings are changed, and N formatting uses the Number group settings, so these
                 // lines don't affect the output.
                 modNumber = ci.NumberFormat;
@@ -82,7 +78,7 @@ namespace CalNew
             {
                 if (config.thousandSeparator)
                 {
-                    System.Globalization.NumberFormatInfo modNumber = new System.Globalization.NumberFormatInfo();
+                    System.Globalization.NumberFormatInfo modNumber;
                     System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
 
                     modNumber = ci.NumberFormat;
@@ -146,7 +142,7 @@ namespace CalNew
             {
                 if (config.thousandSeparator)
                 {
-                    System.Globalization.NumberFormatInfo modNumber = new System.Globalization.NumberFormatInfo();
+                    System.Globalization.NumberFormatInfo modNumber;
                     System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
 
                     modNumber = ci.NumberFormat;
@@ -162,7 +158,7 @@ namespace CalNew
                         {
                             // TeleFin default shows exactly 2 decimals, whatever number of places
                             // the input has.
-                            format = "{0:N" + 2.ToString() + "}";
+                            format = "{0:N2}";
                             str = string.Format(ci, format, Convert.ToDecimal(str));
                         }
                         else
@@ -200,7 +196,7 @@ namespace CalNew
         /// <returns></returns>
         public static string ToNoThousandSeparator(this string str, Config config)
         {
-            System.Globalization.NumberFormatInfo modNumber = new System.Globalization.NumberFormatInfo();
+            System.Globalization.NumberFormatInfo modNumber;
             System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
 
             modNumber = ci.NumberFormat;
@@ -344,7 +340,7 @@ namespace CalNew
         /// <returns></returns>
         public static string ToNoThousandSeparatorTeleFin(this string str, Config config)
         {
-            System.Globalization.NumberFormatInfo modNumber = new System.Globalization.NumberFormatInfo();
+            System.Globalization.NumberFormatInfo modNumber;
             System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
 
             modNumber = ci.NumberFormat;
@@ -391,8 +387,8 @@ namespace CalNew
                             // Short values are still given N2 formatting, so the result carries
                             // group separators and always shows two decimals, unlike
                             // ToNoThousandSeparator.
-                            string format = "{0:N" + 2.ToString() + "}";
-                            str = string.Format(ci, format, Convert.ToDecimal(strdecimal.ToString()));
+                            string format = "{0:N2}";
+                            str = string.Format(ci, format, strdecimal);
                             return str;
                         }
                         else
@@ -441,8 +437,8 @@ namespace CalNew
                     {
                         if (config.noOfDecimals == "default")
                         {
-                            string format = "{0:F" + 2.ToString() + "}";
-                            str = string.Format(ci, format, Convert.ToDecimal(strdecimal.ToString()));
+                            string format = "{0:F2}";
+                            str = string.Format(ci, format, strdecimal);
                             return str;
                         }
                         else
