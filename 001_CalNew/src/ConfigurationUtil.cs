@@ -268,9 +268,6 @@ namespace CalNew
                 widthInPixels = height;
                 swapped = true;
             }
-            float density = realMetric.Density;
-            // Computed but not used below.
-            int xdpi = Convert.ToInt32(realMetric.DensityDpi.GetHashCode().ToString());
             float textsize = 0;
 
             textsize = GetTextSizeInPixels(realMetric);
@@ -285,8 +282,6 @@ namespace CalNew
         {
             Android.Util.DisplayMetrics realMetric = new Android.Util.DisplayMetrics();
             activity.WindowManager.DefaultDisplay.GetRealMetrics(realMetric);
-            float density = realMetric.Density;
-            int xdpi = Convert.ToInt32(realMetric.DensityDpi.GetHashCode().ToString());
             float textsize = 0;
 
             textsize = GetTextSizeInPixels(realMetric);
@@ -318,11 +313,11 @@ namespace CalNew
             {
                 // Integer division happens before the float division: (1920-800)/800f*25 = 35
                 // after Ceiling. Heights below 800 give a negative step, so the size shrinks.
-                float differenceheight = Convert.ToSingle(Math.Ceiling(Convert.ToSingle((heightInPixels - 800) / (800f) * 25)));
+                float differenceheight = Convert.ToSingle(Math.Ceiling((heightInPixels - 800) / (800f) * 25));
                 // Example for 1920x1080: ceil(35*0.06*(1120/600)) = ceil(3.92) = 4, giving 25+35-4
                 // = 56. A width of 480 is excluded to avoid dividing by zero. A height of 800
                 // never reaches here.
-                float differencewidth = (widthInPixels != 480) ? Convert.ToSingle(Math.Ceiling(Convert.ToSingle(differenceheight * 0.06f * ((heightInPixels - 800f) / (widthInPixels - 480f))))) : 0;
+                float differencewidth = (widthInPixels != 480) ? Convert.ToSingle(Math.Ceiling(differenceheight * 0.06f * ((heightInPixels - 800f) / (widthInPixels - 480f)))) : 0;
                 return 25 + differenceheight - differencewidth;
             }
         }
@@ -339,27 +334,27 @@ namespace CalNew
             // DensityDpi is an enum whose hash code is its integer dpi value, so this yields the
             // dpi number. A value of 0 would make the division return infinity rather than throw,
             // because it is double division.
-            int ydp = Convert.ToInt32(realMetric.DensityDpi.GetHashCode().ToString());
+            int dpi = realMetric.DensityDpi.GetHashCode();
             float textsizedp = 0;
 
             if (density <= 0.75)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 120) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 120) / (dpi * 1d)), 1));
             else if (density <= 1)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else if (density <= 1.5)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else if (density <= 2)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else if (density <= 2.5)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else if (density <= 3)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else if (density <= 3.5)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else if (density <= 4)
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             else
-                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (ydp * 1d)), 1));
+                textsizedp = Convert.ToSingle(Math.Round(((textsize * 160) / (dpi * 1d)), 1));
             return textsizedp;
         }
     }
