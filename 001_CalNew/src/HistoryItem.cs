@@ -92,17 +92,17 @@ namespace CalNew
 
             string filepath = activity.FilesDir.AbsolutePath + "/" + folder;
             string dirOfFile = activity.FilesDir.AbsolutePath + "/" + folder + "/" + filename;
-            Java.IO.File direcory = new Java.IO.File(filepath);
+            Java.IO.File directory = new Java.IO.File(filepath);
             Java.IO.File file = new Java.IO.File(dirOfFile);
 
             // The file is created only when it is missing, so an existing history is never
             // overwritten here.
             if (!file.Exists())
             {
-                direcory = new Java.IO.File(filepath);
+                directory = new Java.IO.File(filepath);
                 // Mkdir creates only the last path level. That is enough because FilesDir already
                 // exists.
-                direcory.Mkdir();
+                directory.Mkdir();
                 file = new Java.IO.File(dirOfFile);
                 file.CreateNewFile();
 
@@ -117,7 +117,7 @@ namespace CalNew
                 Java.IO.OutputStreamWriter outputStreamWriter = new Java.IO.OutputStreamWriter(fs, "utf-8");
                 // This writes the declaration and an empty "history" root. Every reader below
                 // depends on that root being present.
-                outputStreamWriter.Write(historyfile.InnerXml.ToString());
+                outputStreamWriter.Write(historyfile.InnerXml);
                 outputStreamWriter.Flush();
                 outputStreamWriter.Close();
 
@@ -139,9 +139,7 @@ namespace CalNew
 
             string xmlHisfile = string.Empty;
 
-            string filepath = activity.FilesDir.AbsolutePath + "/" + folder;
             string dirOfFile = activity.FilesDir.AbsolutePath + "/" + folder + "/" + filename;
-            Java.IO.File direcory = new Java.IO.File(filepath);
 
             // The file must already exist, or File.Open throws. CreateHistoryFile has to run
             // before this.
@@ -238,7 +236,7 @@ namespace CalNew
                     item.SetAttribute("date", calHistoryList[i].Date.ToString());
                     // Each pair separator becomes a comma and a line break, so every result shows
                     // on its own line.
-                    item.SetAttribute("answer", "\r\r" + DepreciationAnswerString(calHistoryList[i].Answer.ToString()).Replace(",", ", \n "));
+                    item.SetAttribute("answer", "\r\r" + DepreciationAnswerString(calHistoryList[i].Answer).Replace(",", ", \n "));
                     item.SetAttribute("isobject", "true");
                     item.SetAttribute("fincal", "false");
                     item.SetAttribute("breakcal", "false");
@@ -255,7 +253,7 @@ namespace CalNew
                     item.SetAttribute("id", (maxId + 1).ToString());
                     item.SetAttribute("date", calHistoryList[i].Date.ToString());
                     // No "\r\r" is added here because DataAnswerString adds its own.
-                    item.SetAttribute("answer", DataAnswerString(calHistoryList[i].Answer.ToString()));
+                    item.SetAttribute("answer", DataAnswerString(calHistoryList[i].Answer));
                     item.SetAttribute("isobject", "true");
                     item.SetAttribute("fincal", "false");
                     item.SetAttribute("breakcal", "false");
@@ -271,7 +269,7 @@ namespace CalNew
                     item.SetAttribute("indexes", string.Empty);
                     item.SetAttribute("id", (maxId + 1).ToString());
                     item.SetAttribute("date", calHistoryList[i].Date.ToString());
-                    item.SetAttribute("answer", "\r\r" + BondAnswerString((calHistoryList[i].Answer.ToString())).Replace(",", ", \n "));
+                    item.SetAttribute("answer", "\r\r" + BondAnswerString((calHistoryList[i].Answer)).Replace(",", ", \n "));
                     item.SetAttribute("isobject", "true");
                     item.SetAttribute("fincal", "false");
                     item.SetAttribute("breakcal", "false");
@@ -304,7 +302,7 @@ namespace CalNew
             // holds exactly the in-memory document.
             fs = File.Open(dirOfFile, FileMode.Truncate, FileAccess.Write, FileShare.None);
             Java.IO.OutputStreamWriter outputStreamWriter = new Java.IO.OutputStreamWriter(fs, "utf-8");
-            outputStreamWriter.Write(historyfile.InnerXml.ToString());
+            outputStreamWriter.Write(historyfile.InnerXml);
             outputStreamWriter.Flush();
             outputStreamWriter.Close();
             outputStreamWriter.Dispose();
@@ -342,15 +340,15 @@ namespace CalNew
                 string[] split1 = split[x].Split(new Char[] { '=' });
                 if (split1[0].Trim().Equals("dep"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Depr.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Depr.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("rbv"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprRBV.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("rdv"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprRDV.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
             }
             return result;
@@ -368,23 +366,23 @@ namespace CalNew
                 string[] split1 = split[x].Split(new Char[] { '=' });
                 if (split1[0].Trim().Equals("vc"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("p"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("pft"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("q"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("fc"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
             }
             return result;
@@ -402,15 +400,15 @@ namespace CalNew
                 string[] split1 = split[x].Split(new Char[] { '=' });
                 if (split1[0].Trim().Equals("pri"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondPri.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondPri.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("ai"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondAI.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondAI.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
                 else if (split1[0].Trim().Equals("dur"))
                 {
-                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondDur.GetHashCode().ToString()].ToString() + HISTORYEQUAL + split1[1].ToString() + HISTORYCOMMA;
+                    result += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondDur.GetHashCode().ToString()] + HISTORYEQUAL + split1[1] + HISTORYCOMMA;
                 }
             }
             return result;
@@ -428,9 +426,7 @@ namespace CalNew
 
             string xmlHisfile = string.Empty;
 
-            string filepath = activity.FilesDir.AbsolutePath + "/" + folder;
             string dirOfFile = activity.FilesDir.AbsolutePath + "/" + folder + "/" + filename;
-            Java.IO.File direcory = new Java.IO.File(filepath);
             List<HistoryItem> calHistoryList = new List<HistoryItem>();
 
             // The file must exist, as with AddToHistoryFile.
@@ -461,18 +457,18 @@ namespace CalNew
                     if (node.Name == "item")
                     {
                         HistoryItem item = new HistoryItem();
-                        item.id = Convert.ToInt32(node.Attributes["id"].Value.ToString());
+                        item.id = Convert.ToInt32(node.Attributes["id"].Value);
                         // The date was written with DateTime.ToString() and is parsed here with
                         // the current culture. A culture change between writing and reading can
                         // make this throw.
-                        item.date = Convert.ToDateTime(node.Attributes["date"].Value.ToString());
-                        item.IsObject = Convert.ToBoolean(node.Attributes["isobject"].Value.ToString());
-                        item.statement = node.InnerText.ToString();
-                        item.indexes = node.Attributes["indexes"].Value.ToString();
+                        item.date = Convert.ToDateTime(node.Attributes["date"].Value);
+                        item.IsObject = Convert.ToBoolean(node.Attributes["isobject"].Value);
+                        item.statement = node.InnerText;
+                        item.indexes = node.Attributes["indexes"].Value;
                         // An empty index string means there is no superscript, so a plain
                         // SpannableString is used.
                         item.spanstatement = (item.indexes != string.Empty) ? SetSpannableByIndexes(item.statement, item.indexes) : new SpannableString(item.statement);
-                        item.answer = node.Attributes["answer"].Value.ToString();
+                        item.answer = node.Attributes["answer"].Value;
                         calHistoryList.Add(item);
                     }
                 }
@@ -491,9 +487,7 @@ namespace CalNew
 
             string xmlHisfile = string.Empty;
 
-            string filepath = activity.FilesDir.AbsolutePath + "/" + folder;
             string dirOfFile = activity.FilesDir.AbsolutePath + "/" + folder + "/" + filename;
-            Java.IO.File direcory = new Java.IO.File(filepath);
 
             FileStream fs = File.Open(dirOfFile, FileMode.Open, FileAccess.Read, FileShare.None);
             Java.IO.InputStreamReader inputStreamReader = new Java.IO.InputStreamReader(fs, "utf-8");
@@ -519,7 +513,7 @@ namespace CalNew
 
             fs = File.Open(dirOfFile, FileMode.Truncate, FileAccess.Write, FileShare.None);
             Java.IO.OutputStreamWriter outputStreamWriter = new Java.IO.OutputStreamWriter(fs, "utf-8");
-            outputStreamWriter.Write(historyfile.InnerXml.ToString());
+            outputStreamWriter.Write(historyfile.InnerXml);
             outputStreamWriter.Flush();
             outputStreamWriter.Close();
             outputStreamWriter.Dispose();
@@ -538,9 +532,7 @@ namespace CalNew
 
             string xmlHisfile = string.Empty;
 
-            string filepath = activity.FilesDir.AbsolutePath + "/" + folder;
             string dirOfFile = activity.FilesDir.AbsolutePath + "/" + folder + "/" + filename;
-            Java.IO.File direcory = new Java.IO.File(filepath);
 
             FileStream fs = File.Open(dirOfFile, FileMode.Open, FileAccess.Read, FileShare.None);
             Java.IO.InputStreamReader inputStreamReader = new Java.IO.InputStreamReader(fs, "utf-8");
@@ -568,7 +560,7 @@ namespace CalNew
 
             fs = File.Open(dirOfFile, FileMode.Truncate, FileAccess.Write, FileShare.None);
             Java.IO.OutputStreamWriter outputStreamWriter = new Java.IO.OutputStreamWriter(fs, "utf-8");
-            outputStreamWriter.Write(historyfile.InnerXml.ToString());
+            outputStreamWriter.Write(historyfile.InnerXml);
             outputStreamWriter.Flush();
             outputStreamWriter.Close();
             outputStreamWriter.Dispose();
@@ -627,7 +619,7 @@ namespace CalNew
             {
                 // Amortization also lists the period after the common inputs.
                 statement = GetFinParaStatementString(x);
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.AmrtP.GetHashCode().ToString()].ToString() + "=" + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.Amortize.periodData.period.ToString(), HomeActivity.configApp) + NEWLINE;
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.AmrtP.GetHashCode().ToString()] + "=" + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.Amortize.periodData.period.ToString(), HomeActivity.configApp) + NEWLINE;
             }
             return statement;
         }
@@ -641,38 +633,38 @@ namespace CalNew
             string statement = string.Empty;
             if (x.Variable.Equals(EnumFinFunctions.BreakEvenVc.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
             }
             else if (x.Variable.Equals(EnumFinFunctions.BreakEvenFCost.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
             }
             else if (x.Variable.Equals(EnumFinFunctions.BreakEvenP.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
             }
             else if (x.Variable.Equals(EnumFinFunctions.BreakEvenQ.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenPft.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.ProfitTotal.ToString(), HomeActivity.configApp) + NEWLINE;
             }
             else if (x.Variable.Equals(EnumFinFunctions.BreakEvenPft.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + NEWLINE;
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenVc.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.VariableCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenFCost.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.FixedCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenP.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.UnitPrice.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BreakEvenQ.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BreakEvenCal.Quantity.ToString(), HomeActivity.configApp) + NEWLINE;
             }
             return statement;
         }
@@ -686,17 +678,17 @@ namespace CalNew
             string statement = string.Empty;
             if (x.Variable.Equals(EnumFinFunctions.Depr.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprMethod.GetHashCode().ToString()].ToString() + HISTORYEQUAL + FinTeleTextStatements.Statements[x.DepreCal.DeprMethod.GetHashCode().ToString()].ToString() + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprCost.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.DepreCal.DepreCost.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprSalvage.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.DepreCal.DepreSalvageValue.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprLife.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.DepreCal.DepreLife.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprYearToCompute.GetHashCode().ToString()].ToString() + HISTORYEQUAL + x.DepreCal.DeprYearToCompute.ToString() + " ,  \n ";
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprMethod.GetHashCode().ToString()] + HISTORYEQUAL + FinTeleTextStatements.Statements[x.DepreCal.DeprMethod.GetHashCode().ToString()] + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprCost.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.DepreCal.DepreCost.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprSalvage.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.DepreCal.DepreSalvageValue.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprLife.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.DepreCal.DepreLife.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprYearToCompute.GetHashCode().ToString()] + HISTORYEQUAL + x.DepreCal.DeprYearToCompute.ToString() + " ,  \n ";
                 // An enum's hash code is its underlying value, so this prints the convention's
                 // enum member name.
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprConv.GetHashCode().ToString()].ToString() + HISTORYEQUAL + Enum.Parse(typeof(EnumDeprConvention), x.DepreCal.DepreConvention.GetHashCode().ToString()).ToString() + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprConv.GetHashCode().ToString()] + HISTORYEQUAL + Enum.Parse(typeof(EnumDeprConvention), x.DepreCal.DepreConvention.GetHashCode().ToString()).ToString() + " ,  \n ";
                 // The purchase date is always written as day.month.year, independent of the
                 // culture.
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprDateOfPurchase.GetHashCode().ToString()].ToString() + HISTORYEQUAL + x.DepreCal.DeprDateOfPurchase.ToString("dd.MM.yyyy") + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.DeprDateOfPurchase.GetHashCode().ToString()] + HISTORYEQUAL + x.DepreCal.DeprDateOfPurchase.ToString("dd.MM.yyyy") + " ,  \n ";
             }
             return statement;
         }
@@ -736,15 +728,15 @@ namespace CalNew
             // yield is the result.
             if (x.Variable.Equals(EnumFinFunctions.BondYield.ToString()) || x.Variable.Equals(EnumFinFunctions.BondPri.ToString()) || x.Variable.Equals(EnumFinFunctions.BondAI.ToString()) || x.Variable.Equals(EnumFinFunctions.BondDur.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondSDT.GetHashCode().ToString()].ToString() + HISTORYEQUAL + x.BondCal.SettelementDate.ToString() + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondCPN.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.CouponRate.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondRDT.GetHashCode().ToString()].ToString() + HISTORYEQUAL + x.BondCal.RedemptionDate.ToString() + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondRV.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.RedemptionValue.ToString(), HomeActivity.configApp) + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondYield.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.Yield.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondSDT.GetHashCode().ToString()] + HISTORYEQUAL + x.BondCal.SettelementDate.ToString() + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondCPN.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.CouponRate.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondRDT.GetHashCode().ToString()] + HISTORYEQUAL + x.BondCal.RedemptionDate.ToString() + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondRV.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.RedemptionValue.ToString(), HomeActivity.configApp) + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondYield.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.Yield.ToString(), HomeActivity.configApp) + " ,  \n ";
                 // The compounding type and the period type are looked up by their enum values in
                 // the HistoryStatements table.
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondCompoundType.GetHashCode().ToString()].ToString() + HISTORYEQUAL + FinTeleTextStatements.HistoryStatements[x.BondCal.CompoundingType.GetHashCode().ToString()].ToString() + " ,  \n ";
-                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondPeriodType.GetHashCode().ToString()].ToString() + HISTORYEQUAL + FinTeleTextStatements.HistoryStatements[x.BondCal.PeriodType.GetHashCode().ToString()].ToString() + NEWLINE;
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondCompoundType.GetHashCode().ToString()] + HISTORYEQUAL + FinTeleTextStatements.HistoryStatements[x.BondCal.CompoundingType.GetHashCode().ToString()] + " ,  \n ";
+                statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondPeriodType.GetHashCode().ToString()] + HISTORYEQUAL + FinTeleTextStatements.HistoryStatements[x.BondCal.PeriodType.GetHashCode().ToString()] + NEWLINE;
             }
             return statement;
         }
@@ -762,33 +754,33 @@ namespace CalNew
                 foreach (decimal d in x.FinCal.CF)
                 {
                     double m = (double)d;
-                    statement += FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()].ToString() + index.ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(m.ToString(), HomeActivity.configApp) + " ,  \n ";
+                    statement += FinTeleTextStatements.Statements[EnumFinFunctions.Cf.ToString()] + index.ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(m.ToString(), HomeActivity.configApp) + " ,  \n ";
                     index++;
                 }
             }
-            statement += (x.FinCal.N == 0.0M || x.Variable.Equals(EnumFinFunctions.N.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.N.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.N.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.N == 0.0M || x.Variable.Equals(EnumFinFunctions.N.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.N.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.N.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.IY == 0.0M || x.Variable.Equals(EnumFinFunctions.IYr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.IYr.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.IY.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.IY == 0.0M || x.Variable.Equals(EnumFinFunctions.IYr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.IYr.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.IY.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.PV == 0.0M || x.Variable.Equals(EnumFinFunctions.Pv.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Pv.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.PV.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.PV == 0.0M || x.Variable.Equals(EnumFinFunctions.Pv.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Pv.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.PV.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.FV == 0.0M || x.Variable.Equals(EnumFinFunctions.Fv.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Fv.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.FV.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.FV == 0.0M || x.Variable.Equals(EnumFinFunctions.Fv.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Fv.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.FV.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.PMT == 0.0M || x.Variable.Equals(EnumFinFunctions.Pmt.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Pmt.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.PMT.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.PMT == 0.0M || x.Variable.Equals(EnumFinFunctions.Pmt.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Pmt.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.PMT.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.PY == 0 || x.Variable.Equals(EnumFinFunctions.PYr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.PYr.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.PY.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.PY == 0 || x.Variable.Equals(EnumFinFunctions.PYr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.PYr.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.PY.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.CY == 0 || x.Variable.Equals(EnumFinFunctions.CYr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.CYr.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.CY.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.CY == 0 || x.Variable.Equals(EnumFinFunctions.CYr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.CYr.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.CY.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.NOM == 0.0M || x.Variable.Equals(EnumFinFunctions.Nom.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Nom.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.NOM.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.NOM == 0.0M || x.Variable.Equals(EnumFinFunctions.Nom.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Nom.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.NOM.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.EFF == 0.0M || x.Variable.Equals(EnumFinFunctions.Eff.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Eff.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.EFF.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.EFF == 0.0M || x.Variable.Equals(EnumFinFunctions.Eff.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Eff.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.EFF.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.NPV == 0.0M || x.Variable.Equals(EnumFinFunctions.Npv.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Npv.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.NPV.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.NPV == 0.0M || x.Variable.Equals(EnumFinFunctions.Npv.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Npv.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.NPV.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.IRR == 0.0M || x.Variable.Equals(EnumFinFunctions.Irr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Irr.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.IRR.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.IRR == 0.0M || x.Variable.Equals(EnumFinFunctions.Irr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Irr.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.IRR.ToString(), HomeActivity.configApp) + " ,  \n ";
 
-            statement += (x.FinCal.MIRR == 0.0M || x.Variable.Equals(EnumFinFunctions.Mirr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Mirr.GetHashCode().ToString()].ToString() + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.MIRR.ToString(), HomeActivity.configApp) + " ,  \n ";
+            statement += (x.FinCal.MIRR == 0.0M || x.Variable.Equals(EnumFinFunctions.Mirr.ToString())) ? string.Empty : FinTeleTextStatements.HistoryStatements[EnumFinFunctions.Mirr.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.FinCal.MIRR.ToString(), HomeActivity.configApp) + " ,  \n ";
 
             // The annuity timing is always the last line.
             statement += (!x.FinCal.BEG) ? "annuity ordinary, \n " : "annuity due, \n ";
@@ -832,9 +824,9 @@ namespace CalNew
             // left by the trailing comma.
             for (i = 0; i <= split.Length - 2; i++)
             {
-                start = Convert.ToInt32(split[i].ToString());
+                start = Convert.ToInt32(split[i]);
                 ++i;
-                end = Convert.ToInt32(split[i].ToString());
+                end = Convert.ToInt32(split[i]);
                 // Zero-length pairs, such as the final limit pair, are ignored.
                 if (start != end)
                 {
