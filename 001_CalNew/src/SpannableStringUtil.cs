@@ -196,16 +196,16 @@ namespace CalNew
         {
             SpannableString enclose = new SpannableString(x.ToString() + a.ToString());
 
-            int aendposition = -1;
-            int xendposition = -1;
+            int position = -1;
+            int aPosition = -1;
             // The first branch copies x's superscript runs. Once x has none left, the second
-            // branch copies a's runs, shifted by x's length, which aendposition holds at that
+            // branch copies a's runs, shifted by x's length, which position holds at that
             // point.
-            while (aendposition <= enclose.Length() - 1)
+            while (position <= enclose.Length() - 1)
             {
-                int aStart = x.NextSpanTransition(aendposition, x.Length(), new SuperscriptSpan().Class);
+                int aStart = x.NextSpanTransition(position, x.Length(), new SuperscriptSpan().Class);
                 int aEnd = x.NextSpanTransition(aStart, x.Length(), new SuperscriptSpan().Class);
-                aendposition = aEnd;
+                position = aEnd;
                 if (aStart <= x.Length() - 1)  //if declator exists
                 {
 
@@ -214,21 +214,21 @@ namespace CalNew
                 }
                 else
                 {
-                    aStart = a.NextSpanTransition(xendposition, a.Length(), new SuperscriptSpan().Class);
+                    aStart = a.NextSpanTransition(aPosition, a.Length(), new SuperscriptSpan().Class);
                     aEnd = a.NextSpanTransition(aStart, a.Length(), new SuperscriptSpan().Class);
-                    xendposition = aEnd;
+                    aPosition = aEnd;
 
                     if (aStart <= a.Length() - 1)
                     {
-                        enclose.SetSpan(new SuperscriptSpan(), aendposition + aStart, aendposition + aEnd, SpanTypes.ExclusiveExclusive);
-                        enclose.SetSpan(new RelativeSizeSpan(0.75f), aendposition + aStart, aendposition + aEnd, SpanTypes.ExclusiveExclusive);
-                        aendposition += aEnd;
-                        xendposition = aEnd;
+                        enclose.SetSpan(new SuperscriptSpan(), position + aStart, position + aEnd, SpanTypes.ExclusiveExclusive);
+                        enclose.SetSpan(new RelativeSizeSpan(0.75f), position + aStart, position + aEnd, SpanTypes.ExclusiveExclusive);
+                        position += aEnd;
+                        aPosition = aEnd;
                     }
                     else
                     {
-                        xendposition = aEnd;
-                        aendposition += xendposition;
+                        aPosition = aEnd;
+                        position += aPosition;
                     }
                 }
             }
