@@ -318,10 +318,10 @@ namespace CalNew
         public static string DataAnswerString(string answer)
         {
             int index = answer.IndexOf("cov");
-            string outputenr = answer.Substring(index, answer.Length - index);
+            string covariance = answer.Substring(index, answer.Length - index);
             string temp = answer.Substring(0, index);
             temp = "\r\r" + temp.Replace(HISTORYCOMMA, ", \n ");
-            temp += outputenr;
+            temp += covariance;
             return temp;
         }
 
