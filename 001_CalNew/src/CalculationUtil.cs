@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Android.Text;
-using Android.Widget;
 using Android.Text.Style;
 
 namespace CalNew
@@ -21,22 +19,20 @@ namespace CalNew
         /// functions, 3-letter names, 2-letter logs) or over a number before it. From a '%' or '!'
         /// it stops at the matching '('.
         /// </summary>
-        public static int BracketPairBackward(string g, int startindex)
+        public static int BracketPairBackward(string expression, int startindex)
         {
             int m = 0;
-            int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A).ToString();
-            string powerOfX = Char.ConvertFromUtf32(9633).ToString();
+            string root = Char.ConvertFromUtf32(0x221A);
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
-                if (g[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
+                if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -45,11 +41,11 @@ namespace CalNew
                             // Arc function names are checked first. This keeps "acos" from being
                             // taken as "cos" with a stray 'a' left in front.
                             if (backIndex - CurrentOperation.ACOS.ToString().Length >= 0
-                                   && (g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                   && (expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ACOS.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ASIN.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ATAN.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.ACOS.ToString().Length;
@@ -59,11 +55,11 @@ namespace CalNew
                                 }
                             }
                             if (backIndex - CurrentOperation.COS.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
-                            .Equals(CurrentOperation.COS.ToString().ToLower()) || g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
-                            .Equals(CurrentOperation.SIN.ToString().ToLower()) || g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            .Equals(CurrentOperation.COS.ToString().ToLower()) || expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            .Equals(CurrentOperation.SIN.ToString().ToLower()) || expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                             .Equals(CurrentOperation.TAN.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.COS.ToString().Length;
@@ -73,9 +69,9 @@ namespace CalNew
                                 }
                             }
                             else if (backIndex - CurrentOperation.Ln.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
                             .Equals(CurrentOperation.Ln.ToString().ToLower()) ||
-                            g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
+                            expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
                             .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.Lg.ToString().Length;
@@ -85,44 +81,44 @@ namespace CalNew
                                 }
                             }
                             else if (backIndex - 1 >= 0
-                            && (Char.IsDigit(g[backIndex - 1]) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT).ToString())))
+                            && (Char.IsDigit(expression[backIndex - 1]) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT).ToString())))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex - 1]) ||
-                                 g[backIndex - 1].Equals((Char)CurrentOperation.Per.GetHashCode()) ||
-                                 g[backIndex - 1].Equals((Char)CurrentOperation.FACT.GetHashCode()) ||
-                                 g[backIndex - 1].ToString().Equals(".") ||
-                                 g[backIndex - 1].ToString().Equals(",") ||
-                                 g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                 g[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex - 1]) ||
+                                 expression[backIndex - 1].Equals((Char)CurrentOperation.Per.GetHashCode()) ||
+                                 expression[backIndex - 1].Equals((Char)CurrentOperation.FACT.GetHashCode()) ||
+                                 expression[backIndex - 1].ToString().Equals(".") ||
+                                 expression[backIndex - 1].ToString().Equals(",") ||
+                                 expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                 expression[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                while (backIndex > 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                             {
                                 backIndex--;
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex - 1]) ||
-                                    g[backIndex - 1].ToString().Equals(".") ||
-                                    g[backIndex - 1].ToString().Equals(",") ||
-                                    g[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode()) ||
-                                    g[backIndex - 1].Equals((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()) ||
-                                    g[backIndex - 1].Equals((Char)CurrentOperation.BRACKETOPEN.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex - 1]) ||
+                                    expression[backIndex - 1].ToString().Equals(".") ||
+                                    expression[backIndex - 1].ToString().Equals(",") ||
+                                    expression[backIndex - 1].Equals((Char)CurrentOperation.MINUS.GetHashCode()) ||
+                                    expression[backIndex - 1].Equals((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()) ||
+                                    expression[backIndex - 1].Equals((Char)CurrentOperation.BRACKETOPEN.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
@@ -132,13 +128,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -147,13 +143,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -166,11 +162,11 @@ namespace CalNew
                 {
                     // When startindex is not a bracket, the walk covers the number that ends
                     // there, together with any root, brackets and sign characters mixed into it.
-                    if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1]) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString())))
+                    if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1]) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString())))
                     {
                         backIndex--;
-                        while (backIndex > 0 && (Char.IsDigit(g[backIndex - 1]) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()) ||
-                            g[backIndex - 1].ToString().Equals(".") || g[backIndex - 1].ToString().Equals(",") || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) || g[backIndex - 1].ToString().Equals(root) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
+                        while (backIndex > 0 && (Char.IsDigit(expression[backIndex - 1]) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()) ||
+                            expression[backIndex - 1].ToString().Equals(".") || expression[backIndex - 1].ToString().Equals(",") || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) || expression[backIndex - 1].ToString().Equals(root) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
                         {
                             backIndex--;
                         }
@@ -185,23 +181,22 @@ namespace CalNew
         /// Variant of BracketPairBackward. Its digit walks test the current character instead of
         /// the one before it, and after a root it also skips back to an earlier bracketed group.
         /// </summary>
-        public static int BracketPairBackwardCopies2(string g, int startindex)
+        public static int BracketPairBackwardCopies2(string expression, int startindex)
         {
             int m = 0;
             int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A).ToString();
-            string powerOfX = Char.ConvertFromUtf32(9633).ToString();
+            string root = Char.ConvertFromUtf32(0x221A);
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
-                if (g[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
+                if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                         count2++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -209,11 +204,11 @@ namespace CalNew
                             if (count2 >= 1)
                             {
                                 if (backIndex - CurrentOperation.ACOS.ToString().Length >= 0
-                                   && (g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                   && (expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ACOS.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ASIN.ToString().ToLower())
-                                || g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                || expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                .Equals(CurrentOperation.ATAN.ToString().ToLower())))
                                 {
                                     backIndex -= CurrentOperation.ACOS.ToString().Length;
@@ -223,13 +218,13 @@ namespace CalNew
                                     }
                                 }
                                 if (backIndex - CurrentOperation.COS.ToString().Length >= 0
-                                && (g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                && (expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                 .Equals(CurrentOperation.COS.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                  .Equals(CurrentOperation.SIN.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                  .Equals(CurrentOperation.TAN.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                                  .Equals(CurrentOperation.Lg.ToString().ToLower())))
                                 {
                                     backIndex -= CurrentOperation.COS.ToString().Length;
@@ -239,9 +234,9 @@ namespace CalNew
                                     }
                                 }
                                 else if (backIndex - CurrentOperation.Ln.ToString().Length >= 0
-                                && (g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
+                                && (expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
                                 .Equals(CurrentOperation.Ln.ToString().ToLower()) ||
-                                g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
+                                expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
                                 .Equals(CurrentOperation.Lg.ToString().ToLower())))
                                 {
                                     backIndex -= CurrentOperation.Lg.ToString().Length;
@@ -250,41 +245,41 @@ namespace CalNew
                                         break;
                                     }
                                 }
-                                else if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                                else if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                                 {
                                     backIndex--;
-                                    while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                     g[backIndex].Equals('.') ||
-                                     g[backIndex].Equals(',') ||
-                                     g[backIndex].Equals(',') ||
-                                     g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                     g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                    while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                     expression[backIndex].Equals('.') ||
+                                     expression[backIndex].Equals(',') ||
+                                     expression[backIndex].Equals(',') ||
+                                     expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                     expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                     {
                                         backIndex--;
                                     }
                                     break;
                                 }
-                                else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                                else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                                 {
                                     backIndex--;
                                     break;
                                 }
-                                else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                                else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                                 {
                                     backIndex--;
-                                    while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                        g[backIndex].Equals('.') ||
-                                        g[backIndex].Equals(',') ||
-                                        g[backIndex].Equals(',') ||
-                                        g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                    while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                        expression[backIndex].Equals('.') ||
+                                        expression[backIndex].Equals(',') ||
+                                        expression[backIndex].Equals(',') ||
+                                        expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                     {
                                         backIndex--;
                                     }
                                     if (backIndex > 0)
                                     {
-                                        if (g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                                        if (expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                                         {
-                                            while (!g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                            while (!expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                             {
                                                 backIndex--;
                                             }
@@ -294,38 +289,38 @@ namespace CalNew
                                 }
                                 break;
                             }
-                            if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                            if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals('.') ||
-                                    g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                    g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                    expression[backIndex].Equals('.') ||
+                                    expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                    expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                while (backIndex > 0 && expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString()))
                             {
                                 backIndex--;
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                   g[backIndex].Equals('.') ||
-                                   g[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                   expression[backIndex].Equals('.') ||
+                                   expression[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString())))
                                 {
                                     backIndex--;
                                 }
@@ -335,13 +330,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -350,13 +345,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -367,26 +362,26 @@ namespace CalNew
                 }
                 else
                 {
-                    if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                    if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                     {
                         backIndex--;
-                        while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                            g[backIndex].ToString().Equals(".") ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) ||
-                            g[backIndex].ToString().Equals(root) ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
+                        while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                            expression[backIndex].ToString().Equals(".") ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.MINUS.GetHashCode()).ToString()) ||
+                            expression[backIndex].ToString().Equals(root) ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE.GetHashCode()).ToString().ToLower()) || expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN.GetHashCode()).ToString().ToLower())))
                         {
                             backIndex--;
                         }
                         break;
                     }
-                    else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                    else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                     {
                         backIndex--;
                         break;
                     }
-                    else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                    else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                     {
                         backIndex--;
                         break;
@@ -398,33 +393,31 @@ namespace CalNew
         /// <summary>
         /// Another variant of BracketPairBackward with narrower character sets in its digit walks.
         /// </summary>
-        public static int BracketPairBackwardCopied1(string g, int startindex)
+        public static int BracketPairBackwardCopied1(string expression, int startindex)
         {
             int m = 0;
-            int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A).ToString();
-            string powerOfX = Char.ConvertFromUtf32(9633).ToString();
+            string root = Char.ConvertFromUtf32(0x221A);
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
-                if (g[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
+                if (expression[startindex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()) || m > 0)
                 {
-                    if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
                         {
 
                             if (backIndex - CurrentOperation.ACOS.ToString().Length >= 0
-                                && (g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                && (expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                 .Equals(CurrentOperation.ACOS.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                  .Equals(CurrentOperation.ASIN.ToString().ToLower()) ||
-                                 g.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
+                                 expression.Substring(backIndex - CurrentOperation.ACOS.ToString().Length, CurrentOperation.ACOS.ToString().Length)
                                  .Equals(CurrentOperation.ATAN.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.ACOS.ToString().Length;
@@ -434,13 +427,13 @@ namespace CalNew
                                 }
                             }
                             if (backIndex - CurrentOperation.COS.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                             .Equals(CurrentOperation.COS.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.SIN.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.TAN.ToString().ToLower()) ||
-                             g.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
+                             expression.Substring(backIndex - CurrentOperation.COS.ToString().Length, CurrentOperation.COS.ToString().Length)
                              .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.COS.ToString().Length;
@@ -450,9 +443,9 @@ namespace CalNew
                                 }
                             }
                             else if (backIndex - CurrentOperation.Ln.ToString().Length >= 0
-                            && (g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
+                            && (expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Ln.ToString().Length)
                             .Equals(CurrentOperation.Ln.ToString().ToLower()) ||
-                            g.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
+                            expression.Substring(backIndex - CurrentOperation.Ln.ToString().Length, CurrentOperation.Lg.ToString().Length)
                             .Equals(CurrentOperation.Lg.ToString().ToLower())))
                             {
                                 backIndex -= CurrentOperation.Lg.ToString().Length;
@@ -461,39 +454,39 @@ namespace CalNew
                                     break;
                                 }
                             }
-                            else if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex - 1])))
+                            else if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex - 1])))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals('.') ||
-                                    g[backIndex].Equals(',') ||
-                                    g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                                    g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                    expression[backIndex].Equals('.') ||
+                                    expression[backIndex].Equals(',') ||
+                                    expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                                    expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()))
                             {
                                 backIndex--;
                                 break;
                             }
-                            else if (backIndex - 1 >= 0 && g[backIndex - 1].ToString().Equals(root))
+                            else if (backIndex - 1 >= 0 && expression[backIndex - 1].ToString().Equals(root))
                             {
                                 backIndex--;
-                                while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                                    g[backIndex].Equals('.') ||
-                                    g[backIndex].Equals(',') ||
-                                    g[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
+                                while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                                    expression[backIndex].Equals('.') ||
+                                    expression[backIndex].Equals(',') ||
+                                    expression[backIndex].Equals((Char)CurrentOperation.MINUS.GetHashCode())))
                                 {
                                     backIndex--;
                                 }
                                 if (backIndex > 0)
                                 {
-                                    if (g[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                                    if (expression[backIndex - 1].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                                     {
-                                        while (!g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                                        while (!expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                                         {
                                             backIndex--;
                                         }
@@ -505,13 +498,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.Per.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -520,13 +513,13 @@ namespace CalNew
                         }
                     }
                 }
-                else if (g[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
+                else if (expression[startindex].ToString().Equals(((Char)CurrentOperation.FACT.GetHashCode()).ToString()))
                 {
-                    if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
+                    if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                     {
                         m++;
                     }
-                    else if (g[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
+                    else if (expression[backIndex].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                     {
                         m--;
                         if (m == 0)
@@ -537,14 +530,14 @@ namespace CalNew
                 }
                 else
                 {
-                    if (backIndex - 1 >= 0 && (Char.IsDigit(g[backIndex])))
+                    if (backIndex - 1 >= 0 && (Char.IsDigit(expression[backIndex])))
                     {
                         backIndex--;
-                        while (backIndex > 0 && (Char.IsDigit(g[backIndex]) ||
-                            g[backIndex].ToString().Equals(".") ||
-                            g[backIndex].ToString().Equals(",") ||
-                            g[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
-                            g[backIndex].ToString().Equals(root)))
+                        while (backIndex > 0 && (Char.IsDigit(expression[backIndex]) ||
+                            expression[backIndex].ToString().Equals(".") ||
+                            expression[backIndex].ToString().Equals(",") ||
+                            expression[backIndex].ToString().Equals(((Char)CurrentOperation.E).ToString().ToLower()) ||
+                            expression[backIndex].ToString().Equals(root)))
                         {
                             backIndex--;
                         }
@@ -559,13 +552,13 @@ namespace CalNew
         /// balances. ')' counts up and '(' counts down, so the first '(' sets m to -1 and its
         /// partner brings it back to 0.
         /// </summary>
-        public static int BracketPairForward(string g, int startindex)
+        public static int BracketPairForward(string expression, int startindex)
         {
 
             int m = 0;
-            for (int index = startindex; index <= g.Length - 1; index++)
+            for (int index = startindex; index <= expression.Length - 1; index++)
             {
-                if (g[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETCLOSE).ToString()))
+                if (expression[index].ToString().Equals(((Char)CurrentOperation.BRACKETCLOSE).ToString()))
                 {
                     m++;
                     if (m == 0)
@@ -574,7 +567,7 @@ namespace CalNew
                     }
 
                 }
-                else if (g[index].ToString().Equals(((Char)(int)CurrentOperation.BRACKETOPEN).ToString()))
+                else if (expression[index].ToString().Equals(((Char)CurrentOperation.BRACKETOPEN).ToString()))
                 {
                     m--;
                     if (m == 0)
@@ -588,9 +581,9 @@ namespace CalNew
         /// <summary>
         /// Returns the position of the first empty placeholder square, or -1 if there is none.
         /// </summary>
-        public static int WSquareExists(SpannableString g)
+        public static int WSquareExists(SpannableString expression)
         {
-            string s = g.ToString();
+            string s = expression.ToString();
             return s.IndexOf(MainActivity.EMPTYSQUARE);
         }
         /// <summary>
@@ -608,7 +601,7 @@ namespace CalNew
                 if (st[i].Equals(')'))
                     countCloseB++;
             }
-            return countOpenB == countCloseB ? true : false;
+            return countOpenB == countCloseB;
         }
         /// <summary>
         /// Like ReStandardExpression, but it stops after marking superscripts. A superscript after
@@ -623,7 +616,7 @@ namespace CalNew
             {
                 int start;
                 int end;
-                string root = Char.ConvertFromUtf32(0x221A).ToString();
+                string root = Char.ConvertFromUtf32(0x221A);
                 // NextSpanTransition gives the next start or end of a SuperscriptSpan. start and
                 // end therefore bound one superscript run, and start equals Length when none
                 // remains.
@@ -682,7 +675,7 @@ namespace CalNew
             {
                 int start;
                 int end;
-                string root = Char.ConvertFromUtf32(0x221A).ToString();
+                string root = Char.ConvertFromUtf32(0x221A);
                 start = s.NextSpanTransition(current, s.Length(), new SuperscriptSpan().Class);
                 end = s.NextSpanTransition(start, s.Length(), new SuperscriptSpan().Class);
                 if (start <= s.Length() - 1)
@@ -814,7 +807,7 @@ namespace CalNew
                     }
                 }
             }
-            string sqrt = Char.ConvertFromUtf32(0x221A).ToString();
+            string sqrt = Char.ConvertFromUtf32(0x221A);
             for (int j = 0; j <= sn.Length - 1; j++)
             {
                 // A √ with no digit right before it is a square root and is recoded as Sqrt. A √
@@ -944,7 +937,6 @@ namespace CalNew
         public static string DetectConsecutiveSigns(string s)
         {
             string temp = string.Empty;
-            int i = 0;
             int j = 0;
             while (j <= s.Length - 1)
             {
@@ -971,7 +963,6 @@ namespace CalNew
                     temp += s[j].ToString();
                 };
                 j = j + 1;
-                i++;
             }
             return temp;
         }
@@ -983,8 +974,6 @@ namespace CalNew
         public static decimal BracketEvaluate(string input, EnumTrigModes trigMode)
         {
             string localinput = input;
-            Stack<string> stackOfChars = new Stack<string>();
-            Stack<double> stackOfDobules = new Stack<double>();
             for (int i = 0; i < localinput.Length; i++)
             {
                 string s1 = localinput.Substring(i, 1);
@@ -1057,8 +1046,8 @@ namespace CalNew
                 string x = string.Empty;
                 string y1 = string.Empty;
                 string y2 = string.Empty;
-                string op = string.Empty;
-                CurrentOperation operand;
+                string result = string.Empty;
+                CurrentOperation operation;
                 decimal num1 = 0.0m;
                 decimal num2 = 0.0m;
                 // A leading prefix operator, such as a function letter or a unary '-', is applied
@@ -1082,7 +1071,7 @@ namespace CalNew
                 // operand is just replaced by its computed value.
                 if (outerIndex < s.Length - 1)
                 {
-                    operand = GetMultiOperandOfExpression(outerIndex, s);
+                    operation = GetMultiOperandOfExpression(outerIndex, s);
                     outerIndex++;
                     if (IsSingleOperandPresent(s[outerIndex]))
                     {
@@ -1097,40 +1086,40 @@ namespace CalNew
                         num2 = decimal.Parse(y1, NumberStyles.Number | NumberStyles.AllowExponent);
                     }
 
-                    switch (operand)
+                    switch (operation)
                     {
                         case CurrentOperation.DIVIDE:
-                            op = ((decimal)(num1 / num2)).ToString();
+                            result = (num1 / num2).ToString();
                             break;
                         case CurrentOperation.MULTIPLY:
-                            op = ((decimal)(num1 * num2)).ToString();
+                            result = (num1 * num2).ToString();
                             break;
                         case CurrentOperation.ADD:
-                            op = ((decimal)(num1 + num2)).ToString();
+                            result = (num1 + num2).ToString();
                             break;
                         case CurrentOperation.MINUS:
-                            op = ((decimal)(num1 - num2)).ToString();
+                            result = (num1 - num2).ToString();
                             break;
                         // ROOT reads as "index ~ radicand", so the result is num2 ^ (1 / num1).
                         // For "3~8" that is 8^(1/3) = 2. Both operands pass through double, so
                         // results carry double precision.
                         case CurrentOperation.ROOT:
-                            op = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2), Convert.ToDouble((new decimal(1) / num1)))).ToString();
+                            result = Convert.ToDecimal(Math.Pow(Convert.ToDouble(num2), Convert.ToDouble((new decimal(1) / num1)))).ToString();
                             break;
                         case CurrentOperation.Xy:
                             // Powers are computed in double. Convert.ToDecimal throws when the
                             // result is outside decimal range or is NaN or infinity.
-                            op = Convert.ToDecimal(Math.Pow((double)(num1), Convert.ToDouble(num2))).ToString();
+                            result = Convert.ToDecimal(Math.Pow((double)(num1), Convert.ToDouble(num2))).ToString();
                             break;
                     }
 
                     // The exact original text of both operands and the operator is rebuilt, so the
                     // textual replacement matches the substring consumed on this pass.
-                    s = ReplaceStringWithResult((x == string.Empty ? y : x + y) + ((Char)operand).ToString() + (y2 == string.Empty ? y1 : y2 + y1), s, op);
+                    s = ReplaceStringWithResult((x == string.Empty ? y : x + y) + ((Char)operation).ToString() + (y2 == string.Empty ? y1 : y2 + y1), s, result);
                 }
 
                 else
-                    s = s.Replace((x == string.Empty ? y : x + y).ToString(), (num1).ToString());
+                    s = s.Replace((x == string.Empty ? y : x + y), (num1).ToString());
                 // The loop stops as soon as the folded string is a plain number. This also covers
                 // a result with a leading '-'.
                 decimal tt = 0.0m;
@@ -1156,9 +1145,9 @@ namespace CalNew
         /// are skipped, and every other character is looked up by its code as a CurrentOperation
         /// value.
         /// </summary>
-        public static bool IsAnyOperatorPresent(string z)
+        public static bool IsAnyOperatorPresent(string expression)
         {
-            foreach (char c in z.ToCharArray())
+            foreach (char c in expression.ToCharArray())
             {
                 if (!Char.IsDigit(c) && c != '.')
                 {
@@ -1209,26 +1198,26 @@ namespace CalNew
                 case 'T':
                     // In degree mode tan 45 computes tan(45/180·π) = 1. The double result is cast
                     // to decimal, so values near ±90° can exceed decimal range.
-                    oper = (Decimal)(trigMode == 0 ? Math.Tan(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Tan(Convert.ToDouble(oper)));
+                    oper = (Decimal)(trigMode == EnumTrigModes.Deg ? Math.Tan(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Tan(Convert.ToDouble(oper)));
                     break;
                 case 'C':
-                    oper = (decimal)(trigMode == 0 ? Math.Cos(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Cos(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? Math.Cos(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Cos(Convert.ToDouble(oper)));
                     break;
                 case 'N':
-                    oper = (decimal)(trigMode == 0 ? Math.Sin(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Sin(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? Math.Sin(Convert.ToDouble(oper) / 180 * Math.PI) : Math.Sin(Convert.ToDouble(oper)));
                     break;
                 case 'U':
                     // The inverse functions return radians, so degree mode multiplies by 180/π.
                     // For example, atan 1 gives 45.
-                    oper = (decimal)(trigMode == 0 ? (Math.Atan(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Atan(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? (Math.Atan(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Atan(Convert.ToDouble(oper)));
                     break;
                 case 'V':
                     // acos and asin of values outside [-1, 1] give NaN, and the cast to decimal
                     // throws.
-                    oper = (decimal)(trigMode == 0 ? (Math.Acos(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Acos(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? (Math.Acos(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Acos(Convert.ToDouble(oper)));
                     break;
                 case 'W':
-                    oper = (decimal)(trigMode == 0 ? (Math.Asin(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Asin(Convert.ToDouble(oper)));
+                    oper = (decimal)(trigMode == EnumTrigModes.Deg ? (Math.Asin(Convert.ToDouble(oper)) / Math.PI) * 180 : Math.Asin(Convert.ToDouble(oper)));
                     break;
                 case '!':
                     {
@@ -1254,14 +1243,14 @@ namespace CalNew
         /// character ('+', '-', '/', 'x', '^', '~'). With no operator left, it returns the rest of
         /// the string.
         /// </summary>
-        public static string GetNumOfExpression(int index, string x)
+        public static string GetNumOfExpression(int index, string expression)
         {
-            if (x.Length > 0)
+            if (expression.Length > 0)
             {
                 int end = 0;
-                int ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
+                int ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
                 if (ind == -1)
-                    end = x.Length - index;
+                    end = expression.Length - index;
                 else
                 {
                     // An operator exactly at index is taken as the operand's own sign, as in "-3".
@@ -1269,17 +1258,17 @@ namespace CalNew
                     // number.
                     if (ind == index)
                     {
-                        ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index + 1);
+                        ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index + 1);
                         if (ind == -1)
-                            end = x.Length - index;
+                            end = expression.Length - index;
                         else
                             end = ind - index;
                     }
-                    else if ((x[ind].Equals('-') || x[ind].Equals('+')) && x[ind - 1].Equals('E'))
+                    else if ((expression[ind].Equals('-') || expression[ind].Equals('+')) && expression[ind - 1].Equals('E'))
                     {
-                        ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, ind + 1);
+                        ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, ind + 1);
                         // With no operator after the exponent, the operand runs to the end.
-                        end = ind == -1 ? x.Length - index : ind - index;
+                        end = ind == -1 ? expression.Length - index : ind - index;
                     }
                     else
                     {
@@ -1287,7 +1276,7 @@ namespace CalNew
                     }
 
                 }
-                return x.Substring(index, end);
+                return expression.Substring(index, end);
             }
             return string.Empty;
 
@@ -1338,15 +1327,15 @@ namespace CalNew
         /// Maps the first binary operator character at or after index to its CurrentOperation
         /// value. It returns NULL for an empty string.
         /// </summary>
-        public static CurrentOperation GetMultiOperandOfExpression(int index, string x)
+        public static CurrentOperation GetMultiOperandOfExpression(int index, string expression)
         {
             CurrentOperation ope = CurrentOperation.NULL;
-            if (x.Length > 0)
+            if (expression.Length > 0)
             {
-                int ind = x.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
+                int ind = expression.IndexOfAny(new char[] { '+', '-', '/', 'x', '^', '~' }, index);
                 // The caller must ensure an operator exists, because ind of -1 would index out of
                 // range here.
-                char oper = x[ind];
+                char oper = expression[ind];
                 switch (oper)
                 {
                     case '/':
@@ -1371,9 +1360,9 @@ namespace CalNew
             }
             return ope;
         }
-        public static bool IsDouble(string y)
+        public static bool IsDouble(string text)
         {
-            return y.Contains(".");
+            return text.Contains(".");
         }
         /// <summary>
         /// Formatting with "G11" keeps 11 significant digits, which hides double noise. For
@@ -1427,7 +1416,7 @@ namespace CalNew
                 decimal t = a + f + 0.5m;
                 // This is sqrt(2π) · t^(z - 0.5) · e^(-t) · series, where z - 0.5 = a + 0.5. For a
                 // = 0.5 the result is about 0.8862, which is Γ(1.5).
-                return Convert.ToDecimal(Math.Sqrt(2 * Math.PI) * Math.Pow((double)t, Convert.ToDouble(a + +0.5m)) * Math.Exp((double)-t) * y);
+                return Convert.ToDecimal(Math.Sqrt(2 * Math.PI) * Math.Pow((double)t, Convert.ToDouble(a + 0.5m)) * Math.Exp((double)-t) * y);
             }
         }
     }

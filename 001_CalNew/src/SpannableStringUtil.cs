@@ -1,5 +1,4 @@
 using Android.Text;
-using Android.Text.Method;
 using Android.Text.Style;
 
 namespace CalNew
@@ -17,15 +16,15 @@ namespace CalNew
             SpannableString enclose;
             int index;
             //Show sign of some square and cube etc etc 
-            string square_root = char.ConvertFromUtf32(0x221A).ToString();
-            string cube_root = $"3{char.ConvertFromUtf32(0x221A).ToString()}";
+            string square_root = char.ConvertFromUtf32(0x221A);
+            string cube_root = $"3{char.ConvertFromUtf32(0x221A)}";
             SpannableString square = new SpannableString("2");
             square.SetSpan(new SuperscriptSpan(), 0, square.Length(), SpanTypes.ExclusiveExclusive);
             square.SetSpan(new RelativeSizeSpan(0.75f), 0, square.Length(), SpanTypes.ExclusiveExclusive);
             SpannableString cube = new SpannableString("3");
             cube.SetSpan(new SuperscriptSpan(), 0, cube.Length(), SpanTypes.ExclusiveExclusive);
             cube.SetSpan(new RelativeSizeSpan(0.75f), 0, cube.Length(), SpanTypes.ExclusiveExclusive);
-            string xy = char.ConvertFromUtf32(0x25a1).ToString();
+            string xy = char.ConvertFromUtf32(0x25a1);
             SpannableString close_bracket = new SpannableString(")");
 
             if (c == CurrentOperation.E)
@@ -197,16 +196,16 @@ namespace CalNew
         {
             SpannableString enclose = new SpannableString(x.ToString() + a.ToString());
 
-            int aendposition = -1;
-            int xendposition = -1;
+            int position = -1;
+            int aPosition = -1;
             // The first branch copies x's superscript runs. Once x has none left, the second
-            // branch copies a's runs, shifted by x's length, which aendposition holds at that
+            // branch copies a's runs, shifted by x's length, which position holds at that
             // point.
-            while (aendposition <= enclose.Length() - 1)
+            while (position <= enclose.Length() - 1)
             {
-                int aStart = x.NextSpanTransition(aendposition, x.Length(), new SuperscriptSpan().Class);
+                int aStart = x.NextSpanTransition(position, x.Length(), new SuperscriptSpan().Class);
                 int aEnd = x.NextSpanTransition(aStart, x.Length(), new SuperscriptSpan().Class);
-                aendposition = aEnd;
+                position = aEnd;
                 if (aStart <= x.Length() - 1)  //if declator exists
                 {
 
@@ -215,21 +214,21 @@ namespace CalNew
                 }
                 else
                 {
-                    aStart = a.NextSpanTransition(xendposition, a.Length(), new SuperscriptSpan().Class);
+                    aStart = a.NextSpanTransition(aPosition, a.Length(), new SuperscriptSpan().Class);
                     aEnd = a.NextSpanTransition(aStart, a.Length(), new SuperscriptSpan().Class);
-                    xendposition = aEnd;
+                    aPosition = aEnd;
 
                     if (aStart <= a.Length() - 1)
                     {
-                        enclose.SetSpan(new SuperscriptSpan(), aendposition + aStart, aendposition + aEnd, SpanTypes.ExclusiveExclusive);
-                        enclose.SetSpan(new RelativeSizeSpan(0.75f), aendposition + aStart, aendposition + aEnd, SpanTypes.ExclusiveExclusive);
-                        aendposition += aEnd;
-                        xendposition = aEnd;
+                        enclose.SetSpan(new SuperscriptSpan(), position + aStart, position + aEnd, SpanTypes.ExclusiveExclusive);
+                        enclose.SetSpan(new RelativeSizeSpan(0.75f), position + aStart, position + aEnd, SpanTypes.ExclusiveExclusive);
+                        position += aEnd;
+                        aPosition = aEnd;
                     }
                     else
                     {
-                        xendposition = aEnd;
-                        aendposition += xendposition;
+                        aPosition = aEnd;
+                        position += aPosition;
                     }
                 }
             }
