@@ -84,241 +84,197 @@ namespace CalNew
             roboThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             roboBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            LinAboutMain = new LinearLayout(this);
-            // The view created on the line above is replaced at once by the one from the layout,
-            // so only the inflated view is ever used. The same pattern repeats for every control
-            // below.
             LinAboutMain = FindViewById<LinearLayout>(Resource.Id.LinAboutMain);
 
-            LinAboutTop = new LinearLayout(this);
             LinAboutTop = FindViewById<LinearLayout>(Resource.Id.LinAboutTop);
 
-            LinImg = new LinearLayout(this);
             LinImg = FindViewById<LinearLayout>(Resource.Id.LinImg);
             // Height is a fixed share of the configured screen height: with a height of 1400 the
             // image strip gets 400 px (1400 * 0.2857143).
             LinImg.LayoutParameters.Height = Convert.ToInt32(height * 0.2857143f);
             LinImg.SetPadding(padding, padding, padding, padding);
 
-            LinText = new LinearLayout(this);
             LinText = FindViewById<LinearLayout>(Resource.Id.LinText);
             // Side padding is 1.3 times the configured padding, rounded: a padding of 20 gives 26
             // px left and right and none at top or bottom.
             LinText.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
 
-            LinAboutOut = new LinearLayout(this);
             LinAboutOut = FindViewById<LinearLayout>(Resource.Id.LinAboutOut);
 
-            LinAboutThis = new LinearLayout(this);
             LinAboutThis = FindViewById<LinearLayout>(Resource.Id.LinAboutThis);
             // Each section header is twice the configured padding tall, so with a padding of 20
             // the tappable row is 40 px.
             LinAboutThis.LayoutParameters.Height = Convert.ToInt32(padding * 2.0f);
             LinAboutThis.Click += LinAboutThis_Click;
 
-            LinAboutThisAll = new LinearLayout(this);
             LinAboutThisAll = FindViewById<LinearLayout>(Resource.Id.LinAboutThisAll);
 
 
-            ImageAboutArrow = new ImageView(this);
             ImageAboutArrow = FindViewById<ImageView>(Resource.Id.ImageAboutArrow);
 
-            LinAboutTermOut = new LinearLayout(this);
             LinAboutTermOut = FindViewById<LinearLayout>(Resource.Id.LinAboutTermOut);
 
-            LinAboutTerm = new LinearLayout(this);
             LinAboutTerm = FindViewById<LinearLayout>(Resource.Id.LinAboutTerm);
             LinAboutTerm.LayoutParameters.Height = Convert.ToInt32(padding * 2.0f);
             LinAboutTerm.Click += LinAboutTerm_Click;
 
-            LinAboutTermAll = new LinearLayout(this);
             LinAboutTermAll = FindViewById<LinearLayout>(Resource.Id.LinAboutTermAll);
 
-            ImageTermArrow = new ImageView(this);
             ImageTermArrow = FindViewById<ImageView>(Resource.Id.ImageTermArrow);
 
-            LinAboutUsageOut = new LinearLayout(this);
             LinAboutUsageOut = FindViewById<LinearLayout>(Resource.Id.LinAboutUsageOut);
 
-            LinAboutUsage = new LinearLayout(this);
             LinAboutUsage = FindViewById<LinearLayout>(Resource.Id.LinAboutUsage);
             LinAboutUsage.LayoutParameters.Height = Convert.ToInt32(padding * 2.0f);
             LinAboutUsage.Click += LinAboutUsage_Click;
 
-            LinAboutUsageAll = new LinearLayout(this);
             LinAboutUsageAll = FindViewById<LinearLayout>(Resource.Id.LinAboutUsageAll);
 
-            ImageUsageArrow = new ImageView(this);
             ImageUsageArrow = FindViewById<ImageView>(Resource.Id.ImageUsageArrow);
 
-            TextViewActionBar = new TextView(this);
             TextViewActionBar = FindViewById<TextView>(Resource.Id.TextViewActionBar);
             TextViewActionBar.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * fontNormal);
             TextViewActionBar.SetTextColor(Android.Graphics.Color.White);
             TextViewActionBar.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
 
-            TextViewTerms = new TextView(this);
             TextViewTerms = FindViewById<TextView>(Resource.Id.TextViewTerms);
             TextViewTerms.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewTerms.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewTerms.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewTerms.Text = "Terms & Conditions";
 
-            TextViewAboutUs = new TextView(this);
             TextViewAboutUs = FindViewById<TextView>(Resource.Id.TextViewAboutUs);
             TextViewAboutUs.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewAboutUs.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewAboutUs.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewAboutUs.Text ="About this app";
 
-            TextViewUsageTips = new TextView(this);
             TextViewUsageTips = FindViewById<TextView>(Resource.Id.TextViewUsageTips);
             TextViewUsageTips.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewUsageTips.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewUsageTips.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewUsageTips.Text = "Usage Tips";
 
-            TextViewAboutUsPara = new TextView(this);
             TextViewAboutUsPara = FindViewById<TextView>(Resource.Id.TextViewAboutUsPara);
             TextViewAboutUsPara.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewAboutUsPara.SetTextColor(Android.Graphics.Color.Gray);
             TextViewAboutUsPara.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewAboutUsPara.Text = AboutAppStatements.AboutUs["AboutUs"];
 
-            TextViewUsageTipsPara = new TextView(this);
             TextViewUsageTipsPara = FindViewById<TextView>(Resource.Id.TextViewUsageTipsPara);
             TextViewUsageTipsPara.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewUsageTipsPara.SetTextColor(Android.Graphics.Color.Gray);
             TextViewUsageTipsPara.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewUsageTipsPara.Text = AboutAppStatements.Usage["Paras"];
 
-            TextViewDefin = new TextView(this);
             TextViewDefin = FindViewById<TextView>(Resource.Id.TextViewDefin);
             TextViewDefin.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewDefin.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewDefin.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewDefin.Text = AboutAppStatements.Statements["Defin"];
 
-            TextViewLicense = new TextView(this);
             TextViewLicense = FindViewById<TextView>(Resource.Id.TextViewLicense);
             TextViewLicense.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewLicense.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewLicense.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewLicense.Text = AboutAppStatements.Statements["License"];
 
-            TextViewPrivacy = new TextView(this);
             TextViewPrivacy = FindViewById<TextView>(Resource.Id.TextViewPrivacy);
             TextViewPrivacy.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewPrivacy.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewPrivacy.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewPrivacy.Text = AboutAppStatements.Statements["Privacy"];
 
-            TextViewIntellectual = new TextView(this);
             TextViewIntellectual = FindViewById<TextView>(Resource.Id.TextViewIntellectual);
             TextViewIntellectual.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewIntellectual.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewIntellectual.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewIntellectual.Text = AboutAppStatements.Statements["Intellectual"];
 
-            TextViewHelp = new TextView(this);
             TextViewHelp = FindViewById<TextView>(Resource.Id.TextViewHelp);
             TextViewHelp.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewHelp.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewHelp.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewHelp.Text = AboutAppStatements.Statements["Help"];
 
-            TextViewDisclaimer = new TextView(this);
             TextViewDisclaimer = FindViewById<TextView>(Resource.Id.TextViewDisclaimer);
             TextViewDisclaimer.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewDisclaimer.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewDisclaimer.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewDisclaimer.Text = AboutAppStatements.Statements["Disclaimer"];
 
-            TextViewIndemnity = new TextView(this);
             TextViewIndemnity = FindViewById<TextView>(Resource.Id.TextViewIndemnity);
             TextViewIndemnity.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewIndemnity.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewIndemnity.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewIndemnity.Text = AboutAppStatements.Statements["Indemnity"];
 
-            TextViewAmendment = new TextView(this);
             TextViewAmendment = FindViewById<TextView>(Resource.Id.TextViewAmendment);
             TextViewAmendment.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * headingFontSize);
             TextViewAmendment.SetTextColor(Android.Graphics.Color.DarkGray);
             TextViewAmendment.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewAmendment.Text = AboutAppStatements.Statements["Amendment"];
 
-            TextViewFirstPara = new TextView(this);
             TextViewFirstPara = FindViewById<TextView>(Resource.Id.TextViewFirstPara);
             TextViewFirstPara.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewFirstPara.SetTextColor(Android.Graphics.Color.Gray);
             TextViewFirstPara.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewFirstPara.Text = AboutAppStatements.Statements["FirstPara"];
 
-            TextViewDefinPoints = new TextView(this);
             TextViewDefinPoints = FindViewById<TextView>(Resource.Id.TextViewDefinPoints);
             TextViewDefinPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewDefinPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewDefinPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewDefinPoints.Text = AboutAppStatements.Statements["DefinPoints"];
 
-            TextViewLicensePoints = new TextView(this);
             TextViewLicensePoints = FindViewById<TextView>(Resource.Id.TextViewLicensePoints);
             TextViewLicensePoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewLicensePoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewLicensePoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewLicensePoints.Text = AboutAppStatements.Statements["LicensePoints"];
 
-            TextViewDisclaimerPoints = new TextView(this);
             TextViewDisclaimerPoints = FindViewById<TextView>(Resource.Id.TextViewDisclaimerPoints);
             TextViewDisclaimerPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewDisclaimerPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewDisclaimerPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewDisclaimerPoints.Text = AboutAppStatements.Statements["DisclaimerPoints"];
 
-            TextViewHelpPoints = new TextView(this);
             TextViewHelpPoints = FindViewById<TextView>(Resource.Id.TextViewHelpPoints);
             TextViewHelpPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewHelpPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewHelpPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewHelpPoints.Text = AboutAppStatements.Statements["HelpPoints"];
 
-            TextViewPrivacyPoints = new TextView(this);
             TextViewPrivacyPoints = FindViewById<TextView>(Resource.Id.TextViewPrivacyPoints);
             TextViewPrivacyPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewPrivacyPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewPrivacyPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewPrivacyPoints.Text = AboutAppStatements.Statements["PrivacyPoints"];
 
-            TextViewIndemnityPoints = new TextView(this);
             TextViewIndemnityPoints = FindViewById<TextView>(Resource.Id.TextViewIndemnityPoints);
             TextViewIndemnityPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewIndemnityPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewIndemnityPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewIndemnityPoints.Text = AboutAppStatements.Statements["IndemnityPoints"];
 
-            TextViewIntellectualPoints = new TextView(this);
             TextViewIntellectualPoints = FindViewById<TextView>(Resource.Id.TextViewIntellectualPoints);
             TextViewIntellectualPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewIntellectualPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewIntellectualPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewIntellectualPoints.Text = AboutAppStatements.Statements["IntellectualPoints"];
 
-            TextViewAmendmentPoints = new TextView(this);
             TextViewAmendmentPoints = FindViewById<TextView>(Resource.Id.TextViewAmendmentPoints);
             TextViewAmendmentPoints.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewAmendmentPoints.SetTextColor(Android.Graphics.Color.Gray);
             TextViewAmendmentPoints.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewAmendmentPoints.Text = AboutAppStatements.Statements["AmendmentPoints"];
 
-            TextViewLastPara = new TextView(this);
             TextViewLastPara = FindViewById<TextView>(Resource.Id.TextViewLastPara);
             TextViewLastPara.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * titleFontSize);
             TextViewLastPara.SetTextColor(Android.Graphics.Color.Gray);
             TextViewLastPara.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Normal);
             TextViewLastPara.Text = AboutAppStatements.Statements["LastPara"];
 
-            TrigramBtn = new Button(this);
             TrigramBtn = FindViewById<Button>(Resource.Id.TrigramBtn);
             TrigramBtn.SetTextSize(ComplexUnitType.Dip, fontSize * fontNormal);
             TrigramBtn.SetTextColor(Android.Graphics.Color.White);
@@ -327,7 +283,6 @@ namespace CalNew
             TrigramBtn.Text = (Char.ConvertFromUtf32(0x22ee)).ToString();
             TrigramBtn.Click += TrigramBtn_Click;
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
         }

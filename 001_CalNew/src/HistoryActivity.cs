@@ -183,19 +183,15 @@ namespace CalNew
             roboThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             roboBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            RelHistoryMain = new RelativeLayout(this);
             RelHistoryMain = FindViewById<RelativeLayout>(Resource.Id.RelHistoryMain);
 
-            TextViewActionBar = new TextView(this);
             TextViewActionBar = FindViewById<TextView>(Resource.Id.TextViewActionBar);
             TextViewActionBar.TextSize = textsize * scaleFactor;
             TextViewActionBar.SetTextColor(Color.White);
             TextViewActionBar.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            LinHistoryTop = new LinearLayout(this);
             LinHistoryTop = FindViewById<LinearLayout>(Resource.Id.LinHistoryTop);
             
-            TrigramBtn = new Button(this);
             TrigramBtn = FindViewById<Button>(Resource.Id.TrigramBtn);
             TrigramBtn.SetTextSize(Android.Util.ComplexUnitType.Px, textsize * scaleFactor);
             TrigramBtn.SetTextColor(Color.White);
@@ -204,7 +200,6 @@ namespace CalNew
             TrigramBtn.Text = (char.ConvertFromUtf32(8942)).ToString();
             TrigramBtn.Click += TrigramBtn_Click;
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 

@@ -98,302 +98,251 @@ namespace CalNew
             payment = Convert.ToInt32(HomeActivity.configApp.payment.ToString());
             compounding = Convert.ToInt32(HomeActivity.configApp.compounding.ToString());
 
-            LinSettingsTop = new LinearLayout(this);
-            // The view from the layout replaces the instance created on the line above; the same
-            // pattern repeats for each view below. FindViewById returns null when the id is not in
-            // the Settings layout, and the next use then throws.
+            // FindViewById returns null when the id is not in the Settings layout, and the next use
+            // then throws.
             LinSettingsTop = FindViewById<LinearLayout>(Resource.Id.settingsTop);
 
-            LinSettingsOut = new LinearLayout(this);
             LinSettingsOut = FindViewById<LinearLayout>(Resource.Id.settingsOut);
             LinSettingsOut.LayoutParameters.Height = Convert.ToInt32(_height * 1.4333333333333333);
             LinSettingsOut.SetDividerDrawable(GetDrawable(Resource.Drawable.line));
             LinSettingsOut.ShowDividers = ShowDividers.Middle;
             LinSettingsOut.DividerPadding = padding;
 
-            SpaceBeg = new Space(this);
             SpaceBeg = FindViewById<Space>(Resource.Id.SpaceBeg);
             ViewGroup.LayoutParams spaceBeg = new LinearLayout.LayoutParams(SpaceBeg.LayoutParameters);
             spaceBeg.Width = -1;
             spaceBeg.Height = Convert.ToInt32(_height * 0.046511627906976744);
             SpaceBeg.LayoutParameters = spaceBeg;
 
-            SpaceEnd = new Space(this);
             SpaceEnd = FindViewById<Space>(Resource.Id.SpaceEnd);
             ViewGroup.LayoutParams spaceEnd = new LinearLayout.LayoutParams(SpaceEnd.LayoutParameters);
             spaceEnd.Width = -1;
             spaceEnd.Height = Convert.ToInt32(_height * 0.046511627906976744);
             SpaceEnd.LayoutParameters = spaceEnd;
 
-            LinSettingsTheme = new LinearLayout(this);
             LinSettingsTheme = FindViewById<LinearLayout>(Resource.Id.settingsTheme);
             // Horizontal padding is 1.3 times the configured padding. For example, 20 becomes 26
             // on the left and right.
             LinSettingsTheme.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsTheme.Click += LinSettingsTheme_Click;
 
-            LinSettingsFont = new LinearLayout(this);
             LinSettingsFont = FindViewById<LinearLayout>(Resource.Id.settingsFont);
             LinSettingsFont.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsFont.Click += LinSettingsFont_Click;
 
-            LinSettingsDecimal = new LinearLayout(this);
             LinSettingsDecimal = FindViewById<LinearLayout>(Resource.Id.settingsDecimal);
             LinSettingsDecimal.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsDecimal.Click += LinSettingsDecimal_Click;
 
-            LinSettingsScroll = new LinearLayout(this);
             LinSettingsScroll = FindViewById<LinearLayout>(Resource.Id.settingsScroll);
             LinSettingsScroll.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsScroll.Click += LinSettingsScroll_Click;
 
-            LinSettingsSeparator = new LinearLayout(this);
             LinSettingsSeparator = FindViewById<LinearLayout>(Resource.Id.settingsSeparator);
             LinSettingsSeparator.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsSeparator.Click += LinSettingsSeparator_Click;
 
-            LinSettingsVibrate = new LinearLayout(this);
             LinSettingsVibrate = FindViewById<LinearLayout>(Resource.Id.settingsVibrate);
             LinSettingsVibrate.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsVibrate.Click += LinSettingsVibrate_Click;
 
-            LinSettingsSound = new LinearLayout(this);
             LinSettingsSound = FindViewById<LinearLayout>(Resource.Id.settingsSound);
             LinSettingsSound.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsSound.Click += LinSettingsSound_Click;
 
-            LinSettingsPayment = new LinearLayout(this);
             LinSettingsPayment = FindViewById<LinearLayout>(Resource.Id.settingsPayment);
             LinSettingsPayment.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsPayment.Click += LinSettingsPayment_Click;
 
-            LinSettingsCompound = new LinearLayout(this);
             LinSettingsCompound = FindViewById<LinearLayout>(Resource.Id.settingsCompound);
             LinSettingsCompound.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsCompound.Click += LinSettingsCompound_Click;
 
-            LinSettingsDepr = new LinearLayout(this);
             LinSettingsDepr = FindViewById<LinearLayout>(Resource.Id.settingsDepr);
             LinSettingsDepr.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsDepr.Click += LinSettingsDepr_Click;
 
-            LinSettingsAcc = new LinearLayout(this);
             LinSettingsAcc = FindViewById<LinearLayout>(Resource.Id.settingsAcc);
             LinSettingsAcc.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsAcc.Click += LinSettingsAcc_Click;
 
-            LinSettingsToolTip = new LinearLayout(this);
             LinSettingsToolTip = FindViewById<LinearLayout>(Resource.Id.settingsTooltip);
             LinSettingsToolTip.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsToolTip.Click += LinSettingsToolTip_Click;
 
-            TextActionBar = new TextView(this);
             TextActionBar = FindViewById<TextView>(Resource.Id.textActionbar);
             TextActionBar.SetTextSize(ComplexUnitType.Dip, textsize * actionBarFactor);
             TextActionBar.SetTextColor(Color.White);
             TextActionBar.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewColor = new TextView(this);
             TextViewColor = FindViewById<TextView>(Resource.Id.textSettingsTheme);
             TextViewColor.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewColor.SetTextColor(Color.Black);
             TextViewColor.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewColorDesc = new TextView(this);
             TextViewColorDesc = FindViewById<TextView>(Resource.Id.textSettingsThemeDesc);
             TextViewColorDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewColorDesc.SetTextColor(Color.Gray);
             TextViewColorDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewFont = new TextView(this);
             TextViewFont = FindViewById<TextView>(Resource.Id.textSettingsFont);
             TextViewFont.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewFont.SetTextColor(Color.Black);
             TextViewFont.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewFontDesc = new TextView(this);
             TextViewFontDesc = FindViewById<TextView>(Resource.Id.textSettingsFontDesc);
             TextViewFontDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewFontDesc.SetTextColor(Color.Gray);
             TextViewFontDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewDecimal = new TextView(this);
             TextViewDecimal = FindViewById<TextView>(Resource.Id.textSettingsDecimal);
             TextViewDecimal.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewDecimal.SetTextColor(Color.Black);
             TextViewDecimal.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewDecimalDesc = new TextView(this);
             TextViewDecimalDesc = FindViewById<TextView>(Resource.Id.textSettingsDecimalDesc);
             TextViewDecimalDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewDecimalDesc.SetTextColor(Color.Gray);
             TextViewDecimalDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewScroll = new TextView(this);
             TextViewScroll = FindViewById<TextView>(Resource.Id.textSettingsScroll);
             TextViewScroll.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewScroll.SetTextColor(Color.Black);
             TextViewScroll.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewScrollDesc = new TextView(this);
             TextViewScrollDesc = FindViewById<TextView>(Resource.Id.textSettingsScrollDesc);
             TextViewScrollDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewScrollDesc.SetTextColor(Color.Gray);
             TextViewScrollDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewSeparator = new TextView(this);
             TextViewSeparator = FindViewById<TextView>(Resource.Id.textSettingsSeparator);
             TextViewSeparator.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewSeparator.SetTextColor(Color.Black);
             TextViewSeparator.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewSeparatorDesc = new TextView(this);
             TextViewSeparatorDesc = FindViewById<TextView>(Resource.Id.textSettingsSeparatorDesc);
             TextViewSeparatorDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewSeparatorDesc.SetTextColor(Color.Gray);
             TextViewSeparatorDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextVibrate = new TextView(this);
             TextVibrate = FindViewById<TextView>(Resource.Id.textSettingsVibrate);
             TextVibrate.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextVibrate.SetTextColor(Color.Black);
             TextVibrate.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextVibrateDesc = new TextView(this);
             TextVibrateDesc = FindViewById<TextView>(Resource.Id.textSettingsVibrateDesc);
             TextVibrateDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextVibrateDesc.SetTextColor(Color.Gray);
             TextVibrateDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextSound = new TextView(this);
             TextSound = FindViewById<TextView>(Resource.Id.textSettingsSound);
             TextSound.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextSound.SetTextColor(Color.Black);
             TextSound.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextSoundDesc = new TextView(this);
             TextSoundDesc = FindViewById<TextView>(Resource.Id.textSettingsSoundDesc);
             TextSoundDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextSoundDesc.SetTextColor(Color.Gray);
             TextSoundDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextPayment = new TextView(this);
             TextPayment = FindViewById<TextView>(Resource.Id.textSettingsPayment);
             TextPayment.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextPayment.SetTextColor(Color.Black);
             TextPayment.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextPaymentDesc = new TextView(this);
             TextPaymentDesc = FindViewById<TextView>(Resource.Id.textSettingsPaymentDesc);
             TextPaymentDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextPaymentDesc.SetTextColor(Color.Gray);
             TextPaymentDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextCompound = new TextView(this);
             TextCompound = FindViewById<TextView>(Resource.Id.textSettingsCompound);
             TextCompound.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextCompound.SetTextColor(Color.Black);
             TextCompound.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextCompoundDesc = new TextView(this);
             TextCompoundDesc = FindViewById<TextView>(Resource.Id.textSettingsCompoundDesc);
             TextCompoundDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextCompoundDesc.SetTextColor(Color.Gray);
             TextCompoundDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextDepr = new TextView(this);
             TextDepr = FindViewById<TextView>(Resource.Id.textSettingsDepr);
             TextDepr.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextDepr.SetTextColor(Color.Black);
             TextDepr.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextDeprDesc = new TextView(this);
             TextDeprDesc = FindViewById<TextView>(Resource.Id.textSettingsDeprDesc);
             TextDeprDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextDeprDesc.SetTextColor(Color.Gray);
             TextDeprDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextAcc = new TextView(this);
             TextAcc = FindViewById<TextView>(Resource.Id.textSettingsAcc);
             TextAcc.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextAcc.SetTextColor(Color.Black);
             TextAcc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextAccDesc = new TextView(this);
             TextAccDesc = FindViewById<TextView>(Resource.Id.textSettingsAccDesc);
             TextAccDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextAccDesc.SetTextColor(Color.Gray);
             TextAccDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextToolTip = new TextView(this);
             TextToolTip = FindViewById<TextView>(Resource.Id.textSettingsToolTip);
             TextToolTip.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextToolTip.SetTextColor(Color.Black);
             TextToolTip.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextToolTipDesc = new TextView(this);
             TextToolTipDesc = FindViewById<TextView>(Resource.Id.textSettingsToolTipDesc);
             TextToolTipDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextToolTipDesc.SetTextColor(Color.Gray);
             TextToolTipDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextThemeSel = new TextView(this);
             TextThemeSel = FindViewById<TextView>(Resource.Id.textThemeSel);
             TextThemeSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextThemeSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextThemeSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextThemeSel.SetText(themeName, TextView.BufferType.Normal);
 
-            TextFontSel = new TextView(this);
             TextFontSel = FindViewById<TextView>(Resource.Id.textFontSel);
             TextFontSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextFontSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextFontSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextFontSel.SetText(fontInc, TextView.BufferType.Normal);
 
-            TextDecSel = new TextView(this);
             TextDecSel = FindViewById<TextView>(Resource.Id.textDecimalSel);
             TextDecSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextDecSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextDecSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextDecSel.SetText(decNo, TextView.BufferType.Normal);
 
-            TextScrollSel = new TextView(this);
             TextScrollSel = FindViewById<TextView>(Resource.Id.textSettingsScrollSel);
             TextScrollSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextScrollSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextScrollSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextScrollSel.SetText(scrollThumb, TextView.BufferType.Normal);
 
-            TextPaymentSel = new TextView(this);
             TextPaymentSel = FindViewById<TextView>(Resource.Id.textSettingsPaymentSel);
             TextPaymentSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextPaymentSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextPaymentSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextPaymentSel.SetText(payment.ToString(), TextView.BufferType.Normal);
 
-            TextCompoundSel = new TextView(this);
             TextCompoundSel = FindViewById<TextView>(Resource.Id.textSettingsCompoundSel);
             TextCompoundSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextCompoundSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextCompoundSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextCompoundSel.SetText(compounding.ToString(), TextView.BufferType.Normal);
 
-            TextDeprSel = new TextView(this);
             TextDeprSel = FindViewById<TextView>(Resource.Id.textSettingsDeprSel);
             TextDeprSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextDeprSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextDeprSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextDeprSel.SetText(depreciation, TextView.BufferType.Normal);
 
-            TextAccSel = new TextView(this);
             TextAccSel = FindViewById<TextView>(Resource.Id.textSettingsAccSel);
             TextAccSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextAccSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextAccSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextAccSel.SetText(accYear, TextView.BufferType.Normal);
 
-            SeparatorCheck = new CheckBox(this);
             SeparatorCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsSeparator);
             // The checkbox drawable is sized from padding / 2.4. For example, 24 gives 10.
             CheckboxDrawableCustom checkboxSeparator = new CheckboxDrawableCustom(this, padding / 2.4f);
@@ -404,32 +353,27 @@ namespace CalNew
             SeparatorCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.thousandSeparator.ToString());
             SeparatorCheck.CheckedChange += SeparatorCheck_CheckedChange;
 
-            VibrateCheck = new CheckBox(this);
             VibrateCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsVibrate);
             CheckboxDrawableCustom checkboxVibrate = new CheckboxDrawableCustom(this, padding / 2.4f);
             VibrateCheck.SetButtonDrawable(checkboxVibrate);
             VibrateCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.vibrate.ToString());
             VibrateCheck.CheckedChange += VibrateCheck_CheckedChange;
 
-            SoundCheck = new CheckBox(this);
             SoundCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsSound);
             CheckboxDrawableCustom checkboxSound = new CheckboxDrawableCustom(this, padding / 2.4f);
             SoundCheck.SetButtonDrawable(checkboxSound);
             SoundCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.sound.ToString());
             SoundCheck.CheckedChange += SoundCheck_CheckedChange;
             
-            TooltipCheck = new CheckBox(this);
             TooltipCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsToolTip);
             CheckboxDrawableCustom checkboxTooltip = new CheckboxDrawableCustom(this, padding / 2.4f);
             TooltipCheck.SetButtonDrawable(checkboxTooltip);
             TooltipCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.tooltip.ToString());
             TooltipCheck.CheckedChange += TooltipCheck_CheckedChange;
 
-            BackImgBtn = new ImageButton(this);
             BackImgBtn = FindViewById<ImageButton>(Resource.Id.ImgBackBtn);
             BackImgBtn.Click += ImgBackBtn_Click;
 
-            TrigramBtn = new Button(this);
             TrigramBtn = FindViewById<Button>(Resource.Id.TrigramBtn);
             TrigramBtn.SetTextSize(ComplexUnitType.Dip, textsize * actionBarFactor);
             TrigramBtn.SetTextColor(Color.White);
