@@ -7,11 +7,9 @@ using Android.App;
 using VelbeVel;
 using CalNew.Animations;
 using Android.Content.PM;
-using System.ComponentModel;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
-using Android.Graphics.Drawables.Shapes;
 using Android.Provider;
 using Android.Net;
 

@@ -5,7 +5,6 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Android.Graphics.Drawables.Shapes;
 using Android.Util;
 using System;
 namespace CalNew

@@ -5,9 +5,7 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Android.Graphics.Drawables.Shapes;
 using System;
-using static Android.Widget.TextView;
 using Android.Util;
 
 namespace CalNew

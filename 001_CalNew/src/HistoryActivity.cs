@@ -1,20 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using VelbeVel;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Java.IO;
 using CalNew.Animations;
-using Android.Content.Res;
 
 namespace CalNew
 {
