@@ -62,9 +62,7 @@ namespace CalNew
             // before this screen opens; otherwise the null access is caught in OnCreate and shown
             // as the error alert.
             float fontSize = HomeActivity.configApp.fontSize;
-            // Convert.ToInt32 rounds to the nearest integer, with ties going to the even value, so
-            // a padding of 12.5 becomes 12 and 13.5 becomes 14.
-            int padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            int padding = HomeActivity.configApp.padding;
             int height = Convert.ToInt32(HomeActivity.configApp.height);
             int width = Convert.ToInt32(HomeActivity.configApp.width);
 
@@ -278,7 +276,7 @@ namespace CalNew
             TrigramBtn.SetTextColor(Android.Graphics.Color.White);
             TrigramBtn.SetTypeface(roboRegular, Android.Graphics.TypefaceStyle.Bold);
             // Code point 0x22EE is a vertical ellipsis, used as the glyph on the menu button.
-            TrigramBtn.Text = (Char.ConvertFromUtf32(0x22ee)).ToString();
+            TrigramBtn.Text = Char.ConvertFromUtf32(0x22ee);
             TrigramBtn.Click += TrigramBtn_Click;
 
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
@@ -437,7 +435,7 @@ namespace CalNew
         {
             float fontSize = HomeActivity.configApp.fontSize;
             float headingFontSize = 0.8f;
-            int padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            int padding = HomeActivity.configApp.padding;
 
             txt1 = view.FindViewById<TextView>(Resource.Id.txt1);
             txt1.TextSize = fontSize * headingFontSize;
@@ -567,7 +565,7 @@ namespace CalNew
             // one generic text, so the details of other failures never reach the user.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                dialogErr.message = ex.Message.ToString();
+                dialogErr.message = ex.Message;
             }
             else
             {

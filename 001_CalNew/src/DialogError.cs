@@ -67,7 +67,7 @@ namespace CalNew
 
             // Integer division runs first, so the width is 80% of the short side rounded down to
             // tens. For example, 1079 / 10 = 107, and 107 * 8 = 856.
-            this.width = Convert.ToInt32((width / 10) * 8);
+            this.width = (width / 10) * 8;
         }
         #endregion
 

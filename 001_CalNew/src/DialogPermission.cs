@@ -88,7 +88,7 @@ namespace CalNew
             // example, 2340 / 10 = 234, then 234 * 6.2 = 1450.8, which rounds to 1451.
             this.height = Convert.ToInt32((height / 10) * 6.2);
             // Same 80%-of-short-side width rule as DialogError.
-            this.width = Convert.ToInt32((width / 10) * 8);
+            this.width = (width / 10) * 8;
         }
         #endregion
         protected override void OnCreate(Bundle savedInstanceState)
@@ -107,8 +107,8 @@ namespace CalNew
 
             // Multipliers of the base text size. The first paragraph, the points and the last
             // paragraph use 0.7, and the section headings use 0.8.
-            float textsizeTitle = (float)(0.7);
-            float textsizeMessage = (float)(0.8);
+            float textsizeTitle = 0.7f;
+            float textsizeMessage = 0.8f;
             // Custom padding and border 
             GradientDrawable btnbackground = new GradientDrawable();
             btnbackground.SetShape(ShapeType.Rectangle);

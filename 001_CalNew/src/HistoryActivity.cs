@@ -170,7 +170,7 @@ namespace CalNew
         {
             float scaleFactor = 1.0f;
             float textsize = HomeActivity.configApp.fontSize;
-            int padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            int padding = HomeActivity.configApp.padding;
 
             roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -193,7 +193,7 @@ namespace CalNew
             TrigramBtn.SetTextColor(Color.White);
             TrigramBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
             // The menu button label is a single Unicode character built from code point 8942.
-            TrigramBtn.Text = (char.ConvertFromUtf32(8942)).ToString();
+            TrigramBtn.Text = char.ConvertFromUtf32(8942);
             TrigramBtn.Click += TrigramBtn_Click;
 
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
@@ -208,9 +208,8 @@ namespace CalNew
             popupHistory = new PopupMenu(this, TrigramBtn);
 
             HistoryListView = FindViewById<ListView>(Resource.Id.HistoryListView);
-            HistoryListView.SetPadding(0, 0, 0, Convert.ToInt32(padding * 2));
+            HistoryListView.SetPadding(0, 0, 0, padding * 2);
 
-            historyList = new List<HistoryItem>();
             // The list shown always comes from the history file, not from the in-memory history.
             historyList = HistoryItem.GetHistoryItemFromFile(this);
 
@@ -356,7 +355,7 @@ namespace CalNew
             {
                 ShowRoundCircle(TrigramBtn);
                 LayoutInflater inflater =
-                    (LayoutInflater)LayoutInflater.From(this);                    
+                    LayoutInflater.From(this);                    
 
                 // The menu button toggles: the first tap creates and shows the popup, the next tap
                 // dismisses and releases it.
@@ -458,7 +457,7 @@ namespace CalNew
         {
             float textsize = HomeActivity.configApp.fontSize;
             float scaleFactor = 0.8f;
-            int padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            int padding = HomeActivity.configApp.padding;
 
             txt1 = view.FindViewById<TextView>(Resource.Id.txt1);
             txt1.TextSize = textsize * scaleFactor;
@@ -618,7 +617,7 @@ namespace CalNew
 
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             }
             else
                 error.message = "An unexpected error has occured. Please check settings, app permissions or device memory";

@@ -106,7 +106,7 @@ namespace CalNew
             DialogError error = new DialogError(this, this);
             error.positiveBtn = QuitApp;
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             else
                 error.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
             error.Show();
