@@ -73,8 +73,7 @@ namespace CalNew
             valTextFactor = .8f; buttonTextFactor = .7f;
             textsize = HomeActivity.configApp.fontSize;
             var _height = HomeActivity.configApp.height;
-            var _width = HomeActivity.configApp.width;
-            var padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            var padding = HomeActivity.configApp.padding;
 
             roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -88,11 +87,9 @@ namespace CalNew
             decNo = HomeActivity.configApp.noOfDecimals;
             scrollThumb = HomeActivity.configApp.thumbPresent.ToString();
             depreciation = HomeActivity.configApp.depreciationConv.ToString();
-            accYear = HomeActivity.configApp.accountingYear.ToString();
-            // Payment and compounding go through ToString and Convert.ToInt32. Non-numeric content
-            // throws and is reported by OnCreate's catch.
-            payment = Convert.ToInt32(HomeActivity.configApp.payment.ToString());
-            compounding = Convert.ToInt32(HomeActivity.configApp.compounding.ToString());
+            accYear = HomeActivity.configApp.accountingYear;
+            payment = HomeActivity.configApp.payment;
+            compounding = HomeActivity.configApp.compounding;
 
             // FindViewById returns null when the id is not in the Settings layout, and the next use
             // then throws.
@@ -106,13 +103,13 @@ namespace CalNew
 
             SpaceBeg = FindViewById<Space>(Resource.Id.SpaceBeg);
             ViewGroup.LayoutParams spaceBeg = new LinearLayout.LayoutParams(SpaceBeg.LayoutParameters);
-            spaceBeg.Width = -1;
+            spaceBeg.Width = ViewGroup.LayoutParams.MatchParent;
             spaceBeg.Height = Convert.ToInt32(_height * 0.046511627906976744);
             SpaceBeg.LayoutParameters = spaceBeg;
 
             SpaceEnd = FindViewById<Space>(Resource.Id.SpaceEnd);
             ViewGroup.LayoutParams spaceEnd = new LinearLayout.LayoutParams(SpaceEnd.LayoutParameters);
-            spaceEnd.Width = -1;
+            spaceEnd.Width = ViewGroup.LayoutParams.MatchParent;
             spaceEnd.Height = Convert.ToInt32(_height * 0.046511627906976744);
             SpaceEnd.LayoutParameters = spaceEnd;
 
@@ -346,25 +343,25 @@ namespace CalNew
             // Checked is set before CheckedChange is subscribed, so loading the saved value does
             // not play the ripple when the screen opens. The same order holds for the other three
             // checkboxes.
-            SeparatorCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.thousandSeparator.ToString());
+            SeparatorCheck.Checked = HomeActivity.configApp.thousandSeparator;
             SeparatorCheck.CheckedChange += SeparatorCheck_CheckedChange;
 
             VibrateCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsVibrate);
             CheckboxDrawableCustom checkboxVibrate = new CheckboxDrawableCustom(this, padding / 2.4f);
             VibrateCheck.SetButtonDrawable(checkboxVibrate);
-            VibrateCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.vibrate.ToString());
+            VibrateCheck.Checked = HomeActivity.configApp.vibrate;
             VibrateCheck.CheckedChange += VibrateCheck_CheckedChange;
 
             SoundCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsSound);
             CheckboxDrawableCustom checkboxSound = new CheckboxDrawableCustom(this, padding / 2.4f);
             SoundCheck.SetButtonDrawable(checkboxSound);
-            SoundCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.sound.ToString());
+            SoundCheck.Checked = HomeActivity.configApp.sound;
             SoundCheck.CheckedChange += SoundCheck_CheckedChange;
             
             TooltipCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsToolTip);
             CheckboxDrawableCustom checkboxTooltip = new CheckboxDrawableCustom(this, padding / 2.4f);
             TooltipCheck.SetButtonDrawable(checkboxTooltip);
-            TooltipCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.tooltip.ToString());
+            TooltipCheck.Checked = HomeActivity.configApp.tooltip;
             TooltipCheck.CheckedChange += TooltipCheck_CheckedChange;
 
             BackImgBtn = FindViewById<ImageButton>(Resource.Id.ImgBackBtn);
@@ -375,7 +372,7 @@ namespace CalNew
             TrigramBtn.SetTextColor(Color.White);
             TrigramBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
             // The button label is a single character built from a Unicode code point.
-            TrigramBtn.Text = Char.ConvertFromUtf32(0x22ee) + "";
+            TrigramBtn.Text = Char.ConvertFromUtf32(0x22ee);
             TrigramBtn.Click += TrigramBtn_Click;
         }
         
@@ -448,7 +445,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsAcc);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(AccountingYearActivity));
+                intent.SetClass(this, typeof(AccountingYearActivity));
                 intent.PutExtra("AccountingYear", accYear);
                 StartActivityForResult(intent, 9);
             }
@@ -461,7 +458,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsDepr);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(DepreciationActivity));
+                intent.SetClass(this, typeof(DepreciationActivity));
                 intent.PutExtra("Depreciation", depreciation);
                 StartActivityForResult(intent, 8);
             }
@@ -474,7 +471,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsCompound);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(CompoundActivity));
+                intent.SetClass(this, typeof(CompoundActivity));
                 intent.PutExtra("Compound", compounding.ToString());
                 StartActivityForResult(intent, 7);
             }
@@ -487,7 +484,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsPayment);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(PaymentActivity));
+                intent.SetClass(this, typeof(PaymentActivity));
                 intent.PutExtra("Payment", payment.ToString());
                 StartActivityForResult(intent, 6);
             }
@@ -530,7 +527,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsScroll);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(ScrollThumbActivity));
+                intent.SetClass(this, typeof(ScrollThumbActivity));
                 intent.PutExtra("Scroll", scrollThumb);
                 StartActivityForResult(intent, 3);
             }
@@ -543,7 +540,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsDecimal);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(DecimalActivity));
+                intent.SetClass(this, typeof(DecimalActivity));
                 intent.PutExtra("Decimal", decNo);
                 StartActivityForResult(intent, 2);
             }
@@ -556,7 +553,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsFont);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(FontActivity));
+                intent.SetClass(this, typeof(FontActivity));
                 intent.PutExtra("Font", fontInc);
                 StartActivityForResult(intent, 1);
             }
@@ -569,7 +566,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsTheme);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(ThemeActivity));
+                intent.SetClass(this, typeof(ThemeActivity));
                 intent.PutExtra("Theme", themeName);
                 StartActivityForResult(intent, 0);
             }
@@ -725,7 +722,7 @@ namespace CalNew
         {
             var text = HomeActivity.configApp.fontSize;
             var textfactor = .8f;
-            var padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            var padding = HomeActivity.configApp.padding;
 
             txt1 = view.FindViewById<TextView>(Resource.Id.txtSettingsAbout);
             txt1.TextSize = text * textfactor;
@@ -829,7 +826,6 @@ namespace CalNew
             XmlDocument xmlDoc = new XmlDocument();
             String directoryName = "Net", fileName = "config.xml";
             String xml = string.Empty;
-            var directoryPath = this.FilesDir.AbsolutePath + "/" + directoryName;
             var filePath = this.FilesDir.AbsolutePath + "/" + directoryName + "/" + fileName;
             // FileMode.Open throws when Net/config.xml does not exist. This method never creates
             // the file or the folder, so they must already be there. FileShare.None keeps any
@@ -877,9 +873,8 @@ namespace CalNew
                         break;
                     case "thousandSeparator":
                         // Booleans are stored as bool.ToString() text, "True" or "False".
-                        // BindControls reads them back with Convert.ToBoolean.
                         node.InnerText = SeparatorCheck.Checked.ToString();
-                        HomeActivity.configApp.thousandSeparator = Convert.ToBoolean(SeparatorCheck.Checked.ToString());
+                        HomeActivity.configApp.thousandSeparator = SeparatorCheck.Checked;
                         break;
                     case "thumbPresent":
                         node.InnerText = scrollThumb;
@@ -899,15 +894,15 @@ namespace CalNew
                         break;
                     case "vibrate":
                         node.InnerText = VibrateCheck.Checked.ToString();
-                        HomeActivity.configApp.vibrate = Convert.ToBoolean(VibrateCheck.Checked.ToString());
+                        HomeActivity.configApp.vibrate = VibrateCheck.Checked;
                         break;
                     case "sound":
                         node.InnerText = SoundCheck.Checked.ToString();
-                        HomeActivity.configApp.sound = Convert.ToBoolean(SoundCheck.Checked.ToString());
+                        HomeActivity.configApp.sound = SoundCheck.Checked;
                         break;
                     case "tooltip":
                         node.InnerText = TooltipCheck.Checked.ToString();
-                        HomeActivity.configApp.tooltip = Convert.ToBoolean(TooltipCheck.Checked.ToString());
+                        HomeActivity.configApp.tooltip = TooltipCheck.Checked;
                         break;
                     case "accountingYear":
                         node.InnerText = accYear;
@@ -929,7 +924,7 @@ namespace CalNew
             fileInput = System.IO.File.Open(filePath, System.IO.FileMode.Truncate, System.IO.FileAccess.Write, System.IO.FileShare.None);
             OutputStreamWriter outputWriter = new OutputStreamWriter(fileInput, "utf-8");
             // Flush before Close so that every buffered character reaches the file.
-            outputWriter.Write(xmlDoc.InnerXml +""); outputWriter.Flush(); outputWriter.Close(); outputWriter.Dispose();
+            outputWriter.Write(xmlDoc.InnerXml); outputWriter.Flush(); outputWriter.Close(); outputWriter.Dispose();
             fileInput.Close(); fileInput.Dispose();
         }
         
