@@ -104,11 +104,11 @@ namespace CalNew
             btnOK.SetTypeface(typeRegular, TypefaceStyle.Bold);
 
 
-            TextView view2 = view.FindViewById<TextView>(Resource.Id.message_template);
-            view2.SetText(message, TextView.BufferType.Spannable);
-            view2.SetTextSize(ComplexUnitType.Dip, textsize * 0.8f);
-            view2.SetTextColor(txtcolor);
-            view2.SetPadding(Convert.ToInt32(padding / 2), 0, 0, Convert.ToInt32(padding / 4));
+            TextView messageView = view.FindViewById<TextView>(Resource.Id.message_template);
+            messageView.SetText(message, TextView.BufferType.Spannable);
+            messageView.SetTextSize(ComplexUnitType.Dip, textsize * 0.8f);
+            messageView.SetTextColor(txtcolor);
+            messageView.SetPadding(Convert.ToInt32(padding / 2), 0, 0, Convert.ToInt32(padding / 4));
             this.SetContentView(view, mainHolder.LayoutParameters);
         }
 

@@ -112,12 +112,12 @@ namespace CalNew
             btnOK.SetTypeface(typeRegular, TypefaceStyle.Bold);
             btnOK.SetPadding(0, Convert.ToInt32(padding / 2), 0, Convert.ToInt32(padding / 2));
 
-            TextView view2 = view.FindViewById<TextView>(Resource.Id.message_template);
-            view2.SetText(message, BufferType.Spannable);
+            TextView messageView = view.FindViewById<TextView>(Resource.Id.message_template);
+            messageView.SetText(message, BufferType.Spannable);
             // The message text uses 0.9 of the base size here, compared with 0.8 in DialogCustom.
-            view2.SetTextSize(ComplexUnitType.Dip, this.textsize * 0.9f);
-            view2.SetTextColor(this.txtcolor);
-            view2.SetPadding(Convert.ToInt32((padding / 2)), 0, 0, Convert.ToInt32(padding / 4));
+            messageView.SetTextSize(ComplexUnitType.Dip, this.textsize * 0.9f);
+            messageView.SetTextColor(this.txtcolor);
+            messageView.SetPadding(Convert.ToInt32((padding / 2)), 0, 0, Convert.ToInt32(padding / 4));
 
             this.SetContentView(view, mainHolder.LayoutParameters);
 

@@ -405,11 +405,11 @@ namespace CalNew
         /// Shows the round circle drawable.
         /// Called from Trigram menu button.
         /// </summary>
-        /// <param name="btnReader">Button reader.</param>
-        public void ShowRoundCircle(Button btnReader)
+        /// <param name="button">Button.</param>
+        public void ShowRoundCircle(Button button)
         {
             AnimationDrawable annim = new ActionBarBtnAnimationDrawable(this);
-            btnReader.SetBackgroundDrawable(annim);
+            button.SetBackgroundDrawable(annim);
             if (annim.IsRunning)
             {
                 annim.Stop();
@@ -423,11 +423,11 @@ namespace CalNew
         /// Shows the round circle DrawAble.
         /// Called from own back image button
         /// </summary>
-        /// <param name="imgReader">Img reader.</param>
-        public void ShowRoundCircle(ImageButton imgReader)
+        /// <param name="imgButton">Image button.</param>
+        public void ShowRoundCircle(ImageButton imgButton)
         {
             AnimationDrawable annim = new ActionBarBackBtnAnimationDrawable(this);
-            imgReader.Foreground = annim;
+            imgButton.Foreground = annim;
             if (annim.IsRunning)
             {
                 annim.Stop();
@@ -634,11 +634,11 @@ namespace CalNew
         /// <summary>
         /// Shows the ripple effect grey.
         /// </summary>
-        /// <param name="btnReader">Btn reader.</param>
-        public void ShowRippleEffect(TextView btnReader)
+        /// <param name="textView">Text view.</param>
+        public void ShowRippleEffect(TextView textView)
         {
             AnimationDrawable annim = new SideBarAnimationDrawable(this);
-            btnReader.SetBackgroundDrawable(annim);
+            textView.SetBackgroundDrawable(annim);
             if (annim.IsRunning)
             {
                 annim.Stop();

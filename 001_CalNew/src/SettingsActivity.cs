@@ -720,33 +720,33 @@ namespace CalNew
         /// </summary>
         private void StyleTextView(View view)
         {
-            var text = HomeActivity.configApp.fontSize;
+            var fontSize = HomeActivity.configApp.fontSize;
             var textfactor = .8f;
             var padding = HomeActivity.configApp.padding;
 
             txt1 = view.FindViewById<TextView>(Resource.Id.txtSettingsAbout);
-            txt1.TextSize = text * textfactor;
+            txt1.TextSize = fontSize * textfactor;
             txt1.SetTextColor(Color.DarkGray);
             txt1.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt1.SetPadding(padding, 0, 0, 0);
             txt1.Click += Txt1_Click;
 
             txt2 = view.FindViewById<TextView>(Resource.Id.txtSettingsHistory);
-            txt2.TextSize = text * textfactor;
+            txt2.TextSize = fontSize * textfactor;
             txt2.SetTextColor(Color.DarkGray);
             txt2.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt2.SetPadding(padding, 0, 0, 0);
             txt2.Click += Txt2_Click;
 
             txt3 = view.FindViewById<TextView>(Resource.Id.txtSettingsFbk);
-            txt3.TextSize = text * textfactor;
+            txt3.TextSize = fontSize * textfactor;
             txt3.SetTextColor(Color.DarkGray);
             txt3.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt3.SetPadding(padding, 0, 0, 0);
             txt3.Click += Txt3_Click;
 
             txt4 = view.FindViewById<TextView>(Resource.Id.txtSettingsRate);
-            txt4.TextSize = text * textfactor;
+            txt4.TextSize = fontSize * textfactor;
             txt4.SetTextColor(Color.DarkGray);
             txt4.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt4.SetPadding(padding, 0, 0, 0);
@@ -1020,10 +1020,10 @@ namespace CalNew
         private void QuitApp()
         {
         }
-        public void ShowRippleEffect(TextView received)
+        public void ShowRippleEffect(TextView textView)
         {
             SideBarAnimationDrawable sideBarAnimation = new SideBarAnimationDrawable(this);
-            received.SetBackgroundDrawable(sideBarAnimation);
+            textView.SetBackgroundDrawable(sideBarAnimation);
             if (sideBarAnimation.IsRunning)
             {
                 sideBarAnimation.Stop(); sideBarAnimation.Start();
