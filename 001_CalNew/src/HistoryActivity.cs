@@ -237,9 +237,6 @@ namespace CalNew
         /// <param name="e">E.</param>
         public void HistoryAdp_ListClick(object sender, EventArgs e)
         {
-            LinearLayout childLin = (LinearLayout)sender;
-            int pos1 = childLin.Bottom;
-            int pos2 = childLin.Top;
         }
 
         /// <summary>
