@@ -392,7 +392,7 @@ namespace CalNew
                     // The horizontal offset is (0.925 - 0.5) of the configured width, which is
                     // about 0.425 of it. With a width of 1080 that is 459 px from the left edge of
                     // the top bar, so the popup, half the screen wide, ends near the right edge.
-                    int TrigramMenuXCoord = Convert.ToInt32(HomeActivity.configApp.width * 0.925000011920929000 - HomeActivity.configApp.width * 0.5000000);
+                    int TrigramMenuXCoord = Convert.ToInt32(HomeActivity.configApp.width * 0.925000011920929 - HomeActivity.configApp.width * 0.5);
                     // The vertical offset is 6% of the configured height: 1920 gives 115 px.
                     int TrigramMenuYCoord = Convert.ToInt32(HomeActivity.configApp.height * 0.05999999865889549);
                     // The animation style is set through AnimationStyle, so the open and close
