@@ -1,20 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using VelbeVel;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Java.IO;
 using CalNew.Animations;
-using Android.Content.Res;
 
 namespace CalNew
 {
@@ -174,7 +170,7 @@ namespace CalNew
         {
             float scaleFactor = 1.0f;
             float textsize = HomeActivity.configApp.fontSize;
-            int padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            int padding = HomeActivity.configApp.padding;
 
             roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -183,28 +179,23 @@ namespace CalNew
             roboThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             roboBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            RelHistoryMain = new RelativeLayout(this);
             RelHistoryMain = FindViewById<RelativeLayout>(Resource.Id.RelHistoryMain);
 
-            TextViewActionBar = new TextView(this);
             TextViewActionBar = FindViewById<TextView>(Resource.Id.TextViewActionBar);
             TextViewActionBar.TextSize = textsize * scaleFactor;
             TextViewActionBar.SetTextColor(Color.White);
             TextViewActionBar.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            LinHistoryTop = new LinearLayout(this);
             LinHistoryTop = FindViewById<LinearLayout>(Resource.Id.LinHistoryTop);
             
-            TrigramBtn = new Button(this);
             TrigramBtn = FindViewById<Button>(Resource.Id.TrigramBtn);
             TrigramBtn.SetTextSize(Android.Util.ComplexUnitType.Px, textsize * scaleFactor);
             TrigramBtn.SetTextColor(Color.White);
             TrigramBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
             // The menu button label is a single Unicode character built from code point 8942.
-            TrigramBtn.Text = (char.ConvertFromUtf32(8942)).ToString();
+            TrigramBtn.Text = char.ConvertFromUtf32(8942);
             TrigramBtn.Click += TrigramBtn_Click;
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
@@ -217,9 +208,8 @@ namespace CalNew
             popupHistory = new PopupMenu(this, TrigramBtn);
 
             HistoryListView = FindViewById<ListView>(Resource.Id.HistoryListView);
-            HistoryListView.SetPadding(0, 0, 0, Convert.ToInt32(padding * 2));
+            HistoryListView.SetPadding(0, 0, 0, padding * 2);
 
-            historyList = new List<HistoryItem>();
             // The list shown always comes from the history file, not from the in-memory history.
             historyList = HistoryItem.GetHistoryItemFromFile(this);
 
@@ -247,9 +237,6 @@ namespace CalNew
         /// <param name="e">E.</param>
         public void HistoryAdp_ListClick(object sender, EventArgs e)
         {
-            LinearLayout childLin = (LinearLayout)sender;
-            int pos1 = childLin.Bottom;
-            int pos2 = childLin.Top;
         }
 
         /// <summary>
@@ -365,7 +352,7 @@ namespace CalNew
             {
                 ShowRoundCircle(TrigramBtn);
                 LayoutInflater inflater =
-                    (LayoutInflater)LayoutInflater.From(this);                    
+                    LayoutInflater.From(this);                    
 
                 // The menu button toggles: the first tap creates and shows the popup, the next tap
                 // dismisses and releases it.
@@ -415,11 +402,11 @@ namespace CalNew
         /// Shows the round circle drawable.
         /// Called from Trigram menu button.
         /// </summary>
-        /// <param name="btnReader">Button reader.</param>
-        public void ShowRoundCircle(Button btnReader)
+        /// <param name="button">Button.</param>
+        public void ShowRoundCircle(Button button)
         {
             AnimationDrawable annim = new ActionBarBtnAnimationDrawable(this);
-            btnReader.SetBackgroundDrawable(annim);
+            button.SetBackgroundDrawable(annim);
             if (annim.IsRunning)
             {
                 annim.Stop();
@@ -433,11 +420,11 @@ namespace CalNew
         /// Shows the round circle DrawAble.
         /// Called from own back image button
         /// </summary>
-        /// <param name="imgReader">Img reader.</param>
-        public void ShowRoundCircle(ImageButton imgReader)
+        /// <param name="imgButton">Image button.</param>
+        public void ShowRoundCircle(ImageButton imgButton)
         {
             AnimationDrawable annim = new ActionBarBackBtnAnimationDrawable(this);
-            imgReader.Foreground = annim;
+            imgButton.Foreground = annim;
             if (annim.IsRunning)
             {
                 annim.Stop();
@@ -467,7 +454,7 @@ namespace CalNew
         {
             float textsize = HomeActivity.configApp.fontSize;
             float scaleFactor = 0.8f;
-            int padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            int padding = HomeActivity.configApp.padding;
 
             txt1 = view.FindViewById<TextView>(Resource.Id.txt1);
             txt1.TextSize = textsize * scaleFactor;
@@ -627,7 +614,7 @@ namespace CalNew
 
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             }
             else
                 error.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -644,11 +631,11 @@ namespace CalNew
         /// <summary>
         /// Shows the ripple effect grey.
         /// </summary>
-        /// <param name="btnReader">Btn reader.</param>
-        public void ShowRippleEffect(TextView btnReader)
+        /// <param name="textView">Text view.</param>
+        public void ShowRippleEffect(TextView textView)
         {
             AnimationDrawable annim = new SideBarAnimationDrawable(this);
-            btnReader.SetBackgroundDrawable(annim);
+            textView.SetBackgroundDrawable(annim);
             if (annim.IsRunning)
             {
                 annim.Stop();

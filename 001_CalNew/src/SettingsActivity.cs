@@ -4,15 +4,11 @@ using System.Xml;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Net;
 using Android.OS;
-using Android.Runtime;
 using Android.Text;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Views.Animations;
 using Android.Webkit;
 using Android.Widget;
@@ -77,8 +73,7 @@ namespace CalNew
             valTextFactor = .8f; buttonTextFactor = .7f;
             textsize = HomeActivity.configApp.fontSize;
             var _height = HomeActivity.configApp.height;
-            var _width = HomeActivity.configApp.width;
-            var padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            var padding = HomeActivity.configApp.padding;
 
             roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -92,308 +87,255 @@ namespace CalNew
             decNo = HomeActivity.configApp.noOfDecimals;
             scrollThumb = HomeActivity.configApp.thumbPresent.ToString();
             depreciation = HomeActivity.configApp.depreciationConv.ToString();
-            accYear = HomeActivity.configApp.accountingYear.ToString();
-            // Payment and compounding go through ToString and Convert.ToInt32. Non-numeric content
-            // throws and is reported by OnCreate's catch.
-            payment = Convert.ToInt32(HomeActivity.configApp.payment.ToString());
-            compounding = Convert.ToInt32(HomeActivity.configApp.compounding.ToString());
+            accYear = HomeActivity.configApp.accountingYear;
+            payment = HomeActivity.configApp.payment;
+            compounding = HomeActivity.configApp.compounding;
 
-            LinSettingsTop = new LinearLayout(this);
-            // The view from the layout replaces the instance created on the line above; the same
-            // pattern repeats for each view below. FindViewById returns null when the id is not in
-            // the Settings layout, and the next use then throws.
+            // FindViewById returns null when the id is not in the Settings layout, and the next use
+            // then throws.
             LinSettingsTop = FindViewById<LinearLayout>(Resource.Id.settingsTop);
 
-            LinSettingsOut = new LinearLayout(this);
             LinSettingsOut = FindViewById<LinearLayout>(Resource.Id.settingsOut);
             LinSettingsOut.LayoutParameters.Height = Convert.ToInt32(_height * 1.4333333333333333);
             LinSettingsOut.SetDividerDrawable(GetDrawable(Resource.Drawable.line));
             LinSettingsOut.ShowDividers = ShowDividers.Middle;
             LinSettingsOut.DividerPadding = padding;
 
-            SpaceBeg = new Space(this);
             SpaceBeg = FindViewById<Space>(Resource.Id.SpaceBeg);
             ViewGroup.LayoutParams spaceBeg = new LinearLayout.LayoutParams(SpaceBeg.LayoutParameters);
-            spaceBeg.Width = -1;
+            spaceBeg.Width = ViewGroup.LayoutParams.MatchParent;
             spaceBeg.Height = Convert.ToInt32(_height * 0.046511627906976744);
             SpaceBeg.LayoutParameters = spaceBeg;
 
-            SpaceEnd = new Space(this);
             SpaceEnd = FindViewById<Space>(Resource.Id.SpaceEnd);
             ViewGroup.LayoutParams spaceEnd = new LinearLayout.LayoutParams(SpaceEnd.LayoutParameters);
-            spaceEnd.Width = -1;
+            spaceEnd.Width = ViewGroup.LayoutParams.MatchParent;
             spaceEnd.Height = Convert.ToInt32(_height * 0.046511627906976744);
             SpaceEnd.LayoutParameters = spaceEnd;
 
-            LinSettingsTheme = new LinearLayout(this);
             LinSettingsTheme = FindViewById<LinearLayout>(Resource.Id.settingsTheme);
             // Horizontal padding is 1.3 times the configured padding. For example, 20 becomes 26
             // on the left and right.
             LinSettingsTheme.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsTheme.Click += LinSettingsTheme_Click;
 
-            LinSettingsFont = new LinearLayout(this);
             LinSettingsFont = FindViewById<LinearLayout>(Resource.Id.settingsFont);
             LinSettingsFont.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsFont.Click += LinSettingsFont_Click;
 
-            LinSettingsDecimal = new LinearLayout(this);
             LinSettingsDecimal = FindViewById<LinearLayout>(Resource.Id.settingsDecimal);
             LinSettingsDecimal.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsDecimal.Click += LinSettingsDecimal_Click;
 
-            LinSettingsScroll = new LinearLayout(this);
             LinSettingsScroll = FindViewById<LinearLayout>(Resource.Id.settingsScroll);
             LinSettingsScroll.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsScroll.Click += LinSettingsScroll_Click;
 
-            LinSettingsSeparator = new LinearLayout(this);
             LinSettingsSeparator = FindViewById<LinearLayout>(Resource.Id.settingsSeparator);
             LinSettingsSeparator.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsSeparator.Click += LinSettingsSeparator_Click;
 
-            LinSettingsVibrate = new LinearLayout(this);
             LinSettingsVibrate = FindViewById<LinearLayout>(Resource.Id.settingsVibrate);
             LinSettingsVibrate.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsVibrate.Click += LinSettingsVibrate_Click;
 
-            LinSettingsSound = new LinearLayout(this);
             LinSettingsSound = FindViewById<LinearLayout>(Resource.Id.settingsSound);
             LinSettingsSound.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsSound.Click += LinSettingsSound_Click;
 
-            LinSettingsPayment = new LinearLayout(this);
             LinSettingsPayment = FindViewById<LinearLayout>(Resource.Id.settingsPayment);
             LinSettingsPayment.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsPayment.Click += LinSettingsPayment_Click;
 
-            LinSettingsCompound = new LinearLayout(this);
             LinSettingsCompound = FindViewById<LinearLayout>(Resource.Id.settingsCompound);
             LinSettingsCompound.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsCompound.Click += LinSettingsCompound_Click;
 
-            LinSettingsDepr = new LinearLayout(this);
             LinSettingsDepr = FindViewById<LinearLayout>(Resource.Id.settingsDepr);
             LinSettingsDepr.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsDepr.Click += LinSettingsDepr_Click;
 
-            LinSettingsAcc = new LinearLayout(this);
             LinSettingsAcc = FindViewById<LinearLayout>(Resource.Id.settingsAcc);
             LinSettingsAcc.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsAcc.Click += LinSettingsAcc_Click;
 
-            LinSettingsToolTip = new LinearLayout(this);
             LinSettingsToolTip = FindViewById<LinearLayout>(Resource.Id.settingsTooltip);
             LinSettingsToolTip.SetPadding(Convert.ToInt32(padding * 1.3f), 0, Convert.ToInt32(padding * 1.3f), 0);
             LinSettingsToolTip.Click += LinSettingsToolTip_Click;
 
-            TextActionBar = new TextView(this);
             TextActionBar = FindViewById<TextView>(Resource.Id.textActionbar);
             TextActionBar.SetTextSize(ComplexUnitType.Dip, textsize * actionBarFactor);
             TextActionBar.SetTextColor(Color.White);
             TextActionBar.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewColor = new TextView(this);
             TextViewColor = FindViewById<TextView>(Resource.Id.textSettingsTheme);
             TextViewColor.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewColor.SetTextColor(Color.Black);
             TextViewColor.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewColorDesc = new TextView(this);
             TextViewColorDesc = FindViewById<TextView>(Resource.Id.textSettingsThemeDesc);
             TextViewColorDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewColorDesc.SetTextColor(Color.Gray);
             TextViewColorDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewFont = new TextView(this);
             TextViewFont = FindViewById<TextView>(Resource.Id.textSettingsFont);
             TextViewFont.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewFont.SetTextColor(Color.Black);
             TextViewFont.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewFontDesc = new TextView(this);
             TextViewFontDesc = FindViewById<TextView>(Resource.Id.textSettingsFontDesc);
             TextViewFontDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewFontDesc.SetTextColor(Color.Gray);
             TextViewFontDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewDecimal = new TextView(this);
             TextViewDecimal = FindViewById<TextView>(Resource.Id.textSettingsDecimal);
             TextViewDecimal.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewDecimal.SetTextColor(Color.Black);
             TextViewDecimal.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewDecimalDesc = new TextView(this);
             TextViewDecimalDesc = FindViewById<TextView>(Resource.Id.textSettingsDecimalDesc);
             TextViewDecimalDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewDecimalDesc.SetTextColor(Color.Gray);
             TextViewDecimalDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewScroll = new TextView(this);
             TextViewScroll = FindViewById<TextView>(Resource.Id.textSettingsScroll);
             TextViewScroll.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewScroll.SetTextColor(Color.Black);
             TextViewScroll.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewScrollDesc = new TextView(this);
             TextViewScrollDesc = FindViewById<TextView>(Resource.Id.textSettingsScrollDesc);
             TextViewScrollDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewScrollDesc.SetTextColor(Color.Gray);
             TextViewScrollDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewSeparator = new TextView(this);
             TextViewSeparator = FindViewById<TextView>(Resource.Id.textSettingsSeparator);
             TextViewSeparator.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextViewSeparator.SetTextColor(Color.Black);
             TextViewSeparator.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextViewSeparatorDesc = new TextView(this);
             TextViewSeparatorDesc = FindViewById<TextView>(Resource.Id.textSettingsSeparatorDesc);
             TextViewSeparatorDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextViewSeparatorDesc.SetTextColor(Color.Gray);
             TextViewSeparatorDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextVibrate = new TextView(this);
             TextVibrate = FindViewById<TextView>(Resource.Id.textSettingsVibrate);
             TextVibrate.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextVibrate.SetTextColor(Color.Black);
             TextVibrate.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextVibrateDesc = new TextView(this);
             TextVibrateDesc = FindViewById<TextView>(Resource.Id.textSettingsVibrateDesc);
             TextVibrateDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextVibrateDesc.SetTextColor(Color.Gray);
             TextVibrateDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextSound = new TextView(this);
             TextSound = FindViewById<TextView>(Resource.Id.textSettingsSound);
             TextSound.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextSound.SetTextColor(Color.Black);
             TextSound.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextSoundDesc = new TextView(this);
             TextSoundDesc = FindViewById<TextView>(Resource.Id.textSettingsSoundDesc);
             TextSoundDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextSoundDesc.SetTextColor(Color.Gray);
             TextSoundDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextPayment = new TextView(this);
             TextPayment = FindViewById<TextView>(Resource.Id.textSettingsPayment);
             TextPayment.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextPayment.SetTextColor(Color.Black);
             TextPayment.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextPaymentDesc = new TextView(this);
             TextPaymentDesc = FindViewById<TextView>(Resource.Id.textSettingsPaymentDesc);
             TextPaymentDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextPaymentDesc.SetTextColor(Color.Gray);
             TextPaymentDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextCompound = new TextView(this);
             TextCompound = FindViewById<TextView>(Resource.Id.textSettingsCompound);
             TextCompound.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextCompound.SetTextColor(Color.Black);
             TextCompound.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextCompoundDesc = new TextView(this);
             TextCompoundDesc = FindViewById<TextView>(Resource.Id.textSettingsCompoundDesc);
             TextCompoundDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextCompoundDesc.SetTextColor(Color.Gray);
             TextCompoundDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextDepr = new TextView(this);
             TextDepr = FindViewById<TextView>(Resource.Id.textSettingsDepr);
             TextDepr.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextDepr.SetTextColor(Color.Black);
             TextDepr.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextDeprDesc = new TextView(this);
             TextDeprDesc = FindViewById<TextView>(Resource.Id.textSettingsDeprDesc);
             TextDeprDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextDeprDesc.SetTextColor(Color.Gray);
             TextDeprDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextAcc = new TextView(this);
             TextAcc = FindViewById<TextView>(Resource.Id.textSettingsAcc);
             TextAcc.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextAcc.SetTextColor(Color.Black);
             TextAcc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextAccDesc = new TextView(this);
             TextAccDesc = FindViewById<TextView>(Resource.Id.textSettingsAccDesc);
             TextAccDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextAccDesc.SetTextColor(Color.Gray);
             TextAccDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextToolTip = new TextView(this);
             TextToolTip = FindViewById<TextView>(Resource.Id.textSettingsToolTip);
             TextToolTip.SetTextSize(ComplexUnitType.Dip, textsize * normalTextFactor);
             TextToolTip.SetTextColor(Color.Black);
             TextToolTip.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextToolTipDesc = new TextView(this);
             TextToolTipDesc = FindViewById<TextView>(Resource.Id.textSettingsToolTipDesc);
             TextToolTipDesc.SetTextSize(ComplexUnitType.Dip, textsize * descFactor);
             TextToolTipDesc.SetTextColor(Color.Gray);
             TextToolTipDesc.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            TextThemeSel = new TextView(this);
             TextThemeSel = FindViewById<TextView>(Resource.Id.textThemeSel);
             TextThemeSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextThemeSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextThemeSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextThemeSel.SetText(themeName, TextView.BufferType.Normal);
 
-            TextFontSel = new TextView(this);
             TextFontSel = FindViewById<TextView>(Resource.Id.textFontSel);
             TextFontSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextFontSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextFontSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextFontSel.SetText(fontInc, TextView.BufferType.Normal);
 
-            TextDecSel = new TextView(this);
             TextDecSel = FindViewById<TextView>(Resource.Id.textDecimalSel);
             TextDecSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextDecSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextDecSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextDecSel.SetText(decNo, TextView.BufferType.Normal);
 
-            TextScrollSel = new TextView(this);
             TextScrollSel = FindViewById<TextView>(Resource.Id.textSettingsScrollSel);
             TextScrollSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextScrollSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextScrollSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextScrollSel.SetText(scrollThumb, TextView.BufferType.Normal);
 
-            TextPaymentSel = new TextView(this);
             TextPaymentSel = FindViewById<TextView>(Resource.Id.textSettingsPaymentSel);
             TextPaymentSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextPaymentSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextPaymentSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextPaymentSel.SetText(payment.ToString(), TextView.BufferType.Normal);
 
-            TextCompoundSel = new TextView(this);
             TextCompoundSel = FindViewById<TextView>(Resource.Id.textSettingsCompoundSel);
             TextCompoundSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextCompoundSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextCompoundSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextCompoundSel.SetText(compounding.ToString(), TextView.BufferType.Normal);
 
-            TextDeprSel = new TextView(this);
             TextDeprSel = FindViewById<TextView>(Resource.Id.textSettingsDeprSel);
             TextDeprSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextDeprSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextDeprSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextDeprSel.SetText(depreciation, TextView.BufferType.Normal);
 
-            TextAccSel = new TextView(this);
             TextAccSel = FindViewById<TextView>(Resource.Id.textSettingsAccSel);
             TextAccSel.SetTextSize(ComplexUnitType.Dip, textsize * valTextFactor);
             TextAccSel.SetTextColor(Color.ParseColor("#F0952E"));
             TextAccSel.SetTypeface(roboRegular, TypefaceStyle.Bold);
             TextAccSel.SetText(accYear, TextView.BufferType.Normal);
 
-            SeparatorCheck = new CheckBox(this);
             SeparatorCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsSeparator);
             // The checkbox drawable is sized from padding / 2.4. For example, 24 gives 10.
             CheckboxDrawableCustom checkboxSeparator = new CheckboxDrawableCustom(this, padding / 2.4f);
@@ -401,41 +343,36 @@ namespace CalNew
             // Checked is set before CheckedChange is subscribed, so loading the saved value does
             // not play the ripple when the screen opens. The same order holds for the other three
             // checkboxes.
-            SeparatorCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.thousandSeparator.ToString());
+            SeparatorCheck.Checked = HomeActivity.configApp.thousandSeparator;
             SeparatorCheck.CheckedChange += SeparatorCheck_CheckedChange;
 
-            VibrateCheck = new CheckBox(this);
             VibrateCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsVibrate);
             CheckboxDrawableCustom checkboxVibrate = new CheckboxDrawableCustom(this, padding / 2.4f);
             VibrateCheck.SetButtonDrawable(checkboxVibrate);
-            VibrateCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.vibrate.ToString());
+            VibrateCheck.Checked = HomeActivity.configApp.vibrate;
             VibrateCheck.CheckedChange += VibrateCheck_CheckedChange;
 
-            SoundCheck = new CheckBox(this);
             SoundCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsSound);
             CheckboxDrawableCustom checkboxSound = new CheckboxDrawableCustom(this, padding / 2.4f);
             SoundCheck.SetButtonDrawable(checkboxSound);
-            SoundCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.sound.ToString());
+            SoundCheck.Checked = HomeActivity.configApp.sound;
             SoundCheck.CheckedChange += SoundCheck_CheckedChange;
             
-            TooltipCheck = new CheckBox(this);
             TooltipCheck = FindViewById<CheckBox>(Resource.Id.checkSettingsToolTip);
             CheckboxDrawableCustom checkboxTooltip = new CheckboxDrawableCustom(this, padding / 2.4f);
             TooltipCheck.SetButtonDrawable(checkboxTooltip);
-            TooltipCheck.Checked = Convert.ToBoolean(HomeActivity.configApp.tooltip.ToString());
+            TooltipCheck.Checked = HomeActivity.configApp.tooltip;
             TooltipCheck.CheckedChange += TooltipCheck_CheckedChange;
 
-            BackImgBtn = new ImageButton(this);
             BackImgBtn = FindViewById<ImageButton>(Resource.Id.ImgBackBtn);
             BackImgBtn.Click += ImgBackBtn_Click;
 
-            TrigramBtn = new Button(this);
             TrigramBtn = FindViewById<Button>(Resource.Id.TrigramBtn);
             TrigramBtn.SetTextSize(ComplexUnitType.Dip, textsize * actionBarFactor);
             TrigramBtn.SetTextColor(Color.White);
             TrigramBtn.SetTypeface(roboRegular, TypefaceStyle.Bold);
             // The button label is a single character built from a Unicode code point.
-            TrigramBtn.Text = Char.ConvertFromUtf32(0x22ee) + "";
+            TrigramBtn.Text = Char.ConvertFromUtf32(0x22ee);
             TrigramBtn.Click += TrigramBtn_Click;
         }
         
@@ -508,7 +445,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsAcc);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(AccountingYearActivity));
+                intent.SetClass(this, typeof(AccountingYearActivity));
                 intent.PutExtra("AccountingYear", accYear);
                 StartActivityForResult(intent, 9);
             }
@@ -521,7 +458,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsDepr);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(DepreciationActivity));
+                intent.SetClass(this, typeof(DepreciationActivity));
                 intent.PutExtra("Depreciation", depreciation);
                 StartActivityForResult(intent, 8);
             }
@@ -534,7 +471,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsCompound);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(CompoundActivity));
+                intent.SetClass(this, typeof(CompoundActivity));
                 intent.PutExtra("Compound", compounding.ToString());
                 StartActivityForResult(intent, 7);
             }
@@ -547,7 +484,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsPayment);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(PaymentActivity));
+                intent.SetClass(this, typeof(PaymentActivity));
                 intent.PutExtra("Payment", payment.ToString());
                 StartActivityForResult(intent, 6);
             }
@@ -590,7 +527,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsScroll);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(ScrollThumbActivity));
+                intent.SetClass(this, typeof(ScrollThumbActivity));
                 intent.PutExtra("Scroll", scrollThumb);
                 StartActivityForResult(intent, 3);
             }
@@ -603,7 +540,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsDecimal);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(DecimalActivity));
+                intent.SetClass(this, typeof(DecimalActivity));
                 intent.PutExtra("Decimal", decNo);
                 StartActivityForResult(intent, 2);
             }
@@ -616,7 +553,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsFont);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(FontActivity));
+                intent.SetClass(this, typeof(FontActivity));
                 intent.PutExtra("Font", fontInc);
                 StartActivityForResult(intent, 1);
             }
@@ -629,7 +566,7 @@ namespace CalNew
             {
                 ShowRippleEffect(LinSettingsTheme);
                 Intent intent = new Intent();
-                intent.SetClass((Context)this, typeof(ThemeActivity));
+                intent.SetClass(this, typeof(ThemeActivity));
                 intent.PutExtra("Theme", themeName);
                 StartActivityForResult(intent, 0);
             }
@@ -783,33 +720,33 @@ namespace CalNew
         /// </summary>
         private void StyleTextView(View view)
         {
-            var text = HomeActivity.configApp.fontSize;
+            var fontSize = HomeActivity.configApp.fontSize;
             var textfactor = .8f;
-            var padding = Convert.ToInt32(HomeActivity.configApp.padding);
+            var padding = HomeActivity.configApp.padding;
 
             txt1 = view.FindViewById<TextView>(Resource.Id.txtSettingsAbout);
-            txt1.TextSize = text * textfactor;
+            txt1.TextSize = fontSize * textfactor;
             txt1.SetTextColor(Color.DarkGray);
             txt1.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt1.SetPadding(padding, 0, 0, 0);
             txt1.Click += Txt1_Click;
 
             txt2 = view.FindViewById<TextView>(Resource.Id.txtSettingsHistory);
-            txt2.TextSize = text * textfactor;
+            txt2.TextSize = fontSize * textfactor;
             txt2.SetTextColor(Color.DarkGray);
             txt2.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt2.SetPadding(padding, 0, 0, 0);
             txt2.Click += Txt2_Click;
 
             txt3 = view.FindViewById<TextView>(Resource.Id.txtSettingsFbk);
-            txt3.TextSize = text * textfactor;
+            txt3.TextSize = fontSize * textfactor;
             txt3.SetTextColor(Color.DarkGray);
             txt3.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt3.SetPadding(padding, 0, 0, 0);
             txt3.Click += Txt3_Click;
 
             txt4 = view.FindViewById<TextView>(Resource.Id.txtSettingsRate);
-            txt4.TextSize = text * textfactor;
+            txt4.TextSize = fontSize * textfactor;
             txt4.SetTextColor(Color.DarkGray);
             txt4.SetTypeface(roboRegular, TypefaceStyle.Normal);
             txt4.SetPadding(padding, 0, 0, 0);
@@ -889,7 +826,6 @@ namespace CalNew
             XmlDocument xmlDoc = new XmlDocument();
             String directoryName = "Net", fileName = "config.xml";
             String xml = string.Empty;
-            var directoryPath = this.FilesDir.AbsolutePath + "/" + directoryName;
             var filePath = this.FilesDir.AbsolutePath + "/" + directoryName + "/" + fileName;
             // FileMode.Open throws when Net/config.xml does not exist. This method never creates
             // the file or the folder, so they must already be there. FileShare.None keeps any
@@ -937,9 +873,8 @@ namespace CalNew
                         break;
                     case "thousandSeparator":
                         // Booleans are stored as bool.ToString() text, "True" or "False".
-                        // BindControls reads them back with Convert.ToBoolean.
                         node.InnerText = SeparatorCheck.Checked.ToString();
-                        HomeActivity.configApp.thousandSeparator = Convert.ToBoolean(SeparatorCheck.Checked.ToString());
+                        HomeActivity.configApp.thousandSeparator = SeparatorCheck.Checked;
                         break;
                     case "thumbPresent":
                         node.InnerText = scrollThumb;
@@ -959,15 +894,15 @@ namespace CalNew
                         break;
                     case "vibrate":
                         node.InnerText = VibrateCheck.Checked.ToString();
-                        HomeActivity.configApp.vibrate = Convert.ToBoolean(VibrateCheck.Checked.ToString());
+                        HomeActivity.configApp.vibrate = VibrateCheck.Checked;
                         break;
                     case "sound":
                         node.InnerText = SoundCheck.Checked.ToString();
-                        HomeActivity.configApp.sound = Convert.ToBoolean(SoundCheck.Checked.ToString());
+                        HomeActivity.configApp.sound = SoundCheck.Checked;
                         break;
                     case "tooltip":
                         node.InnerText = TooltipCheck.Checked.ToString();
-                        HomeActivity.configApp.tooltip = Convert.ToBoolean(TooltipCheck.Checked.ToString());
+                        HomeActivity.configApp.tooltip = TooltipCheck.Checked;
                         break;
                     case "accountingYear":
                         node.InnerText = accYear;
@@ -989,7 +924,7 @@ namespace CalNew
             fileInput = System.IO.File.Open(filePath, System.IO.FileMode.Truncate, System.IO.FileAccess.Write, System.IO.FileShare.None);
             OutputStreamWriter outputWriter = new OutputStreamWriter(fileInput, "utf-8");
             // Flush before Close so that every buffered character reaches the file.
-            outputWriter.Write(xmlDoc.InnerXml +""); outputWriter.Flush(); outputWriter.Close(); outputWriter.Dispose();
+            outputWriter.Write(xmlDoc.InnerXml); outputWriter.Flush(); outputWriter.Close(); outputWriter.Dispose();
             fileInput.Close(); fileInput.Dispose();
         }
         
@@ -1085,10 +1020,10 @@ namespace CalNew
         private void QuitApp()
         {
         }
-        public void ShowRippleEffect(TextView received)
+        public void ShowRippleEffect(TextView textView)
         {
             SideBarAnimationDrawable sideBarAnimation = new SideBarAnimationDrawable(this);
-            received.SetBackgroundDrawable(sideBarAnimation);
+            textView.SetBackgroundDrawable(sideBarAnimation);
             if (sideBarAnimation.IsRunning)
             {
                 sideBarAnimation.Stop(); sideBarAnimation.Start();
