@@ -72,7 +72,6 @@ namespace CalNew
             Typeface tfBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.backImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
@@ -81,27 +80,23 @@ namespace CalNew
             // the device metrics stored in the shared config.
             int newHeight = System.Convert.ToInt32(heightNum * 3.2413793103448274);
 
-            LinCompoundOut = new LinearLayout(this);
             LinCompoundOut = FindViewById<LinearLayout>(Resource.Id.compoundingOuterLin);
             LinCompoundOut.LayoutParameters.Height = newHeight;
             // Horizontal padding is 70% of the configured padding, e.g. padding 40 gives 28 on
             // each side and none at top or bottom.
             LinCompoundOut.SetPadding(System.Convert.ToInt32(0.7F * padding), 0, System.Convert.ToInt32(0.7F * padding), 0);
 
-            TextViewCompound = new TextView(this);
             TextViewCompound = FindViewById<TextView>(Resource.Id.compoundingTextView);
             TextViewCompound.SetTextSize(ComplexUnitType.Sp, fontSize * fontTweak);
             TextViewCompound.SetTextColor(Color.White);
             TextViewCompound.SetTypeface(tfRegular, TypefaceStyle.Normal);
 
-            SpaceBegComp = new Space(this);
             SpaceBegComp = FindViewById<Space>(Resource.Id.spaceBegComp);
             ViewGroup.LayoutParams LayoutParameters10 = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
             LayoutParameters10.Width = -1;
             LayoutParameters10.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
             SpaceBegComp.LayoutParameters = LayoutParameters10;
 
-            SpaceCompBottom = new Space(this);
             SpaceCompBottom = FindViewById<Space>(Resource.Id.spaceCompBottom);
             // The bottom spacer is as tall as the numeric font size, so it grows with the user's
             // font setting.

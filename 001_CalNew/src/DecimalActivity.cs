@@ -61,24 +61,20 @@ namespace CalNew
             Typeface lTypethin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface lTypebold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.imgbtnsettingsback); //for showing back button in actionbar.
             BackImageBtn.Click += BackImageBtn_Click;
             // This works out to height * 0.6078, the fixed share of the stored short screen side
             // given to the option list.
             int layoutparam_height = Convert.ToInt32(height * (3.2413793103448274) * (.1875));
-            LinDecimalOut = new LinearLayout(this);
             LinDecimalOut = FindViewById<LinearLayout>(Resource.Id.cnstDecimalOut);
             LinDecimalOut.LayoutParameters.Height = layoutparam_height;
             LinDecimalOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewDecimal = new TextView(this);
             TextViewDecimal = FindViewById<TextView>(Resource.Id.txtSettingsdecimals);
             TextViewDecimal.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * floatindicate1);
             TextViewDecimal.SetTextColor(Color.White);
             TextViewDecimal.SetTypeface(lTyperegular, TypefaceStyle.Normal);
 
-            SpaceBegDec = new Space(this);
             SpaceBegDec = FindViewById<Space>(Resource.Id.topmargin);
             ViewGroup.LayoutParams LParam = new LinearLayout.LayoutParams(SpaceBegDec.LayoutParameters);
             LParam.Width = LinearLayout.LayoutParams.MatchParent;

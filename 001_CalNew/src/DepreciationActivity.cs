@@ -66,25 +66,21 @@ namespace CalNew
             Typeface robotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface robotoBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
             // Row container height is derived from the configured screen height; the two factors
             // multiply to about 0.4727, so a height of 1000 gives 473 pixels.
             int hLinDeprOut = Convert.ToInt32(height * 3.2413793103448274d * 0.14583333333333334d);
-            LinDeprOut = new LinearLayout(this);
             LinDeprOut = FindViewById<LinearLayout>(Resource.Id.LinDeprOut);            
             LinDeprOut.LayoutParameters.Height = hLinDeprOut;
             LinDeprOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewDepr = new TextView(this);
             TextViewDepr = FindViewById<TextView>(Resource.Id.TextViewDepr);
             TextViewDepr.SetTextSize(ComplexUnitType.Dip, fontSize * sizeScaleMediumCompress);
             TextViewDepr.SetTextColor(Color.White);
             TextViewDepr.SetTypeface(robotoRegular, TypefaceStyle.Normal);
 
-            SpaceBegDep = new Space(this);
             SpaceBegDep = FindViewById<Space>(Resource.Id.SpaceBegDep);
             Android.Views.ViewGroup.LayoutParams sbParams = new LinearLayout.LayoutParams(SpaceBegDep.LayoutParameters);
             sbParams.Width = LinearLayout.LayoutParams.MatchParent;

@@ -85,7 +85,6 @@ namespace CalNew
             Typeface roboThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface roboBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
@@ -93,12 +92,10 @@ namespace CalNew
             // 1920 this gives 1920 * 3.2414 / 9.6, about 648 pixels.
             int linFontHeight = Convert.ToInt32(configHeight * (23.5 / 7.25) * (1 / 9.6));
 
-            LinFontOut = new LinearLayout(this);
             LinFontOut = FindViewById<LinearLayout>(Resource.Id.LinFontOut);
             LinFontOut.LayoutParameters.Height = linFontHeight;
             LinFontOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewFont = new TextView(this);
             TextViewFont = FindViewById<TextView>(Resource.Id.TextViewFont);
             // Sizes are in raw pixels so the configured font size is applied as-is, with no
             // density scaling.
@@ -106,7 +103,6 @@ namespace CalNew
             TextViewFont.SetTextColor(Color.White);
             TextViewFont.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            SpaceBegFont = new Space(this);
             SpaceBegFont = FindViewById<Space>(Resource.Id.SpaceBegFont);
             ViewGroup.LayoutParams spcBegFontParam = new LinearLayout.LayoutParams(SpaceBegFont.LayoutParameters);
             spcBegFontParam.Width = -1;

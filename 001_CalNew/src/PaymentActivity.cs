@@ -72,32 +72,27 @@ namespace CalNew
             Typeface regularR = Typeface.CreateFromAsset(this.Assets, "Roboto-Regular.ttf");
             Typeface thinR = Typeface.CreateFromAsset(this.Assets, "Roboto-Thin.ttf");
             Typeface boldR = Typeface.CreateFromAsset(this.Assets, "Roboto-Bold.ttf");
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
             // The container height is derived from the configured screen height, e.g. 1000 gives
             // 3241.
             int setPaymentHeight = Convert.ToInt32(screenHeight * 3.2413793103448274);
-            LinPaymentsOut = new LinearLayout(this);
             LinPaymentsOut = FindViewById<LinearLayout>(Resource.Id.LinPaymentsOut);
             LinPaymentsOut.LayoutParameters.Height = setPaymentHeight;
             // Side padding is 70% of the configured padding, e.g. 40 gives 28.
             LinPaymentsOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewPayment = new TextView(this);
             TextViewPayment = FindViewById<TextView>(Resource.Id.TextViewPayment);
             TextViewPayment.SetTextSize(ComplexUnitType.Dip, fText * scaleFactor);
             TextViewPayment.SetTextColor(Color.White);
             TextViewPayment.SetTypeface(regularR, TypefaceStyle.Normal);
 
-            SpaceBegPay = new Space(this);
             SpaceBegPay = FindViewById<Space>(Resource.Id.SpaceBegPay);
             ViewGroup.LayoutParams BegLayoutParams = new LinearLayout.LayoutParams(SpaceBegPay.LayoutParameters);
             BegLayoutParams.Width = ViewGroup.LayoutParams.MatchParent;
             BegLayoutParams.Height = Convert.ToInt32(screenHeight * (2 / 43d));
             SpaceBegPay.LayoutParameters = BegLayoutParams;
 
-            SpacePayBottom = new Space(this);
             SpacePayBottom = FindViewById<Space>(Resource.Id.SpacePayBottom);
             // The bottom spacer is as many pixels high as the font size value, e.g. 20 gives 20
             // px.

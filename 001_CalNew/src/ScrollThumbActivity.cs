@@ -67,19 +67,16 @@ namespace CalNew
 
 
             //TopPanel
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.imageButtonScroll);
             BackImageBtn.Click += BackImageBtn_Click;
 
             //ScrollSwitchBorder
             int heightScrollSwitch = System.Convert.ToInt32(height11inch * 3.2413793103448274 * 0.0625);
-            LinScrollOut = new LinearLayout(this);
             LinScrollOut = FindViewById<LinearLayout>(Resource.Id.ScrollThumb);
             LinScrollOut.LayoutParameters.Height = heightScrollSwitch;
             LinScrollOut.SetPadding(System.Convert.ToInt32(0.7f * padding), 0, System.Convert.ToInt32(0.7f * padding), 0);
 
             //Thumb Heading
-            TextViewScroll = new TextView(this);
             TextViewScroll = FindViewById<TextView>(Resource.Id.TextView10);
             TextViewScroll.SetTextSize(ComplexUnitType.Px, fontSize * percentage);
             TextViewScroll.SetTextColor(Android.Graphics.Color.White);
@@ -87,7 +84,6 @@ namespace CalNew
             
 
             //Space
-            SpaceBegThumb = new Space(this);
             SpaceBegThumb = FindViewById<Space>(Resource.Id.space1);
             ViewGroup.LayoutParams myParams = new LinearLayout.LayoutParams(SpaceBegThumb.LayoutParameters);
             myParams.Width = ViewGroup.LayoutParams.MatchParent;

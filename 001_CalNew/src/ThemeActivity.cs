@@ -60,27 +60,23 @@ namespace CalNew
             Typeface RobotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface RobotoMediumBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.backImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
             // The row height is a fixed fraction of the screen height, about 0.135. For a height
             // of 1920, 1920 × 94 / 29 / 24 ≈ 259.3, which becomes 259.
             int linItemHeight = Convert.ToInt32((heightScreen * (94d / 29d)) * (1d / 24d));
-            LinThemeOut = new LinearLayout(this);
             LinThemeOut = FindViewById<LinearLayout>(Resource.Id.linThemeOut);
             LinThemeOut.LayoutParameters.Height = linItemHeight;
             // Horizontal padding is 70% of the configured padding. For example, padd 20 gives 14
             // on each side.
             LinThemeOut.SetPadding(Convert.ToInt32(0.7f * padd), 0, Convert.ToInt32(0.7f * padd), 0);
 
-            TextViewTheme = new TextView(this);
             TextViewTheme = FindViewById<TextView>(Resource.Id.textViewTheme);
             TextViewTheme.SetTextSize(Android.Util.ComplexUnitType.Dip, padding_db * marginWidthPerc);
             TextViewTheme.SetTextColor(Color.White);
             TextViewTheme.SetTypeface(RobotoRegular, Android.Graphics.TypefaceStyle.Normal);
 
-            SpaceBegTheme = new Space(this);
             SpaceBegTheme = FindViewById<Space>(Resource.Id.spaceBegTheme);
             ViewGroup.LayoutParams bgSpacelp = new LinearLayout.LayoutParams(SpaceBegTheme.LayoutParameters);
             bgSpacelp.Width = -1;
