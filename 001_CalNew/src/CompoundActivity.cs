@@ -192,7 +192,7 @@ namespace CalNew
 
             if(ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                MyErrorAlert.message = ex.Message.ToString();
+                MyErrorAlert.message = ex.Message;
             }
             else
             MyErrorAlert.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -218,7 +218,7 @@ namespace CalNew
             float CompFontfactor = 0.9F;
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
             // Scale factor for the radio buttons, e.g. padding 40 gives 40 * 0.6 / 26.3 ≈ 0.91.
-            double CompUnscaling = (float)padding * 0.6f / resourceHeight;
+            double CompUnscaling = padding * 0.6f / resourceHeight;
 
             Typeface tfMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface tfBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -237,7 +237,7 @@ namespace CalNew
 
                 LinearLayout lintext = (LinearLayout)linout.GetChildAt(1);
                 TextView textview = (TextView)lintext.GetChildAt(0);
-                textview.SetTextSize(ComplexUnitType.Sp, System.Convert.ToSingle(fontSize * CompFontfactor));
+                textview.SetTextSize(ComplexUnitType.Sp, fontSize * CompFontfactor);
                 textview.SetTypeface(tfRegular, TypefaceStyle.Normal);
                 textview.SetTextColor(Color.DarkGray);
                 textview.SetPadding(System.Convert.ToInt32(padding*0.5F), 0, 0, 0);
@@ -255,7 +255,7 @@ namespace CalNew
 
                 // The initial selection is an exact, case-sensitive match between the row label
                 // and the received string.
-                radiobtn.Checked = (textview.Text.ToString() == compounding);
+                radiobtn.Checked = (textview.Text == compounding);
 
             }
         }
@@ -328,7 +328,7 @@ namespace CalNew
                 if (radio.Checked)
                 {
                     text = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    result = text.Text.ToString();
+                    result = text.Text;
                     break;
                 }
             }

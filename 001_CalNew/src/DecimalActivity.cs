@@ -50,7 +50,7 @@ namespace CalNew
             float textsize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
             double width = HomeActivity.configApp.width;
-            float floatindicate1 = (float)1;
+            float floatindicate1 = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // Unused.
             float valuereplace = Convert.ToSingle((HomeActivity.configApp.width / 20f) * 3);
@@ -127,7 +127,7 @@ namespace CalNew
             error.positiveBtn = onposClick1;
             if (ex is VelbeVel.ExceptionNoEmail || ex is VelbeVel.ExceptionEmailInvalid)
             {
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             }
             else
             {
@@ -178,11 +178,11 @@ namespace CalNew
 
             float textsize = HomeActivity.configApp.fontSize;
             float floatserialno = 26.3f;
-            float floatindicate1 = (float)0.9;
+            float floatindicate1 = 0.9f;
             int paddingvalue = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale follows the stored padding: padding 44 gives 44*0.6/26.3 ≈ 1.0, so
             // the scale is near 1 around 44 px.
-            double ratio = ((double)(paddingvalue * 0.60f / floatserialno));
+            double ratio = paddingvalue * 0.60f / floatserialno;
             Typeface lTypemedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface lTypeblack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface lTypelight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -195,7 +195,7 @@ namespace CalNew
                 linDec.Click += Lin_Click;
                 LinearLayout linDec1 = (LinearLayout)linDec.GetChildAt(1);
                 TextView txtDec1 = (TextView)linDec1.GetChildAt(0);
-                txtDec1.SetTextSize(Android.Util.ComplexUnitType.Sp, Convert.ToSingle(textsize * floatindicate1));
+                txtDec1.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * floatindicate1);
                 txtDec1.SetTypeface(lTyperegular, TypefaceStyle.Normal);
                 txtDec1.SetTextColor(Color.DarkGray);
                 txtDec1.SetPadding(Convert.ToInt32(paddingvalue * 0.5f), 0, 0, 0);
@@ -208,7 +208,7 @@ namespace CalNew
                 // padding to stay clear of the left edge.
                 radDec.TranslationX = (ratio > 1) ? Convert.ToSingle(paddingvalue) : 0;
                 radDec.Click += Radio_Click;
-                radDec.Checked = (txtDec1.Text.ToString().Equals(decNo) ? true : false);
+                radDec.Checked = (txtDec1.Text.Equals(decNo) ? true : false);
             }
         }
         /// <summary>
@@ -247,9 +247,9 @@ namespace CalNew
                 ShowRippleEffect(linout);
                 // Clicking an already checked row does nothing. Otherwise the same Id-based
                 // exclusivity as Radio_Click applies.
-                if ((!(((RadioButton)((LinearLayout)linout).GetChildAt(0)).Checked)))
+                if ((!(((RadioButton)linout.GetChildAt(0)).Checked)))
                 {
-                    ((RadioButton)((LinearLayout)linout).GetChildAt(0)).Checked = true;
+                    ((RadioButton)linout.GetChildAt(0)).Checked = true;
                     for (int i = 0; i <= LinDecimalOut.ChildCount - 1; i++)
                     {
                         LinearLayout linDec = (LinearLayout)LinDecimalOut.GetChildAt(i);
@@ -280,7 +280,7 @@ namespace CalNew
                 if(rad.Checked)
                 {
                     TextView txtIt = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    valuetoset = txtIt.Text.ToString();
+                    valuetoset = txtIt.Text;
                     break;
                 }
             }

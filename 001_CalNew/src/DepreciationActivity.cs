@@ -139,7 +139,7 @@ namespace CalNew
             dialogError.positiveBtn = negClick;
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                dialogError.message = ex.Message.ToString();
+                dialogError.message = ex.Message;
             }
             else
                 dialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -187,7 +187,7 @@ namespace CalNew
             // The radio scale grows with the configured padding; for example a padding of 44 gives
             // 44 * 0.6 / 26.3, about 1.0, and larger paddings enlarge the button above its drawn
             // size.
-            double rdRatio = ((float)padding * 0.6f) / sideBarHeightToWidthRatio;
+            double rdRatio = (padding * 0.6f) / sideBarHeightToWidthRatio;
             Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface robotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface robotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -204,10 +204,10 @@ namespace CalNew
                 // the casts throw if a row is laid out differently.
                 LinearLayout lin = (LinearLayout)linOut.GetChildAt(1);
                 TextView txtV = (TextView)lin.GetChildAt(0);
-                txtV.SetTextSize(ComplexUnitType.Dip, Convert.ToSingle(fSize * fScale));
+                txtV.SetTextSize(ComplexUnitType.Dip, fSize * fScale);
                 txtV.SetTypeface(robotoRegular, TypefaceStyle.Normal);
                 txtV.SetTextColor(Color.DarkGray);
-                txtV.SetPadding(Convert.ToInt32((float)padding * 0.5f), 0, 0, 0);
+                txtV.SetPadding(Convert.ToInt32(padding * 0.5f), 0, 0, 0);
 
                 RadioButton rdBtn = (RadioButton)linOut.GetChildAt(0);
                 rdBtn.ScaleX = Convert.ToSingle(rdRatio);
@@ -222,7 +222,7 @@ namespace CalNew
                 // The initial selection is matched by exact label text against the passed-in
                 // extra, so if no label equals it, or the extra is absent, every option starts
                 // unchecked.
-                rdBtn.Checked = txtV.Text.ToString().Equals(depreciation) ? true : false;
+                rdBtn.Checked = txtV.Text.Equals(depreciation) ? true : false;
             }
         }
 
@@ -294,7 +294,7 @@ namespace CalNew
                 if (cb.Checked)
                 {
                     TextView txtV = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    val = txtV.Text.ToString();
+                    val = txtV.Text;
                     break;
                 }
             }

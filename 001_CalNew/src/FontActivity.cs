@@ -165,7 +165,7 @@ namespace CalNew
             // failure shows the generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             }
             else
                 error.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -246,7 +246,7 @@ namespace CalNew
 
                 LinearLayout textLayout = (LinearLayout)child.GetChildAt(1);
                 TextView txtView = (TextView)textLayout.GetChildAt(0);
-                txtView.SetTextSize(Android.Util.ComplexUnitType.Px, Convert.ToSingle(textsize * scaleFactor));
+                txtView.SetTextSize(Android.Util.ComplexUnitType.Px, textsize * scaleFactor);
                 txtView.SetTypeface(roboRegular, TypefaceStyle.Normal);
                 txtView.SetTextColor(Color.DarkGray);
                 txtView.SetPadding(Convert.ToInt32(0.5f * padding), 0, 0, 0);
@@ -262,7 +262,7 @@ namespace CalNew
                 radButton.Click += Radio_Click;
                 // The option whose label text exactly matches the incoming font name starts
                 // checked; matching is case-sensitive.
-                radButton.Checked = (txtView.Text.ToString().Equals(fontInc) ? true : false);
+                radButton.Checked = (txtView.Text.Equals(fontInc) ? true : false);
             }
         }
 
@@ -348,7 +348,7 @@ namespace CalNew
                 {
                     LinearLayout dwnLayout = (LinearLayout)child.GetChildAt(1);
                     TextView txtView = (TextView)dwnLayout.GetChildAt(0);
-                    retStr = txtView.Text.ToString();
+                    retStr = txtView.Text;
                     break;
                 }
             }

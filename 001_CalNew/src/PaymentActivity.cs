@@ -190,7 +190,7 @@ namespace CalNew
                 LinLayout.Click += Lin_Click;
                 LinearLayout linLayoutChild = (LinearLayout)LinLayout.GetChildAt(1);
                 TextView textChild = (TextView)linLayoutChild.GetChildAt(0);
-                textChild.SetTextSize(ComplexUnitType.Dip, Convert.ToSingle(fText * scaleFactor));
+                textChild.SetTextSize(ComplexUnitType.Dip, fText * scaleFactor);
                 textChild.SetTypeface(LightR, TypefaceStyle.Normal);
                 textChild.SetTextColor(Color.DarkGray);
                 textChild.SetPadding(Convert.ToInt32(padding * 0.5f), 0, 0, 0);
@@ -204,7 +204,7 @@ namespace CalNew
                 radioChild.Click += Radio_Click;
                 // The match is an exact, case-sensitive comparison of the label with the incoming
                 // choice.
-                radioChild.Checked = textChild.Text.ToString().Equals(payment);
+                radioChild.Checked = textChild.Text.Equals(payment);
             }
         }
         /// <summary>
@@ -265,7 +265,7 @@ namespace CalNew
             // generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                DialogError.message = ex.Message.ToString();
+                DialogError.message = ex.Message;
             }
             else
                 DialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -294,7 +294,7 @@ namespace CalNew
                 if (RadioChild.Checked)
                 {
                     textChild = (TextView)((LinearLayout)linLayout.GetChildAt(1)).GetChildAt(0);
-                    val = textChild.Text.ToString();
+                    val = textChild.Text;
                     break;
                 }
             }

@@ -172,7 +172,7 @@ namespace CalNew
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
             // This is the scale factor for each radio button. For example, padding 50 gives 50 *
             // 0.6 / 26.3 ≈ 1.14. The result grows linearly with padding.
-            double scalewidth = (((float)padding) * 0.6f) / (width11);
+            double scalewidth = (padding * 0.6f) / width11;
 
             Android.Graphics.Typeface tfMedium = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Android.Graphics.Typeface tfBlack = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -192,7 +192,7 @@ namespace CalNew
                 LinearLayout linTextViews = (LinearLayout)linRadioAndText.GetChildAt(1);
 
                 TextView txtMeta = (TextView)linTextViews.GetChildAt(0);                
-                txtMeta.SetTextSize(ComplexUnitType.Px, System.Convert.ToSingle((float)fontSize * percentage));
+                txtMeta.SetTextSize(ComplexUnitType.Px, fontSize * percentage);
                 txtMeta.SetTypeface(tfRegular, TypefaceStyle.Normal);
                 txtMeta.SetTextColor(Color.DarkGray);
                 txtMeta.SetPadding(System.Convert.ToInt32(padding * 0.5f), 0, 0, 0);
@@ -208,7 +208,7 @@ namespace CalNew
                 rdbtn.Click += Radio_Click;
 
                 //if meta tag value = scroll value selected by user                
-                rdbtn.Checked = txtMeta.Text.ToString().Equals(scrollThumb) ? true : false;
+                rdbtn.Checked = txtMeta.Text.Equals(scrollThumb) ? true : false;
             }
         }
           
@@ -281,7 +281,7 @@ namespace CalNew
             // Only these two exception types show their own message. Every other error shows the
             // generic text.
             if (ex is VelbeVel.ExceptionNoEmail || ex is VelbeVel.ExceptionEmailInvalid)
-                dialog.message = ex.Message.ToString();
+                dialog.message = ex.Message;
             else
                 dialog.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
             
@@ -308,7 +308,7 @@ namespace CalNew
                 if (rdbtnFaq.Checked)
                 {
                     TextView txtScroll = (TextView)((LinearLayout)lin1.GetChildAt(1)).GetChildAt(0);
-                    scrollDir = txtScroll.Text.ToString();
+                    scrollDir = txtScroll.Text;
                     break;
                 }                
             }

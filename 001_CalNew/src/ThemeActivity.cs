@@ -179,15 +179,15 @@ namespace CalNew
                 LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
                 linItem.Click += Lin_Click;
 
-                LinearLayout linContent = (LinearLayout)((LinearLayout)linItem).GetChildAt(1);
-                TextView radioText = (TextView)((LinearLayout)linContent).GetChildAt(0);
+                LinearLayout linContent = (LinearLayout)linItem.GetChildAt(1);
+                TextView radioText = (TextView)linContent.GetChildAt(0);
                 // Row labels use 90% of the configured font size, a little smaller than the title.
-                radioText.SetTextSize(Android.Util.ComplexUnitType.Dip, Convert.ToSingle(padding_db * textRate));
+                radioText.SetTextSize(Android.Util.ComplexUnitType.Dip, padding_db * textRate);
                 radioText.SetTypeface(RobotoRegular, Android.Graphics.TypefaceStyle.Normal);
                 radioText.SetTextColor(Color.DarkGray);
                 radioText.SetPadding(Convert.ToInt32(padd * 0.5f), 0, 0, 0);
 
-                RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                 radioButton.SetHeight(2 * padd);
                 radioButton.SetWidth(2 * padd);
                 radioButton.ScaleX = Convert.ToSingle(radioScaleVal);
@@ -197,7 +197,7 @@ namespace CalNew
                 // A row starts checked only when its label exactly matches the "Theme" extra. If
                 // the extra is missing or matches no label, nothing is checked, and going back
                 // returns an empty string.
-                radioButton.Checked = radioText.Text.ToString().Equals(themeName)?true:false;
+                radioButton.Checked = radioText.Text.Equals(themeName)?true:false;
 
             }
         }
@@ -216,7 +216,7 @@ namespace CalNew
                     LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
                     if (!(anViewPar.Id == linItem.Id))
                     {
-                        RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                        RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                         radioButton.Checked = false;
                     }
                 }
@@ -235,15 +235,15 @@ namespace CalNew
                 ShowRippleEffect(anView);
                 // The other rows are cleared only when this row was not already checked. Tapping
                 // the selected row leaves the choice as it is.
-                if (((RadioButton)((LinearLayout)anView).GetChildAt(0)).Checked != true)
+                if (((RadioButton)anView.GetChildAt(0)).Checked != true)
                 {
-                    ((RadioButton)((LinearLayout)anView).GetChildAt(0)).Checked = true;
+                    ((RadioButton)anView.GetChildAt(0)).Checked = true;
                     for (int i = 0; i <= LinThemeOut.ChildCount - 1; i++)
                     {
                         LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
                         if (!(anView.Id == linItem.Id))
                         {
-                            RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                            RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                             radioButton.Checked = false;
                         }
                     }
@@ -263,7 +263,7 @@ namespace CalNew
             // generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                alertDialog.message = ex.Message.ToString();
+                alertDialog.message = ex.Message;
             }
             else
             {
@@ -284,11 +284,11 @@ namespace CalNew
             for (int i = 0; i <= LinThemeOut.ChildCount - 1; i++)
             {
                 LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
-                RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                 if (radioButton.Checked)
                 {
-                    TextView textViewRl = (TextView)((LinearLayout)((LinearLayout)linItem).GetChildAt(1)).GetChildAt(0);
-                    radioText = textViewRl.Text.ToString();
+                    TextView textViewRl = (TextView)((LinearLayout)linItem.GetChildAt(1)).GetChildAt(0);
+                    radioText = textViewRl.Text;
                     break;
                 }
             }
