@@ -92,10 +92,10 @@ namespace CalNew
 
         public void ShowErrorAlert(Exception ex)
         {
-            DialogError DialogError = new DialogError(this, this);
-            DialogError.positiveBtn = QuitApp;
-            DialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
-            DialogError.Show();
+            DialogError dialogError = new DialogError(this, this);
+            dialogError.positiveBtn = QuitApp;
+            dialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
+            dialogError.Show();
         }
 
         private void QuitApp()
