@@ -171,12 +171,12 @@ namespace CalNew
         private void RadioTextViewStyling()
         {
             float fText = HomeActivity.configApp.fontSize;
-            float screenF = 26.3f;
+            float resourceHeight = 26.3f;
             float scaleFactor = 0.9f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // For example, padding 44 gives 44 * 0.6 / 26.3, about 1.0. Above 1 the button is also
             // shifted right by one padding.
-            double BtnScale = padding * 0.6f / screenF;
+            double BtnScale = padding * 0.6f / resourceHeight;
             //** FONT STYLING **//
             Typeface MediumR = Typeface.CreateFromAsset(this.Assets, "Roboto-Medium.ttf");
             Typeface BlackR = Typeface.CreateFromAsset(this.Assets, "Roboto-Black.ttf");
@@ -258,18 +258,18 @@ namespace CalNew
         }
         public void ShowErrorAlert(Exception ex)
         {
-            DialogError DialogError = new DialogError(this, this);
+            DialogError dialogError = new DialogError(this, this);
             DialogError.PositiveClick DialogOkEvent = new DialogError.PositiveClick(QuitApp);
-            DialogError.positiveBtn = DialogOkEvent;
+            dialogError.positiveBtn = DialogOkEvent;
             // Only the two email exceptions show their own message; everything else gets the
             // generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                DialogError.message = ex.Message;
+                dialogError.message = ex.Message;
             }
             else
-                DialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
-            DialogError.Show();
+                dialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
+            dialogError.Show();
         }
         private void QuitApp()
         {
