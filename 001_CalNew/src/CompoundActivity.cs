@@ -92,10 +92,10 @@ namespace CalNew
             TextViewCompound.SetTypeface(tfRegular, TypefaceStyle.Normal);
 
             SpaceBegComp = FindViewById<Space>(Resource.Id.spaceBegComp);
-            ViewGroup.LayoutParams LayoutParameters10 = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
-            LayoutParameters10.Width = -1;
-            LayoutParameters10.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
-            SpaceBegComp.LayoutParameters = LayoutParameters10;
+            ViewGroup.LayoutParams spaceParams = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
+            spaceParams.Width = -1;
+            spaceParams.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
+            SpaceBegComp.LayoutParameters = spaceParams;
 
             SpaceCompBottom = FindViewById<Space>(Resource.Id.spaceCompBottom);
             // The bottom spacer is as tall as the numeric font size, so it grows with the user's
