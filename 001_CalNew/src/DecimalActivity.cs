@@ -50,7 +50,7 @@ namespace CalNew
             float textsize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
             double width = HomeActivity.configApp.width;
-            float floatindicate1 = 1f;
+            float scaleFactor = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // Unused.
             float valuereplace = Convert.ToSingle((HomeActivity.configApp.width / 20f) * 3);
@@ -71,7 +71,7 @@ namespace CalNew
             LinDecimalOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
             TextViewDecimal = FindViewById<TextView>(Resource.Id.txtSettingsdecimals);
-            TextViewDecimal.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * floatindicate1);
+            TextViewDecimal.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * scaleFactor);
             TextViewDecimal.SetTextColor(Color.White);
             TextViewDecimal.SetTypeface(lTyperegular, TypefaceStyle.Normal);
 
@@ -92,9 +92,9 @@ namespace CalNew
                 // Returns "" when no radio is checked, and the caller receives that empty string
                 // as the result.
                 val = GetExtraValue();
-                Intent setresult = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                setresult.PutExtra("Decimal", val);
-                SetResult(Android.App.Result.Ok, setresult);
+                Intent resultIntent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                resultIntent.PutExtra("Decimal", val);
+                SetResult(Android.App.Result.Ok, resultIntent);
                 Finish();
             }
             catch (Exception ex)
@@ -107,9 +107,9 @@ namespace CalNew
             try
             {
                 val = GetExtraValue();
-                Intent setresult = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                setresult.PutExtra("Decimal", val);
-                SetResult(Android.App.Result.Ok, setresult);
+                Intent resultIntent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                resultIntent.PutExtra("Decimal", val);
+                SetResult(Android.App.Result.Ok, resultIntent);
                 Finish();
             }
             catch (Exception ex)
@@ -123,8 +123,8 @@ namespace CalNew
         {
             DialogError error = new DialogError(this, this);
             // QuitApp has an empty body, so the dialog's positive button only closes the dialog.
-            DialogError.PositiveClick onposClick1 = new DialogError.PositiveClick(QuitApp);
-            error.positiveBtn = onposClick1;
+            DialogError.PositiveClick positiveClick = new DialogError.PositiveClick(QuitApp);
+            error.positiveBtn = positiveClick;
             if (ex is VelbeVel.ExceptionNoEmail || ex is VelbeVel.ExceptionEmailInvalid)
             {
                 error.message = ex.Message;
@@ -177,12 +177,12 @@ namespace CalNew
         {
 
             float textsize = HomeActivity.configApp.fontSize;
-            float floatserialno = 26.3f;
-            float floatindicate1 = 0.9f;
+            float resourceHeight = 26.3f;
+            float scaleFactor = 0.9f;
             int paddingvalue = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale follows the stored padding: padding 44 gives 44*0.6/26.3 ≈ 1.0, so
             // the scale is near 1 around 44 px.
-            double ratio = paddingvalue * 0.60f / floatserialno;
+            double ratio = paddingvalue * 0.60f / resourceHeight;
             Typeface lTypemedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface lTypeblack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface lTypelight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -193,12 +193,12 @@ namespace CalNew
             {
                 LinearLayout linDec = (LinearLayout)LinDecimalOut.GetChildAt(i);
                 linDec.Click += Lin_Click;
-                LinearLayout linDec1 = (LinearLayout)linDec.GetChildAt(1);
-                TextView txtDec1 = (TextView)linDec1.GetChildAt(0);
-                txtDec1.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * floatindicate1);
-                txtDec1.SetTypeface(lTyperegular, TypefaceStyle.Normal);
-                txtDec1.SetTextColor(Color.DarkGray);
-                txtDec1.SetPadding(Convert.ToInt32(paddingvalue * 0.5f), 0, 0, 0);
+                LinearLayout linDecText = (LinearLayout)linDec.GetChildAt(1);
+                TextView txtDec = (TextView)linDecText.GetChildAt(0);
+                txtDec.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * scaleFactor);
+                txtDec.SetTypeface(lTyperegular, TypefaceStyle.Normal);
+                txtDec.SetTextColor(Color.DarkGray);
+                txtDec.SetPadding(Convert.ToInt32(paddingvalue * 0.5f), 0, 0, 0);
                 RadioButton radDec = (RadioButton)linDec.GetChildAt(0);
                 radDec.ScaleX = Convert.ToSingle((ratio));
                 radDec.ScaleY = Convert.ToSingle((ratio));
@@ -208,7 +208,7 @@ namespace CalNew
                 // padding to stay clear of the left edge.
                 radDec.TranslationX = (ratio > 1) ? Convert.ToSingle(paddingvalue) : 0;
                 radDec.Click += Radio_Click;
-                radDec.Checked = (txtDec1.Text.Equals(decNo) ? true : false);
+                radDec.Checked = (txtDec.Text.Equals(decNo) ? true : false);
             }
         }
         /// <summary>
@@ -279,8 +279,8 @@ namespace CalNew
                 RadioButton rad = (RadioButton)lin.GetChildAt(0);
                 if(rad.Checked)
                 {
-                    TextView txtIt = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    valuetoset = txtIt.Text;
+                    TextView txtDec = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
+                    valuetoset = txtDec.Text;
                     break;
                 }
             }
