@@ -55,8 +55,8 @@ namespace CalNew
             float fontSize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
             double width = HomeActivity.configApp.width;
-            float sizeScaleMediumCompress;
-            sizeScaleMediumCompress = 1f;
+            float scaleFactor;
+            scaleFactor = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             float visSwBtnWidth = Convert.ToSingle(((HomeActivity.configApp.width / 20) * 3));
             Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
@@ -77,7 +77,7 @@ namespace CalNew
             LinDeprOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
             TextViewDepr = FindViewById<TextView>(Resource.Id.TextViewDepr);
-            TextViewDepr.SetTextSize(ComplexUnitType.Dip, fontSize * sizeScaleMediumCompress);
+            TextViewDepr.SetTextSize(ComplexUnitType.Dip, fontSize * scaleFactor);
             TextViewDepr.SetTextColor(Color.White);
             TextViewDepr.SetTypeface(robotoRegular, TypefaceStyle.Normal);
 
@@ -135,8 +135,8 @@ namespace CalNew
             DialogError dialogError = new DialogError(this, this);
             // The positive button is wired to QuitApp, which does nothing, so the dialog simply
             // closes.
-            DialogError.PositiveClick negClick = new DialogError.PositiveClick(QuitApp);
-            dialogError.positiveBtn = negClick;
+            DialogError.PositiveClick positiveClick = new DialogError.PositiveClick(QuitApp);
+            dialogError.positiveBtn = positiveClick;
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
                 dialogError.message = ex.Message;
@@ -181,13 +181,13 @@ namespace CalNew
         private void RadioTextViewStyling()
         {
             float fSize = HomeActivity.configApp.fontSize;
-            float sideBarHeightToWidthRatio = 26.3f;
+            float resourceHeight = 26.3f;
             float fScale = 0.9f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale grows with the configured padding; for example a padding of 44 gives
             // 44 * 0.6 / 26.3, about 1.0, and larger paddings enlarge the button above its drawn
             // size.
-            double rdRatio = (padding * 0.6f) / sideBarHeightToWidthRatio;
+            double rdRatio = (padding * 0.6f) / resourceHeight;
             Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface robotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface robotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -290,8 +290,8 @@ namespace CalNew
             for (int i = 0; i <= LinDeprOut.ChildCount - 1; i++)
             {
                 LinearLayout lin = (LinearLayout)LinDeprOut.GetChildAt(i);
-                RadioButton cb = (RadioButton)lin.GetChildAt(0);
-                if (cb.Checked)
+                RadioButton rdBtn = (RadioButton)lin.GetChildAt(0);
+                if (rdBtn.Checked)
                 {
                     TextView txtV = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
                     val = txtV.Text;
