@@ -183,13 +183,13 @@ namespace CalNew
         /// Shows the round circle drawable.
         /// Called from own back image button
         /// </summary>
-        /// <param name="imgReader">Img reader.</param>
-        public void ShowRoundCircle(ImageButton imgReader)
+        /// <param name="imgBtn">Img button.</param>
+        public void ShowRoundCircle(ImageButton imgBtn)
         {
             // A new drawable is created on each call, so IsRunning is false on a fresh instance
             // and Start runs in either branch.
             AnimationDrawable annim = new ActionBarBackBtnAnimationDrawable(this);
-            imgReader.Foreground = annim;
+            imgBtn.Foreground = annim;
             if (annim.IsRunning)
             {
                 annim.Stop();
@@ -225,12 +225,12 @@ namespace CalNew
             // whose child 1 is a LinearLayout holding the label TextView at index 0; the casts
             // fail otherwise.
             float textsize = HomeActivity.configApp.fontSize;
-            float configDensity = 26.3f;
+            float resourceHeight = 26.3f;
             float scaleFactor = 0.9f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio button is scaled by padding relative to a fixed density of 26.3; a padding
             // of 44 gives 44 * 0.6 / 26.3, about 1.0.
-            double radioScale = ((padding * 0.6f) / configDensity);
+            double radioScale = ((padding * 0.6f) / resourceHeight);
 
             Typeface roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
