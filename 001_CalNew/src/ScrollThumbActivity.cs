@@ -49,7 +49,7 @@ namespace CalNew
         {
             //fetch configuration
             float fontSize = HomeActivity.configApp.fontSize;
-            double height11inch = HomeActivity.configApp.height;
+            double height = HomeActivity.configApp.height;
             double width11inch = HomeActivity.configApp.width;            
             float percentage = 1;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
@@ -71,7 +71,7 @@ namespace CalNew
             BackImageBtn.Click += BackImageBtn_Click;
 
             //ScrollSwitchBorder
-            int heightScrollSwitch = System.Convert.ToInt32(height11inch * 3.2413793103448274 * 0.0625);
+            int heightScrollSwitch = System.Convert.ToInt32(height * 3.2413793103448274 * 0.0625);
             LinScrollOut = FindViewById<LinearLayout>(Resource.Id.ScrollThumb);
             LinScrollOut.LayoutParameters.Height = heightScrollSwitch;
             LinScrollOut.SetPadding(System.Convert.ToInt32(0.7f * padding), 0, System.Convert.ToInt32(0.7f * padding), 0);
@@ -87,7 +87,7 @@ namespace CalNew
             SpaceBegThumb = FindViewById<Space>(Resource.Id.space1);
             ViewGroup.LayoutParams myParams = new LinearLayout.LayoutParams(SpaceBegThumb.LayoutParameters);
             myParams.Width = ViewGroup.LayoutParams.MatchParent;
-            myParams.Height = System.Convert.ToInt32(height11inch * 0.046511627906976744);
+            myParams.Height = System.Convert.ToInt32(height * 0.046511627906976744);
             SpaceBegThumb.LayoutParameters = myParams;
 
             RadioTextViewStyling();
@@ -167,12 +167,12 @@ namespace CalNew
         {
             //Font sizes and styles;            
             float fontSize = HomeActivity.configApp.fontSize;
-            float width11 = 26.3f;
+            float resourceHeight = 26.3f;
             float percentage = 0.9f;
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
             // This is the scale factor for each radio button. For example, padding 50 gives 50 *
             // 0.6 / 26.3 ≈ 1.14. The result grows linearly with padding.
-            double scalewidth = (padding * 0.6f) / width11;
+            double scalewidth = (padding * 0.6f) / resourceHeight;
 
             Android.Graphics.Typeface tfMedium = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Android.Graphics.Typeface tfBlack = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -303,9 +303,9 @@ namespace CalNew
             for (int i = 0; i <= LinScrollOut.ChildCount - 1; i++)
             {
                 var lin1 = (LinearLayout)LinScrollOut.GetChildAt(i);
-                RadioButton rdbtnFaq = (RadioButton)lin1.GetChildAt(0);
+                RadioButton rdbtn = (RadioButton)lin1.GetChildAt(0);
 
-                if (rdbtnFaq.Checked)
+                if (rdbtn.Checked)
                 {
                     TextView txtScroll = (TextView)((LinearLayout)lin1.GetChildAt(1)).GetChildAt(0);
                     scrollDir = txtScroll.Text;
