@@ -46,10 +46,10 @@ namespace CalNew
         }
         private void BindControls()
         {
-            float padding_db = HomeActivity.configApp.fontSize;
+            float fontSize = HomeActivity.configApp.fontSize;
             double heightScreen = HomeActivity.configApp.height;
             double widthScreen = HomeActivity.configApp.width;
-            float marginWidthPerc = 1f;
+            float scaleFactor = 1f;
             int padd = Convert.ToInt32(HomeActivity.configApp.padding);
             float linw = Convert.ToSingle(HomeActivity.configApp.width / 20d * 3d);
 
@@ -58,7 +58,7 @@ namespace CalNew
             Typeface RobotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
             Typeface RobotoRegular = Typeface.CreateFromAsset(Assets, "Roboto-Regular.ttf");
             Typeface RobotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
-            Typeface RobotoMediumBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
+            Typeface RobotoBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.backImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
@@ -73,7 +73,7 @@ namespace CalNew
             LinThemeOut.SetPadding(Convert.ToInt32(0.7f * padd), 0, Convert.ToInt32(0.7f * padd), 0);
 
             TextViewTheme = FindViewById<TextView>(Resource.Id.textViewTheme);
-            TextViewTheme.SetTextSize(Android.Util.ComplexUnitType.Dip, padding_db * marginWidthPerc);
+            TextViewTheme.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * scaleFactor);
             TextViewTheme.SetTextColor(Color.White);
             TextViewTheme.SetTypeface(RobotoRegular, Android.Graphics.TypefaceStyle.Normal);
 
@@ -98,9 +98,9 @@ namespace CalNew
             {
                 ShowRoundCircle(BackImageBtn);
                 val = GetExtraValue();
-                var activit = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                activit.PutExtra("Theme", val);
-                SetResult(Result.Ok, activit);
+                var intent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                intent.PutExtra("Theme", val);
+                SetResult(Result.Ok, intent);
                 Finish();
             }
             catch (Exception)
@@ -117,9 +117,9 @@ namespace CalNew
             try
             {
                 val = GetExtraValue();
-                var activit = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                activit.PutExtra("Theme", val);
-                SetResult(Result.Ok, activit);
+                var intent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                intent.PutExtra("Theme", val);
+                SetResult(Result.Ok, intent);
                 Finish();
             }
             catch (Exception)
@@ -155,21 +155,21 @@ namespace CalNew
         }
         private void RadioTextViewStyling()
         {
-            float padding_db = HomeActivity.configApp.fontSize;
-            float marginWidthPerc = 26.3f;
+            float fontSize = HomeActivity.configApp.fontSize;
+            float resourceHeight = 26.3f;
             float textRate = 0.9f;
             int padd = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale comes from the configured padding. With padd 40, 40 × 0.6 / 26.3 ≈
             // 0.91, so the radio shrinks slightly and is not shifted. With padd 50, 30 / 26.3 ≈
             // 1.14, so it grows and is also shifted right by padd (line 175).
-            double radioScaleVal = ((padd * 0.6f) / marginWidthPerc);
+            double radioScaleVal = ((padd * 0.6f) / resourceHeight);
 
             Typeface RobotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface RobotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface RobotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
             Typeface RobotoRegular = Typeface.CreateFromAsset(Assets, "Roboto-Regular.ttf");
             Typeface RobotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
-            Typeface RobotoMediumBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
+            Typeface RobotoBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
             // Each child of LinThemeOut must be a LinearLayout holding a RadioButton at index 0
             // and a LinearLayout at index 1 whose first child is the TextView with the theme name.
             // Any other layout makes these casts throw, and OnCreate's handler then shows the
@@ -182,7 +182,7 @@ namespace CalNew
                 LinearLayout linContent = (LinearLayout)linItem.GetChildAt(1);
                 TextView radioText = (TextView)linContent.GetChildAt(0);
                 // Row labels use 90% of the configured font size, a little smaller than the title.
-                radioText.SetTextSize(Android.Util.ComplexUnitType.Dip, padding_db * textRate);
+                radioText.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * textRate);
                 radioText.SetTypeface(RobotoRegular, Android.Graphics.TypefaceStyle.Normal);
                 radioText.SetTextColor(Color.DarkGray);
                 radioText.SetPadding(Convert.ToInt32(padd * 0.5f), 0, 0, 0);
