@@ -57,12 +57,10 @@ namespace CalNew
         {
             float fontSize = HomeActivity.configApp.fontSize;
             var heightNum = HomeActivity.configApp.height;
-            var widthNum = HomeActivity.configApp.width;
 
             float fontTweak = 1.0f;
 
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
-            float logoWidth = System.Convert.ToSingle((HomeActivity.configApp.width / 20) * 3);
 
             Typeface tfMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface tfBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");

@@ -49,11 +49,8 @@ namespace CalNew
         {
             float textsize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
-            double width = HomeActivity.configApp.width;
             float scaleFactor = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            // Unused.
-            float valuereplace = Convert.ToSingle((HomeActivity.configApp.width / 20f) * 3);
             Typeface lTypemedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface lTypeblack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface lTypelight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");

@@ -54,11 +54,9 @@ namespace CalNew
         {
             float fontSize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
-            double width = HomeActivity.configApp.width;
             float scaleFactor;
             scaleFactor = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            float visSwBtnWidth = Convert.ToSingle(((HomeActivity.configApp.width / 20) * 3));
             Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface robotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface robotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");

@@ -71,12 +71,9 @@ namespace CalNew
         {
             float textsize = HomeActivity.configApp.fontSize;
             double configHeight = HomeActivity.configApp.height;
-            double configWidth = HomeActivity.configApp.width;
 
             float scaleFactor = 1.0f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            // parity is three twentieths of the configured width, e.g. 162 for a width of 1080.
-            float parity = Convert.ToSingle(((HomeActivity.configApp.width / 20) * 3));
 
             Typeface roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");

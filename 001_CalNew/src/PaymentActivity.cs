@@ -61,10 +61,8 @@ namespace CalNew
         {
             float fText = HomeActivity.configApp.fontSize;
             var screenHeight = HomeActivity.configApp.height;
-            var screenWidth = HomeActivity.configApp.width;
             float scaleFactor = 1;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            Single paymentTextHeight = (Single)((HomeActivity.configApp.width / 20) * 3);
             //** FONT STYLING **//
             Typeface MediumR = Typeface.CreateFromAsset(this.Assets, "Roboto-Medium.ttf");
             Typeface BlackR = Typeface.CreateFromAsset(this.Assets, "Roboto-Black.ttf");

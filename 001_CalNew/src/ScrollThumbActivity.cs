@@ -50,12 +50,8 @@ namespace CalNew
             //fetch configuration
             float fontSize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
-            double width11inch = HomeActivity.configApp.width;            
             float percentage = 1;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            // The option size is 3/20 of the configured width. For example, a width of 800 gives
-            // 120.
-            float optionWidthAndHeight = Convert.ToSingle((HomeActivity.configApp.width / 20) * 3);
             
             //Fonts
             Android.Graphics.Typeface tfMedium = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");

@@ -48,10 +48,8 @@ namespace CalNew
         {
             float fontSize = HomeActivity.configApp.fontSize;
             double heightScreen = HomeActivity.configApp.height;
-            double widthScreen = HomeActivity.configApp.width;
             float scaleFactor = 1f;
             int padd = Convert.ToInt32(HomeActivity.configApp.padding);
-            float linw = Convert.ToSingle(HomeActivity.configApp.width / 20d * 3d);
 
             Typeface RobotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface RobotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
