@@ -91,7 +91,7 @@ namespace CalNew
 
             SpaceBegComp = FindViewById<Space>(Resource.Id.spaceBegComp);
             ViewGroup.LayoutParams spaceParams = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
-            spaceParams.Width = -1;
+            spaceParams.Width = ViewGroup.LayoutParams.MatchParent;
             spaceParams.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
             SpaceBegComp.LayoutParameters = spaceParams;
 

@@ -102,7 +102,7 @@ namespace CalNew
 
             SpaceBegFont = FindViewById<Space>(Resource.Id.SpaceBegFont);
             ViewGroup.LayoutParams spcBegFontParam = new LinearLayout.LayoutParams(SpaceBegFont.LayoutParameters);
-            spcBegFontParam.Width = -1;
+            spcBegFontParam.Width = ViewGroup.LayoutParams.MatchParent;
             spcBegFontParam.Height = Convert.ToInt32(configHeight / 21.5);
             SpaceBegFont.LayoutParameters = spcBegFontParam;
 

@@ -77,7 +77,7 @@ namespace CalNew
 
             SpaceBegTheme = FindViewById<Space>(Resource.Id.spaceBegTheme);
             ViewGroup.LayoutParams bgSpacelp = new LinearLayout.LayoutParams(SpaceBegTheme.LayoutParameters);
-            bgSpacelp.Width = -1;
+            bgSpacelp.Width = ViewGroup.LayoutParams.MatchParent;
             // The spacer height is 2/43 of the screen height. For a height of 1920 that gives
             // about 89.
             bgSpacelp.Height = Convert.ToInt32(heightScreen * (2d / 43d));
