@@ -1,4 +1,3 @@
-using System;
 using Android.Animation;
 using Android.App;
 using Android.Widget;

@@ -4,12 +4,9 @@ using Android.OS;
 using Android.Widget;
 using Android.Views;
 using System;
-using Android.Views.Animations;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using CalNew.Animations;
-using VelbeVel;
-using Android.Animation;
 
 namespace CalNew
 {

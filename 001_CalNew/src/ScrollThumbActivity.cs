@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Util;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 using System;
 using CalNew.Animations;

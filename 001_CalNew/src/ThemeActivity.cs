@@ -2,7 +2,6 @@ using System;
 
 using Android.App;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
@@ -10,7 +9,6 @@ using Android.Content;
 using Android.Content.PM;
 using CalNew.Animations;
 using VelbeVel;
-using Java.IO;
 
 namespace CalNew
 {
