@@ -248,7 +248,7 @@ namespace CalNew
                 radiobtn.SetWidth(2 * padding);
                 // The radio is shifted right by one padding only when it is scaled above 1, as the
                 // scale then enlarges it around its centre.
-                radiobtn.TranslationX = CompUnscaling > 1 ? System.Convert.ToSingle(padding) : 0;
+                radiobtn.TranslationX = CompUnscaling > 1 ? padding : 0;
                 radiobtn.Click += Radio_Click;
 
                 // The initial selection is an exact, case-sensitive match between the row label

@@ -200,7 +200,7 @@ namespace CalNew
                 radDec.SetWidth(2 * paddingvalue);
                 // Scaling is done around the centre, so an enlarged radio is shifted right by one
                 // padding to stay clear of the left edge.
-                radDec.TranslationX = (ratio > 1) ? Convert.ToSingle(paddingvalue) : 0;
+                radDec.TranslationX = (ratio > 1) ? paddingvalue : 0;
                 radDec.Click += Radio_Click;
                 radDec.Checked = (txtDec.Text.Equals(decNo) ? true : false);
             }

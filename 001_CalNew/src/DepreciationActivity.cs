@@ -213,7 +213,7 @@ namespace CalNew
                 rdBtn.SetWidth(2 * padding);
                 // Once the button is scaled up past its layout size it is shifted right by one
                 // padding so the enlarged circle is not clipped at the row's left edge.
-                rdBtn.TranslationX = rdRatio > 1d ? Convert.ToSingle(padding) : 0;
+                rdBtn.TranslationX = rdRatio > 1d ? padding : 0;
                 rdBtn.Click += Radio_Click;
                 // The initial selection is matched by exact label text against the passed-in
                 // extra, so if no label equals it, or the extra is absent, every option starts

@@ -255,7 +255,7 @@ namespace CalNew
                 radButton.SetWidth(2 * padding);
                 // Enlarged buttons are shifted right by one padding so the scaled-up circle is not
                 // clipped at the left edge.
-                radButton.TranslationX = (radioScale > 1 ? Convert.ToSingle(padding) : 0);
+                radButton.TranslationX = (radioScale > 1 ? padding : 0);
                 radButton.Click += Radio_Click;
                 // The option whose label text exactly matches the incoming font name starts
                 // checked; matching is case-sensitive.

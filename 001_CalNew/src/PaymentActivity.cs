@@ -195,7 +195,7 @@ namespace CalNew
                 radioChild.ScaleY = Convert.ToSingle(BtnScale);
                 radioChild.SetHeight(2 * padding);
                 radioChild.SetWidth(2 * padding);
-                radioChild.TranslationX = (BtnScale > 1) ? Convert.ToSingle(padding) : 0;
+                radioChild.TranslationX = (BtnScale > 1) ? padding : 0;
                 radioChild.Click += Radio_Click;
                 // The match is an exact, case-sensitive comparison of the label with the incoming
                 // choice.

@@ -199,7 +199,7 @@ namespace CalNew
                 rdbtn.SetWidth(padding*2);
                 // When the button is scaled above 1 it is shifted right by one padding so it does
                 // not crowd the row's left edge. At a scale of 1 or less it stays in place.
-                rdbtn.TranslationX = scalewidth > 1 ? Convert.ToSingle(padding) : 0;
+                rdbtn.TranslationX = scalewidth > 1 ? padding : 0;
                 rdbtn.Click += Radio_Click;
 
                 //if meta tag value = scroll value selected by user                

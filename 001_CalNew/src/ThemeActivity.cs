@@ -188,7 +188,7 @@ namespace CalNew
                 radioButton.SetWidth(2 * padd);
                 radioButton.ScaleX = Convert.ToSingle(radioScaleVal);
                 radioButton.ScaleY = Convert.ToSingle(radioScaleVal);
-                radioButton.TranslationX = radioScaleVal > 1 ? Convert.ToSingle(padd) : 0;
+                radioButton.TranslationX = radioScaleVal > 1 ? padd : 0;
                 radioButton.Click += Radio_Click;
                 // A row starts checked only when its label exactly matches the "Theme" extra. If
                 // the extra is missing or matches no label, nothing is checked, and going back
