@@ -216,7 +216,7 @@ namespace CalNew
             float CompFontfactor = 0.9F;
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
             // Scale factor for the radio buttons, e.g. padding 40 gives 40 * 0.6 / 26.3 ≈ 0.91.
-            double CompUnscaling = padding * 0.6f / resourceHeight;
+            double radioScale = padding * 0.6f / resourceHeight;
 
             Typeface tfMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface tfBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -242,13 +242,13 @@ namespace CalNew
 
                 RadioButton radiobtn = (RadioButton)linout.GetChildAt(0);
 
-                radiobtn.ScaleX = System.Convert.ToSingle(CompUnscaling);
-                radiobtn.ScaleY = System.Convert.ToSingle(CompUnscaling);
+                radiobtn.ScaleX = System.Convert.ToSingle(radioScale);
+                radiobtn.ScaleY = System.Convert.ToSingle(radioScale);
                 radiobtn.SetHeight(2 * padding);
                 radiobtn.SetWidth(2 * padding);
                 // The radio is shifted right by one padding only when it is scaled above 1, as the
                 // scale then enlarges it around its centre.
-                radiobtn.TranslationX = CompUnscaling > 1 ? padding : 0;
+                radiobtn.TranslationX = radioScale > 1 ? padding : 0;
                 radiobtn.Click += Radio_Click;
 
                 // The initial selection is an exact, case-sensitive match between the row label
