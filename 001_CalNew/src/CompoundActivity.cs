@@ -57,12 +57,10 @@ namespace CalNew
         {
             float fontSize = HomeActivity.configApp.fontSize;
             var heightNum = HomeActivity.configApp.height;
-            var widthNum = HomeActivity.configApp.width;
 
             float fontTweak = 1.0f;
 
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
-            float logoWidth = System.Convert.ToSingle((HomeActivity.configApp.width / 20) * 3);
 
             Typeface tfMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface tfBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -72,7 +70,6 @@ namespace CalNew
             Typeface tfBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.backImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
@@ -81,27 +78,23 @@ namespace CalNew
             // the device metrics stored in the shared config.
             int newHeight = System.Convert.ToInt32(heightNum * 3.2413793103448274);
 
-            LinCompoundOut = new LinearLayout(this);
             LinCompoundOut = FindViewById<LinearLayout>(Resource.Id.compoundingOuterLin);
             LinCompoundOut.LayoutParameters.Height = newHeight;
             // Horizontal padding is 70% of the configured padding, e.g. padding 40 gives 28 on
             // each side and none at top or bottom.
             LinCompoundOut.SetPadding(System.Convert.ToInt32(0.7F * padding), 0, System.Convert.ToInt32(0.7F * padding), 0);
 
-            TextViewCompound = new TextView(this);
             TextViewCompound = FindViewById<TextView>(Resource.Id.compoundingTextView);
             TextViewCompound.SetTextSize(ComplexUnitType.Sp, fontSize * fontTweak);
             TextViewCompound.SetTextColor(Color.White);
             TextViewCompound.SetTypeface(tfRegular, TypefaceStyle.Normal);
 
-            SpaceBegComp = new Space(this);
             SpaceBegComp = FindViewById<Space>(Resource.Id.spaceBegComp);
-            ViewGroup.LayoutParams LayoutParameters10 = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
-            LayoutParameters10.Width = -1;
-            LayoutParameters10.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
-            SpaceBegComp.LayoutParameters = LayoutParameters10;
+            ViewGroup.LayoutParams spaceParams = new LinearLayout.LayoutParams(SpaceBegComp.LayoutParameters);
+            spaceParams.Width = ViewGroup.LayoutParams.MatchParent;
+            spaceParams.Height = System.Convert.ToInt32(heightNum * 0.046511627906976744);
+            SpaceBegComp.LayoutParameters = spaceParams;
 
-            SpaceCompBottom = new Space(this);
             SpaceCompBottom = FindViewById<Space>(Resource.Id.spaceCompBottom);
             // The bottom spacer is as tall as the numeric font size, so it grows with the user's
             // font setting.
@@ -197,7 +190,7 @@ namespace CalNew
 
             if(ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                MyErrorAlert.message = ex.Message.ToString();
+                MyErrorAlert.message = ex.Message;
             }
             else
             MyErrorAlert.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -223,7 +216,7 @@ namespace CalNew
             float CompFontfactor = 0.9F;
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
             // Scale factor for the radio buttons, e.g. padding 40 gives 40 * 0.6 / 26.3 ≈ 0.91.
-            double CompUnscaling = (float)padding * 0.6f / resourceHeight;
+            double radioScale = padding * 0.6f / resourceHeight;
 
             Typeface tfMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface tfBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -242,25 +235,25 @@ namespace CalNew
 
                 LinearLayout lintext = (LinearLayout)linout.GetChildAt(1);
                 TextView textview = (TextView)lintext.GetChildAt(0);
-                textview.SetTextSize(ComplexUnitType.Sp, System.Convert.ToSingle(fontSize * CompFontfactor));
+                textview.SetTextSize(ComplexUnitType.Sp, fontSize * CompFontfactor);
                 textview.SetTypeface(tfRegular, TypefaceStyle.Normal);
                 textview.SetTextColor(Color.DarkGray);
                 textview.SetPadding(System.Convert.ToInt32(padding*0.5F), 0, 0, 0);
 
                 RadioButton radiobtn = (RadioButton)linout.GetChildAt(0);
 
-                radiobtn.ScaleX = System.Convert.ToSingle(CompUnscaling);
-                radiobtn.ScaleY = System.Convert.ToSingle(CompUnscaling);
+                radiobtn.ScaleX = System.Convert.ToSingle(radioScale);
+                radiobtn.ScaleY = System.Convert.ToSingle(radioScale);
                 radiobtn.SetHeight(2 * padding);
                 radiobtn.SetWidth(2 * padding);
                 // The radio is shifted right by one padding only when it is scaled above 1, as the
                 // scale then enlarges it around its centre.
-                radiobtn.TranslationX = CompUnscaling > 1 ? System.Convert.ToSingle(padding) : 0;
+                radiobtn.TranslationX = radioScale > 1 ? padding : 0;
                 radiobtn.Click += Radio_Click;
 
                 // The initial selection is an exact, case-sensitive match between the row label
                 // and the received string.
-                radiobtn.Checked = (textview.Text.ToString() == compounding);
+                radiobtn.Checked = (textview.Text == compounding);
 
             }
         }
@@ -333,7 +326,7 @@ namespace CalNew
                 if (radio.Checked)
                 {
                     text = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    result = text.Text.ToString();
+                    result = text.Text;
                     break;
                 }
             }

@@ -4,12 +4,9 @@ using Android.OS;
 using Android.Widget;
 using Android.Views;
 using System;
-using Android.Views.Animations;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using CalNew.Animations;
-using VelbeVel;
-using Android.Animation;
 
 namespace CalNew
 {
@@ -49,11 +46,8 @@ namespace CalNew
         {
             float textsize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
-            double width = HomeActivity.configApp.width;
-            float floatindicate1 = (float)1;
+            float scaleFactor = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            // Unused.
-            float valuereplace = Convert.ToSingle((HomeActivity.configApp.width / 20f) * 3);
             Typeface lTypemedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface lTypeblack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface lTypelight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -61,24 +55,20 @@ namespace CalNew
             Typeface lTypethin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface lTypebold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.imgbtnsettingsback); //for showing back button in actionbar.
             BackImageBtn.Click += BackImageBtn_Click;
             // This works out to height * 0.6078, the fixed share of the stored short screen side
             // given to the option list.
             int layoutparam_height = Convert.ToInt32(height * (3.2413793103448274) * (.1875));
-            LinDecimalOut = new LinearLayout(this);
             LinDecimalOut = FindViewById<LinearLayout>(Resource.Id.cnstDecimalOut);
             LinDecimalOut.LayoutParameters.Height = layoutparam_height;
             LinDecimalOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewDecimal = new TextView(this);
             TextViewDecimal = FindViewById<TextView>(Resource.Id.txtSettingsdecimals);
-            TextViewDecimal.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * floatindicate1);
+            TextViewDecimal.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * scaleFactor);
             TextViewDecimal.SetTextColor(Color.White);
             TextViewDecimal.SetTypeface(lTyperegular, TypefaceStyle.Normal);
 
-            SpaceBegDec = new Space(this);
             SpaceBegDec = FindViewById<Space>(Resource.Id.topmargin);
             ViewGroup.LayoutParams LParam = new LinearLayout.LayoutParams(SpaceBegDec.LayoutParameters);
             LParam.Width = LinearLayout.LayoutParams.MatchParent;
@@ -96,9 +86,9 @@ namespace CalNew
                 // Returns "" when no radio is checked, and the caller receives that empty string
                 // as the result.
                 val = GetExtraValue();
-                Intent setresult = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                setresult.PutExtra("Decimal", val);
-                SetResult(Android.App.Result.Ok, setresult);
+                Intent resultIntent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                resultIntent.PutExtra("Decimal", val);
+                SetResult(Android.App.Result.Ok, resultIntent);
                 Finish();
             }
             catch (Exception ex)
@@ -111,9 +101,9 @@ namespace CalNew
             try
             {
                 val = GetExtraValue();
-                Intent setresult = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                setresult.PutExtra("Decimal", val);
-                SetResult(Android.App.Result.Ok, setresult);
+                Intent resultIntent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                resultIntent.PutExtra("Decimal", val);
+                SetResult(Android.App.Result.Ok, resultIntent);
                 Finish();
             }
             catch (Exception ex)
@@ -127,11 +117,11 @@ namespace CalNew
         {
             DialogError error = new DialogError(this, this);
             // QuitApp has an empty body, so the dialog's positive button only closes the dialog.
-            DialogError.PositiveClick onposClick1 = new DialogError.PositiveClick(QuitApp);
-            error.positiveBtn = onposClick1;
+            DialogError.PositiveClick positiveClick = new DialogError.PositiveClick(QuitApp);
+            error.positiveBtn = positiveClick;
             if (ex is VelbeVel.ExceptionNoEmail || ex is VelbeVel.ExceptionEmailInvalid)
             {
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             }
             else
             {
@@ -181,12 +171,12 @@ namespace CalNew
         {
 
             float textsize = HomeActivity.configApp.fontSize;
-            float floatserialno = 26.3f;
-            float floatindicate1 = (float)0.9;
+            float resourceHeight = 26.3f;
+            float scaleFactor = 0.9f;
             int paddingvalue = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale follows the stored padding: padding 44 gives 44*0.6/26.3 ≈ 1.0, so
             // the scale is near 1 around 44 px.
-            double ratio = ((double)(paddingvalue * 0.60f / floatserialno));
+            double ratio = paddingvalue * 0.60f / resourceHeight;
             Typeface lTypemedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface lTypeblack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface lTypelight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -197,12 +187,12 @@ namespace CalNew
             {
                 LinearLayout linDec = (LinearLayout)LinDecimalOut.GetChildAt(i);
                 linDec.Click += Lin_Click;
-                LinearLayout linDec1 = (LinearLayout)linDec.GetChildAt(1);
-                TextView txtDec1 = (TextView)linDec1.GetChildAt(0);
-                txtDec1.SetTextSize(Android.Util.ComplexUnitType.Sp, Convert.ToSingle(textsize * floatindicate1));
-                txtDec1.SetTypeface(lTyperegular, TypefaceStyle.Normal);
-                txtDec1.SetTextColor(Color.DarkGray);
-                txtDec1.SetPadding(Convert.ToInt32(paddingvalue * 0.5f), 0, 0, 0);
+                LinearLayout linDecText = (LinearLayout)linDec.GetChildAt(1);
+                TextView txtDec = (TextView)linDecText.GetChildAt(0);
+                txtDec.SetTextSize(Android.Util.ComplexUnitType.Sp, textsize * scaleFactor);
+                txtDec.SetTypeface(lTyperegular, TypefaceStyle.Normal);
+                txtDec.SetTextColor(Color.DarkGray);
+                txtDec.SetPadding(Convert.ToInt32(paddingvalue * 0.5f), 0, 0, 0);
                 RadioButton radDec = (RadioButton)linDec.GetChildAt(0);
                 radDec.ScaleX = Convert.ToSingle((ratio));
                 radDec.ScaleY = Convert.ToSingle((ratio));
@@ -210,9 +200,9 @@ namespace CalNew
                 radDec.SetWidth(2 * paddingvalue);
                 // Scaling is done around the centre, so an enlarged radio is shifted right by one
                 // padding to stay clear of the left edge.
-                radDec.TranslationX = (ratio > 1) ? Convert.ToSingle(paddingvalue) : 0;
+                radDec.TranslationX = (ratio > 1) ? paddingvalue : 0;
                 radDec.Click += Radio_Click;
-                radDec.Checked = (txtDec1.Text.ToString().Equals(decNo) ? true : false);
+                radDec.Checked = (txtDec.Text.Equals(decNo) ? true : false);
             }
         }
         /// <summary>
@@ -251,9 +241,9 @@ namespace CalNew
                 ShowRippleEffect(linout);
                 // Clicking an already checked row does nothing. Otherwise the same Id-based
                 // exclusivity as Radio_Click applies.
-                if ((!(((RadioButton)((LinearLayout)linout).GetChildAt(0)).Checked)))
+                if ((!(((RadioButton)linout.GetChildAt(0)).Checked)))
                 {
-                    ((RadioButton)((LinearLayout)linout).GetChildAt(0)).Checked = true;
+                    ((RadioButton)linout.GetChildAt(0)).Checked = true;
                     for (int i = 0; i <= LinDecimalOut.ChildCount - 1; i++)
                     {
                         LinearLayout linDec = (LinearLayout)LinDecimalOut.GetChildAt(i);
@@ -283,8 +273,8 @@ namespace CalNew
                 RadioButton rad = (RadioButton)lin.GetChildAt(0);
                 if(rad.Checked)
                 {
-                    TextView txtIt = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    valuetoset = txtIt.Text.ToString();
+                    TextView txtDec = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
+                    valuetoset = txtDec.Text;
                     break;
                 }
             }

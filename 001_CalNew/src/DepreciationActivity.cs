@@ -3,10 +3,8 @@ using Android.OS;
 using System;
 using VelbeVel;
 using Android.Util;
-using Android.Text;
 using Android.Graphics;
 using Android.Widget;
-using Android.Views;
 using CalNew.Animations;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -54,11 +52,9 @@ namespace CalNew
         {
             float fontSize = HomeActivity.configApp.fontSize;
             double height = HomeActivity.configApp.height;
-            double width = HomeActivity.configApp.width;
-            float sizeScaleMediumCompress;
-            sizeScaleMediumCompress = 1f;
+            float scaleFactor;
+            scaleFactor = 1f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            float visSwBtnWidth = Convert.ToSingle(((HomeActivity.configApp.width / 20) * 3));
             Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface robotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface robotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -66,25 +62,21 @@ namespace CalNew
             Typeface robotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface robotoBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
             // Row container height is derived from the configured screen height; the two factors
             // multiply to about 0.4727, so a height of 1000 gives 473 pixels.
             int hLinDeprOut = Convert.ToInt32(height * 3.2413793103448274d * 0.14583333333333334d);
-            LinDeprOut = new LinearLayout(this);
             LinDeprOut = FindViewById<LinearLayout>(Resource.Id.LinDeprOut);            
             LinDeprOut.LayoutParameters.Height = hLinDeprOut;
             LinDeprOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewDepr = new TextView(this);
             TextViewDepr = FindViewById<TextView>(Resource.Id.TextViewDepr);
-            TextViewDepr.SetTextSize(ComplexUnitType.Dip, fontSize * sizeScaleMediumCompress);
+            TextViewDepr.SetTextSize(ComplexUnitType.Dip, fontSize * scaleFactor);
             TextViewDepr.SetTextColor(Color.White);
             TextViewDepr.SetTypeface(robotoRegular, TypefaceStyle.Normal);
 
-            SpaceBegDep = new Space(this);
             SpaceBegDep = FindViewById<Space>(Resource.Id.SpaceBegDep);
             Android.Views.ViewGroup.LayoutParams sbParams = new LinearLayout.LayoutParams(SpaceBegDep.LayoutParameters);
             sbParams.Width = LinearLayout.LayoutParams.MatchParent;
@@ -139,11 +131,11 @@ namespace CalNew
             DialogError dialogError = new DialogError(this, this);
             // The positive button is wired to QuitApp, which does nothing, so the dialog simply
             // closes.
-            DialogError.PositiveClick negClick = new DialogError.PositiveClick(QuitApp);
-            dialogError.positiveBtn = negClick;
+            DialogError.PositiveClick positiveClick = new DialogError.PositiveClick(QuitApp);
+            dialogError.positiveBtn = positiveClick;
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                dialogError.message = ex.Message.ToString();
+                dialogError.message = ex.Message;
             }
             else
                 dialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -185,13 +177,13 @@ namespace CalNew
         private void RadioTextViewStyling()
         {
             float fSize = HomeActivity.configApp.fontSize;
-            float sideBarHeightToWidthRatio = 26.3f;
+            float resourceHeight = 26.3f;
             float fScale = 0.9f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale grows with the configured padding; for example a padding of 44 gives
             // 44 * 0.6 / 26.3, about 1.0, and larger paddings enlarge the button above its drawn
             // size.
-            double rdRatio = ((float)padding * 0.6f) / sideBarHeightToWidthRatio;
+            double rdRatio = (padding * 0.6f) / resourceHeight;
             Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface robotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface robotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
@@ -208,10 +200,10 @@ namespace CalNew
                 // the casts throw if a row is laid out differently.
                 LinearLayout lin = (LinearLayout)linOut.GetChildAt(1);
                 TextView txtV = (TextView)lin.GetChildAt(0);
-                txtV.SetTextSize(ComplexUnitType.Dip, Convert.ToSingle(fSize * fScale));
+                txtV.SetTextSize(ComplexUnitType.Dip, fSize * fScale);
                 txtV.SetTypeface(robotoRegular, TypefaceStyle.Normal);
                 txtV.SetTextColor(Color.DarkGray);
-                txtV.SetPadding(Convert.ToInt32((float)padding * 0.5f), 0, 0, 0);
+                txtV.SetPadding(Convert.ToInt32(padding * 0.5f), 0, 0, 0);
 
                 RadioButton rdBtn = (RadioButton)linOut.GetChildAt(0);
                 rdBtn.ScaleX = Convert.ToSingle(rdRatio);
@@ -221,12 +213,12 @@ namespace CalNew
                 rdBtn.SetWidth(2 * padding);
                 // Once the button is scaled up past its layout size it is shifted right by one
                 // padding so the enlarged circle is not clipped at the row's left edge.
-                rdBtn.TranslationX = rdRatio > 1d ? Convert.ToSingle(padding) : 0;
+                rdBtn.TranslationX = rdRatio > 1d ? padding : 0;
                 rdBtn.Click += Radio_Click;
                 // The initial selection is matched by exact label text against the passed-in
                 // extra, so if no label equals it, or the extra is absent, every option starts
                 // unchecked.
-                rdBtn.Checked = txtV.Text.ToString().Equals(depreciation) ? true : false;
+                rdBtn.Checked = txtV.Text.Equals(depreciation) ? true : false;
             }
         }
 
@@ -294,11 +286,11 @@ namespace CalNew
             for (int i = 0; i <= LinDeprOut.ChildCount - 1; i++)
             {
                 LinearLayout lin = (LinearLayout)LinDeprOut.GetChildAt(i);
-                RadioButton cb = (RadioButton)lin.GetChildAt(0);
-                if (cb.Checked)
+                RadioButton rdBtn = (RadioButton)lin.GetChildAt(0);
+                if (rdBtn.Checked)
                 {
                     TextView txtV = (TextView)((LinearLayout)lin.GetChildAt(1)).GetChildAt(0);
-                    val = txtV.Text.ToString();
+                    val = txtV.Text;
                     break;
                 }
             }

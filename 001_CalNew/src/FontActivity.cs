@@ -71,12 +71,9 @@ namespace CalNew
         {
             float textsize = HomeActivity.configApp.fontSize;
             double configHeight = HomeActivity.configApp.height;
-            double configWidth = HomeActivity.configApp.width;
 
             float scaleFactor = 1.0f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            // parity is three twentieths of the configured width, e.g. 162 for a width of 1080.
-            float parity = Convert.ToSingle(((HomeActivity.configApp.width / 20) * 3));
 
             Typeface roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -85,7 +82,6 @@ namespace CalNew
             Typeface roboThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             Typeface roboBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
@@ -93,12 +89,10 @@ namespace CalNew
             // 1920 this gives 1920 * 3.2414 / 9.6, about 648 pixels.
             int linFontHeight = Convert.ToInt32(configHeight * (23.5 / 7.25) * (1 / 9.6));
 
-            LinFontOut = new LinearLayout(this);
             LinFontOut = FindViewById<LinearLayout>(Resource.Id.LinFontOut);
             LinFontOut.LayoutParameters.Height = linFontHeight;
             LinFontOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewFont = new TextView(this);
             TextViewFont = FindViewById<TextView>(Resource.Id.TextViewFont);
             // Sizes are in raw pixels so the configured font size is applied as-is, with no
             // density scaling.
@@ -106,10 +100,9 @@ namespace CalNew
             TextViewFont.SetTextColor(Color.White);
             TextViewFont.SetTypeface(roboRegular, TypefaceStyle.Normal);
 
-            SpaceBegFont = new Space(this);
             SpaceBegFont = FindViewById<Space>(Resource.Id.SpaceBegFont);
             ViewGroup.LayoutParams spcBegFontParam = new LinearLayout.LayoutParams(SpaceBegFont.LayoutParameters);
-            spcBegFontParam.Width = -1;
+            spcBegFontParam.Width = ViewGroup.LayoutParams.MatchParent;
             spcBegFontParam.Height = Convert.ToInt32(configHeight / 21.5);
             SpaceBegFont.LayoutParameters = spcBegFontParam;
 
@@ -169,7 +162,7 @@ namespace CalNew
             // failure shows the generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                error.message = ex.Message.ToString();
+                error.message = ex.Message;
             }
             else
                 error.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
@@ -187,13 +180,13 @@ namespace CalNew
         /// Shows the round circle drawable.
         /// Called from own back image button
         /// </summary>
-        /// <param name="imgReader">Img reader.</param>
-        public void ShowRoundCircle(ImageButton imgReader)
+        /// <param name="imgBtn">Img button.</param>
+        public void ShowRoundCircle(ImageButton imgBtn)
         {
             // A new drawable is created on each call, so IsRunning is false on a fresh instance
             // and Start runs in either branch.
             AnimationDrawable annim = new ActionBarBackBtnAnimationDrawable(this);
-            imgReader.Foreground = annim;
+            imgBtn.Foreground = annim;
             if (annim.IsRunning)
             {
                 annim.Stop();
@@ -229,12 +222,12 @@ namespace CalNew
             // whose child 1 is a LinearLayout holding the label TextView at index 0; the casts
             // fail otherwise.
             float textsize = HomeActivity.configApp.fontSize;
-            float configDensity = 26.3f;
+            float resourceHeight = 26.3f;
             float scaleFactor = 0.9f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio button is scaled by padding relative to a fixed density of 26.3; a padding
             // of 44 gives 44 * 0.6 / 26.3, about 1.0.
-            double radioScale = ((padding * 0.6f) / configDensity);
+            double radioScale = ((padding * 0.6f) / resourceHeight);
 
             Typeface roboMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface roboBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -250,7 +243,7 @@ namespace CalNew
 
                 LinearLayout textLayout = (LinearLayout)child.GetChildAt(1);
                 TextView txtView = (TextView)textLayout.GetChildAt(0);
-                txtView.SetTextSize(Android.Util.ComplexUnitType.Px, Convert.ToSingle(textsize * scaleFactor));
+                txtView.SetTextSize(Android.Util.ComplexUnitType.Px, textsize * scaleFactor);
                 txtView.SetTypeface(roboRegular, TypefaceStyle.Normal);
                 txtView.SetTextColor(Color.DarkGray);
                 txtView.SetPadding(Convert.ToInt32(0.5f * padding), 0, 0, 0);
@@ -262,11 +255,11 @@ namespace CalNew
                 radButton.SetWidth(2 * padding);
                 // Enlarged buttons are shifted right by one padding so the scaled-up circle is not
                 // clipped at the left edge.
-                radButton.TranslationX = (radioScale > 1 ? Convert.ToSingle(padding) : 0);
+                radButton.TranslationX = (radioScale > 1 ? padding : 0);
                 radButton.Click += Radio_Click;
                 // The option whose label text exactly matches the incoming font name starts
                 // checked; matching is case-sensitive.
-                radButton.Checked = (txtView.Text.ToString().Equals(fontInc) ? true : false);
+                radButton.Checked = (txtView.Text.Equals(fontInc) ? true : false);
             }
         }
 
@@ -352,7 +345,7 @@ namespace CalNew
                 {
                     LinearLayout dwnLayout = (LinearLayout)child.GetChildAt(1);
                     TextView txtView = (TextView)dwnLayout.GetChildAt(0);
-                    retStr = txtView.Text.ToString();
+                    retStr = txtView.Text;
                     break;
                 }
             }

@@ -7,9 +7,6 @@ using Android.OS;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using static CalNew.MainActivity;
-using static Java.Util.Jar.Attributes;
-using Math = System.Math;
 using Android.Graphics.Drawables;
 using VelbeVel;
 using CalNew.Animations;
@@ -61,10 +58,8 @@ namespace CalNew
         {
             float fText = HomeActivity.configApp.fontSize;
             var screenHeight = HomeActivity.configApp.height;
-            var screenWidth = HomeActivity.configApp.width;
             float scaleFactor = 1;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            Single paymentTextHeight = (Single)((HomeActivity.configApp.width / 20) * 3);
             //** FONT STYLING **//
             Typeface MediumR = Typeface.CreateFromAsset(this.Assets, "Roboto-Medium.ttf");
             Typeface BlackR = Typeface.CreateFromAsset(this.Assets, "Roboto-Black.ttf");
@@ -72,32 +67,27 @@ namespace CalNew
             Typeface regularR = Typeface.CreateFromAsset(this.Assets, "Roboto-Regular.ttf");
             Typeface thinR = Typeface.CreateFromAsset(this.Assets, "Roboto-Thin.ttf");
             Typeface boldR = Typeface.CreateFromAsset(this.Assets, "Roboto-Bold.ttf");
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.BackImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
             // The container height is derived from the configured screen height, e.g. 1000 gives
             // 3241.
             int setPaymentHeight = Convert.ToInt32(screenHeight * 3.2413793103448274);
-            LinPaymentsOut = new LinearLayout(this);
             LinPaymentsOut = FindViewById<LinearLayout>(Resource.Id.LinPaymentsOut);
             LinPaymentsOut.LayoutParameters.Height = setPaymentHeight;
             // Side padding is 70% of the configured padding, e.g. 40 gives 28.
             LinPaymentsOut.SetPadding(Convert.ToInt32(0.7f * padding), 0, Convert.ToInt32(0.7f * padding), 0);
 
-            TextViewPayment = new TextView(this);
             TextViewPayment = FindViewById<TextView>(Resource.Id.TextViewPayment);
             TextViewPayment.SetTextSize(ComplexUnitType.Dip, fText * scaleFactor);
             TextViewPayment.SetTextColor(Color.White);
             TextViewPayment.SetTypeface(regularR, TypefaceStyle.Normal);
 
-            SpaceBegPay = new Space(this);
             SpaceBegPay = FindViewById<Space>(Resource.Id.SpaceBegPay);
             ViewGroup.LayoutParams BegLayoutParams = new LinearLayout.LayoutParams(SpaceBegPay.LayoutParameters);
             BegLayoutParams.Width = ViewGroup.LayoutParams.MatchParent;
             BegLayoutParams.Height = Convert.ToInt32(screenHeight * (2 / 43d));
             SpaceBegPay.LayoutParameters = BegLayoutParams;
 
-            SpacePayBottom = new Space(this);
             SpacePayBottom = FindViewById<Space>(Resource.Id.SpacePayBottom);
             // The bottom spacer is as many pixels high as the font size value, e.g. 20 gives 20
             // px.
@@ -176,12 +166,12 @@ namespace CalNew
         private void RadioTextViewStyling()
         {
             float fText = HomeActivity.configApp.fontSize;
-            float screenF = 26.3f;
+            float resourceHeight = 26.3f;
             float scaleFactor = 0.9f;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
             // For example, padding 44 gives 44 * 0.6 / 26.3, about 1.0. Above 1 the button is also
             // shifted right by one padding.
-            double BtnScale = padding * 0.6f / screenF;
+            double BtnScale = padding * 0.6f / resourceHeight;
             //** FONT STYLING **//
             Typeface MediumR = Typeface.CreateFromAsset(this.Assets, "Roboto-Medium.ttf");
             Typeface BlackR = Typeface.CreateFromAsset(this.Assets, "Roboto-Black.ttf");
@@ -195,7 +185,7 @@ namespace CalNew
                 LinLayout.Click += Lin_Click;
                 LinearLayout linLayoutChild = (LinearLayout)LinLayout.GetChildAt(1);
                 TextView textChild = (TextView)linLayoutChild.GetChildAt(0);
-                textChild.SetTextSize(ComplexUnitType.Dip, Convert.ToSingle(fText * scaleFactor));
+                textChild.SetTextSize(ComplexUnitType.Dip, fText * scaleFactor);
                 textChild.SetTypeface(LightR, TypefaceStyle.Normal);
                 textChild.SetTextColor(Color.DarkGray);
                 textChild.SetPadding(Convert.ToInt32(padding * 0.5f), 0, 0, 0);
@@ -205,11 +195,11 @@ namespace CalNew
                 radioChild.ScaleY = Convert.ToSingle(BtnScale);
                 radioChild.SetHeight(2 * padding);
                 radioChild.SetWidth(2 * padding);
-                radioChild.TranslationX = (BtnScale > 1) ? Convert.ToSingle(padding) : 0;
+                radioChild.TranslationX = (BtnScale > 1) ? padding : 0;
                 radioChild.Click += Radio_Click;
                 // The match is an exact, case-sensitive comparison of the label with the incoming
                 // choice.
-                radioChild.Checked = textChild.Text.ToString().Equals(payment);
+                radioChild.Checked = textChild.Text.Equals(payment);
             }
         }
         /// <summary>
@@ -263,18 +253,18 @@ namespace CalNew
         }
         public void ShowErrorAlert(Exception ex)
         {
-            DialogError DialogError = new DialogError(this, this);
+            DialogError dialogError = new DialogError(this, this);
             DialogError.PositiveClick DialogOkEvent = new DialogError.PositiveClick(QuitApp);
-            DialogError.positiveBtn = DialogOkEvent;
+            dialogError.positiveBtn = DialogOkEvent;
             // Only the two email exceptions show their own message; everything else gets the
             // generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                DialogError.message = ex.Message.ToString();
+                dialogError.message = ex.Message;
             }
             else
-                DialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
-            DialogError.Show();
+                dialogError.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
+            dialogError.Show();
         }
         private void QuitApp()
         {
@@ -299,7 +289,7 @@ namespace CalNew
                 if (RadioChild.Checked)
                 {
                     textChild = (TextView)((LinearLayout)linLayout.GetChildAt(1)).GetChildAt(0);
-                    val = textChild.Text.ToString();
+                    val = textChild.Text;
                     break;
                 }
             }

@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Util;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 using System;
 using CalNew.Animations;
@@ -49,13 +48,9 @@ namespace CalNew
         {
             //fetch configuration
             float fontSize = HomeActivity.configApp.fontSize;
-            double height11inch = HomeActivity.configApp.height;
-            double width11inch = HomeActivity.configApp.width;            
+            double height = HomeActivity.configApp.height;
             float percentage = 1;
             int padding = Convert.ToInt32(HomeActivity.configApp.padding);
-            // The option size is 3/20 of the configured width. For example, a width of 800 gives
-            // 120.
-            float optionWidthAndHeight = Convert.ToSingle((HomeActivity.configApp.width / 20) * 3);
             
             //Fonts
             Android.Graphics.Typeface tfMedium = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
@@ -67,19 +62,16 @@ namespace CalNew
 
 
             //TopPanel
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.imageButtonScroll);
             BackImageBtn.Click += BackImageBtn_Click;
 
             //ScrollSwitchBorder
-            int heightScrollSwitch = System.Convert.ToInt32(height11inch * 3.2413793103448274 * 0.0625);
-            LinScrollOut = new LinearLayout(this);
+            int heightScrollSwitch = System.Convert.ToInt32(height * 3.2413793103448274 * 0.0625);
             LinScrollOut = FindViewById<LinearLayout>(Resource.Id.ScrollThumb);
             LinScrollOut.LayoutParameters.Height = heightScrollSwitch;
             LinScrollOut.SetPadding(System.Convert.ToInt32(0.7f * padding), 0, System.Convert.ToInt32(0.7f * padding), 0);
 
             //Thumb Heading
-            TextViewScroll = new TextView(this);
             TextViewScroll = FindViewById<TextView>(Resource.Id.TextView10);
             TextViewScroll.SetTextSize(ComplexUnitType.Px, fontSize * percentage);
             TextViewScroll.SetTextColor(Android.Graphics.Color.White);
@@ -87,11 +79,10 @@ namespace CalNew
             
 
             //Space
-            SpaceBegThumb = new Space(this);
             SpaceBegThumb = FindViewById<Space>(Resource.Id.space1);
             ViewGroup.LayoutParams myParams = new LinearLayout.LayoutParams(SpaceBegThumb.LayoutParameters);
             myParams.Width = ViewGroup.LayoutParams.MatchParent;
-            myParams.Height = System.Convert.ToInt32(height11inch * 0.046511627906976744);
+            myParams.Height = System.Convert.ToInt32(height * 0.046511627906976744);
             SpaceBegThumb.LayoutParameters = myParams;
 
             RadioTextViewStyling();
@@ -171,12 +162,12 @@ namespace CalNew
         {
             //Font sizes and styles;            
             float fontSize = HomeActivity.configApp.fontSize;
-            float width11 = 26.3f;
+            float resourceHeight = 26.3f;
             float percentage = 0.9f;
             int padding = System.Convert.ToInt32(HomeActivity.configApp.padding);
             // This is the scale factor for each radio button. For example, padding 50 gives 50 *
             // 0.6 / 26.3 ≈ 1.14. The result grows linearly with padding.
-            double scalewidth = (((float)padding) * 0.6f) / (width11);
+            double scalewidth = (padding * 0.6f) / resourceHeight;
 
             Android.Graphics.Typeface tfMedium = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Android.Graphics.Typeface tfBlack = Android.Graphics.Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
@@ -196,7 +187,7 @@ namespace CalNew
                 LinearLayout linTextViews = (LinearLayout)linRadioAndText.GetChildAt(1);
 
                 TextView txtMeta = (TextView)linTextViews.GetChildAt(0);                
-                txtMeta.SetTextSize(ComplexUnitType.Px, System.Convert.ToSingle((float)fontSize * percentage));
+                txtMeta.SetTextSize(ComplexUnitType.Px, fontSize * percentage);
                 txtMeta.SetTypeface(tfRegular, TypefaceStyle.Normal);
                 txtMeta.SetTextColor(Color.DarkGray);
                 txtMeta.SetPadding(System.Convert.ToInt32(padding * 0.5f), 0, 0, 0);
@@ -208,11 +199,11 @@ namespace CalNew
                 rdbtn.SetWidth(padding*2);
                 // When the button is scaled above 1 it is shifted right by one padding so it does
                 // not crowd the row's left edge. At a scale of 1 or less it stays in place.
-                rdbtn.TranslationX = scalewidth > 1 ? Convert.ToSingle(padding) : 0;
+                rdbtn.TranslationX = scalewidth > 1 ? padding : 0;
                 rdbtn.Click += Radio_Click;
 
                 //if meta tag value = scroll value selected by user                
-                rdbtn.Checked = txtMeta.Text.ToString().Equals(scrollThumb) ? true : false;
+                rdbtn.Checked = txtMeta.Text.Equals(scrollThumb) ? true : false;
             }
         }
           
@@ -285,7 +276,7 @@ namespace CalNew
             // Only these two exception types show their own message. Every other error shows the
             // generic text.
             if (ex is VelbeVel.ExceptionNoEmail || ex is VelbeVel.ExceptionEmailInvalid)
-                dialog.message = ex.Message.ToString();
+                dialog.message = ex.Message;
             else
                 dialog.message = "An unexpected error has occured. Please check settings, app permissions or device memory";
             
@@ -307,12 +298,12 @@ namespace CalNew
             for (int i = 0; i <= LinScrollOut.ChildCount - 1; i++)
             {
                 var lin1 = (LinearLayout)LinScrollOut.GetChildAt(i);
-                RadioButton rdbtnFaq = (RadioButton)lin1.GetChildAt(0);
+                RadioButton rdbtn = (RadioButton)lin1.GetChildAt(0);
 
-                if (rdbtnFaq.Checked)
+                if (rdbtn.Checked)
                 {
                     TextView txtScroll = (TextView)((LinearLayout)lin1.GetChildAt(1)).GetChildAt(0);
-                    scrollDir = txtScroll.Text.ToString();
+                    scrollDir = txtScroll.Text;
                     break;
                 }                
             }

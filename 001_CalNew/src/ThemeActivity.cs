@@ -2,7 +2,6 @@ using System;
 
 using Android.App;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
@@ -10,7 +9,6 @@ using Android.Content;
 using Android.Content.PM;
 using CalNew.Animations;
 using VelbeVel;
-using Java.IO;
 
 namespace CalNew
 {
@@ -46,44 +44,38 @@ namespace CalNew
         }
         private void BindControls()
         {
-            float padding_db = HomeActivity.configApp.fontSize;
+            float fontSize = HomeActivity.configApp.fontSize;
             double heightScreen = HomeActivity.configApp.height;
-            double widthScreen = HomeActivity.configApp.width;
-            float marginWidthPerc = 1f;
+            float scaleFactor = 1f;
             int padd = Convert.ToInt32(HomeActivity.configApp.padding);
-            float linw = Convert.ToSingle(HomeActivity.configApp.width / 20d * 3d);
 
             Typeface RobotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface RobotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface RobotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
             Typeface RobotoRegular = Typeface.CreateFromAsset(Assets, "Roboto-Regular.ttf");
             Typeface RobotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
-            Typeface RobotoMediumBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
+            Typeface RobotoBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
 
-            BackImageBtn = new ImageButton(this);
             BackImageBtn = FindViewById<ImageButton>(Resource.Id.backImageBtn);
             BackImageBtn.Click += BackImageBtn_Click;
 
             // The row height is a fixed fraction of the screen height, about 0.135. For a height
             // of 1920, 1920 × 94 / 29 / 24 ≈ 259.3, which becomes 259.
             int linItemHeight = Convert.ToInt32((heightScreen * (94d / 29d)) * (1d / 24d));
-            LinThemeOut = new LinearLayout(this);
             LinThemeOut = FindViewById<LinearLayout>(Resource.Id.linThemeOut);
             LinThemeOut.LayoutParameters.Height = linItemHeight;
             // Horizontal padding is 70% of the configured padding. For example, padd 20 gives 14
             // on each side.
             LinThemeOut.SetPadding(Convert.ToInt32(0.7f * padd), 0, Convert.ToInt32(0.7f * padd), 0);
 
-            TextViewTheme = new TextView(this);
             TextViewTheme = FindViewById<TextView>(Resource.Id.textViewTheme);
-            TextViewTheme.SetTextSize(Android.Util.ComplexUnitType.Dip, padding_db * marginWidthPerc);
+            TextViewTheme.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * scaleFactor);
             TextViewTheme.SetTextColor(Color.White);
             TextViewTheme.SetTypeface(RobotoRegular, Android.Graphics.TypefaceStyle.Normal);
 
-            SpaceBegTheme = new Space(this);
             SpaceBegTheme = FindViewById<Space>(Resource.Id.spaceBegTheme);
             ViewGroup.LayoutParams bgSpacelp = new LinearLayout.LayoutParams(SpaceBegTheme.LayoutParameters);
-            bgSpacelp.Width = -1;
+            bgSpacelp.Width = ViewGroup.LayoutParams.MatchParent;
             // The spacer height is 2/43 of the screen height. For a height of 1920 that gives
             // about 89.
             bgSpacelp.Height = Convert.ToInt32(heightScreen * (2d / 43d));
@@ -102,9 +94,9 @@ namespace CalNew
             {
                 ShowRoundCircle(BackImageBtn);
                 val = GetExtraValue();
-                var activit = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                activit.PutExtra("Theme", val);
-                SetResult(Result.Ok, activit);
+                var intent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                intent.PutExtra("Theme", val);
+                SetResult(Result.Ok, intent);
                 Finish();
             }
             catch (Exception)
@@ -121,9 +113,9 @@ namespace CalNew
             try
             {
                 val = GetExtraValue();
-                var activit = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
-                activit.PutExtra("Theme", val);
-                SetResult(Result.Ok, activit);
+                var intent = new Intent(Android.App.Application.Context, typeof(SettingsActivity));
+                intent.PutExtra("Theme", val);
+                SetResult(Result.Ok, intent);
                 Finish();
             }
             catch (Exception)
@@ -159,21 +151,21 @@ namespace CalNew
         }
         private void RadioTextViewStyling()
         {
-            float padding_db = HomeActivity.configApp.fontSize;
-            float marginWidthPerc = 26.3f;
+            float fontSize = HomeActivity.configApp.fontSize;
+            float resourceHeight = 26.3f;
             float textRate = 0.9f;
             int padd = Convert.ToInt32(HomeActivity.configApp.padding);
             // The radio scale comes from the configured padding. With padd 40, 40 × 0.6 / 26.3 ≈
             // 0.91, so the radio shrinks slightly and is not shifted. With padd 50, 30 / 26.3 ≈
             // 1.14, so it grows and is also shifted right by padd (line 175).
-            double radioScaleVal = ((padd * 0.6f) / marginWidthPerc);
+            double radioScaleVal = ((padd * 0.6f) / resourceHeight);
 
             Typeface RobotoMedium = Typeface.CreateFromAsset(Assets, "Roboto-Medium.ttf");
             Typeface RobotoBlack = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             Typeface RobotoLight = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
             Typeface RobotoRegular = Typeface.CreateFromAsset(Assets, "Roboto-Regular.ttf");
             Typeface RobotoThin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
-            Typeface RobotoMediumBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
+            Typeface RobotoBold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
             // Each child of LinThemeOut must be a LinearLayout holding a RadioButton at index 0
             // and a LinearLayout at index 1 whose first child is the TextView with the theme name.
             // Any other layout makes these casts throw, and OnCreate's handler then shows the
@@ -183,25 +175,25 @@ namespace CalNew
                 LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
                 linItem.Click += Lin_Click;
 
-                LinearLayout linContent = (LinearLayout)((LinearLayout)linItem).GetChildAt(1);
-                TextView radioText = (TextView)((LinearLayout)linContent).GetChildAt(0);
+                LinearLayout linContent = (LinearLayout)linItem.GetChildAt(1);
+                TextView radioText = (TextView)linContent.GetChildAt(0);
                 // Row labels use 90% of the configured font size, a little smaller than the title.
-                radioText.SetTextSize(Android.Util.ComplexUnitType.Dip, Convert.ToSingle(padding_db * textRate));
+                radioText.SetTextSize(Android.Util.ComplexUnitType.Dip, fontSize * textRate);
                 radioText.SetTypeface(RobotoRegular, Android.Graphics.TypefaceStyle.Normal);
                 radioText.SetTextColor(Color.DarkGray);
                 radioText.SetPadding(Convert.ToInt32(padd * 0.5f), 0, 0, 0);
 
-                RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                 radioButton.SetHeight(2 * padd);
                 radioButton.SetWidth(2 * padd);
                 radioButton.ScaleX = Convert.ToSingle(radioScaleVal);
                 radioButton.ScaleY = Convert.ToSingle(radioScaleVal);
-                radioButton.TranslationX = radioScaleVal > 1 ? Convert.ToSingle(padd) : 0;
+                radioButton.TranslationX = radioScaleVal > 1 ? padd : 0;
                 radioButton.Click += Radio_Click;
                 // A row starts checked only when its label exactly matches the "Theme" extra. If
                 // the extra is missing or matches no label, nothing is checked, and going back
                 // returns an empty string.
-                radioButton.Checked = radioText.Text.ToString().Equals(themeName)?true:false;
+                radioButton.Checked = radioText.Text.Equals(themeName)?true:false;
 
             }
         }
@@ -220,7 +212,7 @@ namespace CalNew
                     LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
                     if (!(anViewPar.Id == linItem.Id))
                     {
-                        RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                        RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                         radioButton.Checked = false;
                     }
                 }
@@ -239,15 +231,15 @@ namespace CalNew
                 ShowRippleEffect(anView);
                 // The other rows are cleared only when this row was not already checked. Tapping
                 // the selected row leaves the choice as it is.
-                if (((RadioButton)((LinearLayout)anView).GetChildAt(0)).Checked != true)
+                if (((RadioButton)anView.GetChildAt(0)).Checked != true)
                 {
-                    ((RadioButton)((LinearLayout)anView).GetChildAt(0)).Checked = true;
+                    ((RadioButton)anView.GetChildAt(0)).Checked = true;
                     for (int i = 0; i <= LinThemeOut.ChildCount - 1; i++)
                     {
                         LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
                         if (!(anView.Id == linItem.Id))
                         {
-                            RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                            RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                             radioButton.Checked = false;
                         }
                     }
@@ -267,7 +259,7 @@ namespace CalNew
             // generic text.
             if (ex is ExceptionNoEmail || ex is ExceptionEmailInvalid)
             {
-                alertDialog.message = ex.Message.ToString();
+                alertDialog.message = ex.Message;
             }
             else
             {
@@ -288,11 +280,11 @@ namespace CalNew
             for (int i = 0; i <= LinThemeOut.ChildCount - 1; i++)
             {
                 LinearLayout linItem = (LinearLayout)LinThemeOut.GetChildAt(i);
-                RadioButton radioButton = (RadioButton)((LinearLayout)linItem).GetChildAt(0);
+                RadioButton radioButton = (RadioButton)linItem.GetChildAt(0);
                 if (radioButton.Checked)
                 {
-                    TextView textViewRl = (TextView)((LinearLayout)((LinearLayout)linItem).GetChildAt(1)).GetChildAt(0);
-                    radioText = textViewRl.Text.ToString();
+                    TextView textViewRl = (TextView)((LinearLayout)linItem.GetChildAt(1)).GetChildAt(0);
+                    radioText = textViewRl.Text;
                     break;
                 }
             }
