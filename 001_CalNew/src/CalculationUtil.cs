@@ -581,7 +581,7 @@ namespace CalNew
         /// <summary>
         /// Returns the position of the first empty placeholder square, or -1 if there is none.
         /// </summary>
-        public static int WSquareExists(SpannableString expression)
+        public static int EmptySquareIndex(SpannableString expression)
         {
             string s = expression.ToString();
             return s.IndexOf(MainActivity.EMPTYSQUARE);

@@ -15,7 +15,7 @@ namespace CalNew
         public static string EMPTYSQUARE = (new string(new[] { char.ConvertFromUtf32(0x25A1)[0] }));
         public static string ROOT = (new string(new[] { char.ConvertFromUtf32(0x221A)[0] }));
         CurrentOperation CurrSumOpp = CurrentOperation.NULL, LastOp = CurrentOperation.NULL, PresentOp = CurrentOperation.NULL;
-        int DigitsAddedCurrenOp = 0;
+        int DigitsAddedCurrentOp = 0;
         string LastSummation = string.Empty;
         bool ComputedVal = true;
         bool NewCalculation = false;

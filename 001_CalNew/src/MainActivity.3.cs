@@ -1051,7 +1051,7 @@ namespace CalNew
                 {
                     // A "(" directly after a number or a closing bracket is refused.
                     if (Char.IsDigit(StandardExpression.ToString()[StandardExpression.Length() - 1]) && !(StandardExpression.ToString()[StandardExpression.Length() - 1].Equals((char)CurrentOperation.Per.GetHashCode())) &&
-                        !StandardExpression.ToString()[StandardExpression.Length() - 1].Equals((char)CurrentOperation.FACT.GetHashCode()) || IsLastClossingBracket(StandardExpression))
+                        !StandardExpression.ToString()[StandardExpression.Length() - 1].Equals((char)CurrentOperation.FACT.GetHashCode()) || IsLastClosingBracket(StandardExpression))
                     {
                         RaiseError(new ExceptionInvalidOperation("invalid operation"));
                         return;
@@ -1119,7 +1119,7 @@ namespace CalNew
 
                 // This is checked before anything is appended, so it reflects the expression as it
                 // was before this press. A non-negative result counts as found.
-                bool isWPrev = CalculationUtil.WSquareExists(StandardExpression) >= 0;
+                bool isWPrev = CalculationUtil.EmptySquareIndex(StandardExpression) >= 0;
 
                 string value = TextViewMain.Text;
                 // When ComputedVal is false, this display value is what the branches below append

@@ -45,7 +45,7 @@ namespace CalNew
                                 // typed after +, -, × or ÷. Otherwise an empty span is appended.
                                 // The whole block is skipped when ComputedVal is set, meaning the
                                 // display holds a result or a recalled entry.
-                                StandardExpression = SpannableStringUtil.AddToSpannableString(StandardExpression, new SpannableString(DigitsAddedCurrenOp > 0 && (LastOp == CurrentOperation.ADD || LastOp == CurrentOperation.MINUS || LastOp == CurrentOperation.MULTIPLY || LastOp == CurrentOperation.DIVIDE) ? new SpannableString(mainTextStatement) : new SpannableString(string.Empty)));
+                                StandardExpression = SpannableStringUtil.AddToSpannableString(StandardExpression, new SpannableString(DigitsAddedCurrentOp > 0 && (LastOp == CurrentOperation.ADD || LastOp == CurrentOperation.MINUS || LastOp == CurrentOperation.MULTIPLY || LastOp == CurrentOperation.DIVIDE) ? new SpannableString(mainTextStatement) : new SpannableString(string.Empty)));
                                 TextViewExp.SetText(StandardExpression, TextView.BufferType.Spannable);
                             }
                             PresentOp = CurrentOperation.EQUAL;                                                 // EqualBtn sign is pressed.
@@ -361,10 +361,10 @@ namespace CalNew
                     CEBtnTextRestore();
                     // Right after an operator and before any digit, the display becomes a lone "-"
                     // that counts as a typed character.
-                    if (CurrSumOpp != CurrentOperation.NULL && DigitsAddedCurrenOp == 0)           // negative sign has not been added
+                    if (CurrSumOpp != CurrentOperation.NULL && DigitsAddedCurrentOp == 0)           // negative sign has not been added
                     {
                         TextViewMain.Text = "-";
-                        ++DigitsAddedCurrenOp;
+                        ++DigitsAddedCurrentOp;
                     }
                     else if (!TextViewMain.Text.Contains("-")) TextViewMain.Text = "-" + TextViewMain.Text;                    // concatenate "-" sign
                     else if (TextViewMain.Text.Contains("-")) TextViewMain.Text = TextViewMain.Text.Substring(1);           // removed "-" sign
@@ -394,7 +394,7 @@ namespace CalNew
                     // its limit (fontChangeTimes at 3 or -3), digits were typed, and the text
                     // already reaches 2.4 times the width limit. Example: a limit of 400 gives
                     // 960, so at a text size of 60 the 16th character reaches it.
-                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && textWidth >= (viewWidthDP * 2.4f) && DigitsAddedCurrenOp != 0)
+                    if ((fontChangeTimes == 3 || fontChangeTimes == -3) && textWidth >= (viewWidthDP * 2.4f) && DigitsAddedCurrentOp != 0)
                     {
                         // max digits reached, the decimal point is ignored
                     }
@@ -404,14 +404,14 @@ namespace CalNew
                         // repeats included.
                         if(FinFunction==EnumFinFunctions.BondSDT|| FinFunction == EnumFinFunctions.BondRDT|| FinFunction == EnumFinFunctions.DeprDateOfPurchase)
                         {
-                            ++DigitsAddedCurrenOp;
+                            ++DigitsAddedCurrentOp;
                             TextViewMain.Text = TextViewMain.Text + ".";
                         }
                         else
-                        if (DigitsAddedCurrenOp == 0 || ComputedVal == true)
+                        if (DigitsAddedCurrentOp == 0 || ComputedVal == true)
                         {
                             TextViewMain.Text = "0" + ".";
-                            ++DigitsAddedCurrenOp;
+                            ++DigitsAddedCurrentOp;
                             ComputedVal = false;
                         }
                         else if (!TextViewMain.Text.Contains(".")) TextViewMain.Text = TextViewMain.Text + ".";
@@ -496,7 +496,7 @@ namespace CalNew
                     CEBtn.Text = "ac";
                     LastOp = CurrentOperation.NULL;
                     LastSummation = string.Empty;
-                    DigitsAddedCurrenOp = 0;
+                    DigitsAddedCurrentOp = 0;
                     translate = new TranslateAnimation(0, 0, 0, -0.75f * TextViewExp.Height);
                     alpha = new AlphaAnimation(1.0f, 0.0f);
                     AnimationSet AnimSet3 = new AnimationSet(false);

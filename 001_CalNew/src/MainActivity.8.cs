@@ -331,7 +331,7 @@ namespace CalNew
 
             // Zeroing the digit count together with setting ErrorMsg makes the next digit key
             // clear the error state in NumKeyPress.
-            DigitsAddedCurrenOp = 0;
+            DigitsAddedCurrentOp = 0;
             ErrorMsg = true;
             SpannableString s = new SpannableString(message);
             Android.Graphics.Color color;
@@ -374,7 +374,7 @@ namespace CalNew
             else
                 message = "variable missing / invalid";
 
-            DigitsAddedCurrenOp = 0;
+            DigitsAddedCurrentOp = 0;
             ErrorMsg = true;
             SpannableString s = new SpannableString(message);
             Android.Graphics.Color color;
@@ -396,7 +396,7 @@ namespace CalNew
             // The exception is not inspected, so every failure shows the same fixed text.
             string message = "error";
 
-            DigitsAddedCurrenOp = 0;
+            DigitsAddedCurrentOp = 0;
             ErrorMsg = true;
             SpannableString s = new SpannableString(message);
             Android.Graphics.Color color;
@@ -543,15 +543,15 @@ namespace CalNew
 
                 // This check and the one below differ only in the thousandSeparator flag, so
                 // together they ignore the key whichever setting is on. The first digit of an
-                // operand (DigitsAddedCurrenOp 0) is never blocked by width.
-                if (!(fontChangeTimes == -3 && estimatedTextWidth >= viewPortWidth && HomeActivity.configApp.thousandSeparator && DigitsAddedCurrenOp != 0))
+                // operand (DigitsAddedCurrentOp 0) is never blocked by width.
+                if (!(fontChangeTimes == -3 && estimatedTextWidth >= viewPortWidth && HomeActivity.configApp.thousandSeparator && DigitsAddedCurrentOp != 0))
                 {
-                    if (!(fontChangeTimes == -3 && estimatedTextWidth >= viewPortWidth && !HomeActivity.configApp.thousandSeparator && DigitsAddedCurrenOp != 0))
+                    if (!(fontChangeTimes == -3 && estimatedTextWidth >= viewPortWidth && !HomeActivity.configApp.thousandSeparator && DigitsAddedCurrentOp != 0))
                     {
                         // A zero count means a new operand is starting, so the key replaces the
                         // display rather than appending to it. A positive CECAC has the same
                         // effect.
-                        if (DigitsAddedCurrenOp == 0 || CECAC > 0)
+                        if (DigitsAddedCurrentOp == 0 || CECAC > 0)
                         {
                             // RaiseError sets ErrorMsg and zeroes the digit count. The next digit
                             // therefore clears the expression line, LastOp and LastSummation
@@ -566,7 +566,7 @@ namespace CalNew
                                 // At the start of an operand, 00 shows as a single ZERO, so the
                                 // display never begins with two zeros.
                                 TextViewMain.Text = num.Equals(NumKeys.DOUBLEZERO) ? ZERO : Convert.ToInt32(num).ToString();
-                                DigitsAddedCurrenOp += 1;
+                                DigitsAddedCurrentOp += 1;
                             }
                             else
                             {
@@ -578,7 +578,7 @@ namespace CalNew
                                 if (TextViewMain.Text.Equals("|") || TextViewMain.Text.Length > 0)
                                 {
                                     TextViewMain.Text = num.Equals(NumKeys.DOUBLEZERO) ? ZERO : Convert.ToInt32(num).ToString();
-                                    DigitsAddedCurrenOp += 1;
+                                    DigitsAddedCurrentOp += 1;
                                     ComputedVal = false;
                                 }
                             }
@@ -592,7 +592,7 @@ namespace CalNew
                                 // After one digit, a display holding just the ZERO key's digit
                                 // ignores further 0 or 00 presses, which keeps leading zeros out.
                                 // The enum's GetHashCode is compared as the digit text.
-                                if (!(DigitsAddedCurrenOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
+                                if (!(DigitsAddedCurrentOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
                                 {
                                     string value = TextViewMain.Text + (NumKeys.DOUBLEZERO.Equals(num) ? "00" : Convert.ToInt32(num).ToString());
 
@@ -614,7 +614,7 @@ namespace CalNew
                             }
                             else
                             {
-                                if (!(DigitsAddedCurrenOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
+                                if (!(DigitsAddedCurrentOp == 1 && NumKeys.ZERO.GetHashCode().ToString().Equals(TextViewMain.Text) && (NumKeys.ZERO.Equals(num) || NumKeys.DOUBLEZERO.Equals(num))))
                                 {
                                     string value = TextViewMain.Text + (NumKeys.DOUBLEZERO.Equals(num) ? "00" : Convert.ToInt32(num).ToString());
                                     TextViewMain.Text = value;
@@ -850,7 +850,7 @@ namespace CalNew
             // If the expression ends with a closing bracket or the last operation was itself a
             // function, c goes to EnclosedSingleOperatorString along with the current expression.
             // In that case s is not appended.
-            StandardExpression = (IsLastClossingBracket(StandardExpression) || IsLastOperationFunc(LastOp)) ?
+            StandardExpression = (IsLastClosingBracket(StandardExpression) || IsLastOperationFunc(LastOp)) ?
                 SpannableStringUtil.EnclosedSingleOperatorString(StandardExpression, c, 0.0d) : SpannableStringUtil.AddToSpannableString(StandardExpression, s);
 
 

@@ -79,7 +79,7 @@ namespace CalNew
 
             // After a closing bracket or a function key the operand is already in the expression,
             // so only the padded operator is added and the number in txt is dropped.
-            if (IsLastClossingBracket(StandardExpression) || IsLastOperationFunc(LastOp))
+            if (IsLastClosingBracket(StandardExpression) || IsLastOperationFunc(LastOp))
             {
                 StandardExpression = SpannableStringUtil.AddToSpannableString(StandardExpression, new SpannableString(" "));
                 // GetHashCode of an enum returns its underlying value, and that value is cast
@@ -129,7 +129,7 @@ namespace CalNew
                 // separators.
                 LastSummation = answer.ToString();
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ADD))
@@ -141,7 +141,7 @@ namespace CalNew
 
                 LastSummation = answer.ToString();
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.DIVIDE))
@@ -154,7 +154,7 @@ namespace CalNew
 
                 LastSummation = answer.ToString();
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.MULTIPLY))
@@ -166,7 +166,7 @@ namespace CalNew
 
                 LastSummation = answer.ToString();
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Xy))
@@ -176,7 +176,7 @@ namespace CalNew
                 // "3" give 8. Convert.ToDecimal throws OverflowException for NaN, infinity or
                 // anything beyond the decimal range, e.g. a negative base with a fractional
                 // exponent.
-                answer = (DigitsAddedCurrenOp != 0 && LastSummation != string.Empty) ?
+                answer = (DigitsAddedCurrentOp != 0 && LastSummation != string.Empty) ?
                     Convert.ToDecimal(Math.Pow(double.Parse(LastSummation), double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)))) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewExp.SetText(StandardExpression, TextView.BufferType.Spannable);
@@ -184,7 +184,7 @@ namespace CalNew
 
                 LastSummation = answer.ToString();
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             #endregion
@@ -196,7 +196,7 @@ namespace CalNew
                 // "3" gives 8^(1/3), which is 2. A negative radicand throws ExceptionInvalidInput
                 // before Math.Pow runs. NaN or infinity from Math.Pow makes Convert.ToDecimal
                 // throw OverflowException.
-                answer = (DigitsAddedCurrenOp != 0 && LastSummation != string.Empty) ?
+                answer = (DigitsAddedCurrentOp != 0 && LastSummation != string.Empty) ?
                     Convert.ToDecimal(Math.Pow((double.Parse(LastSummation) < 0) ? throw new ExceptionInvalidInput("invalid input") : double.Parse(LastSummation), 1 / double.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp)))) : decimal.Parse(SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp));
 
                 TextViewExp.SetText(StandardExpression, TextView.BufferType.Spannable);
@@ -204,7 +204,7 @@ namespace CalNew
 
                 LastSummation = answer.ToString();
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.NULL))
@@ -218,7 +218,7 @@ namespace CalNew
                     LastSummation = answer.ToString();
                 }
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.E))
@@ -228,119 +228,119 @@ namespace CalNew
                 // to TENX and for BRACKETOPEN.
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Recpro))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Ln))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Lg))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Per))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.FACT))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Sqr))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.Sqrt))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.SIN))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.COS))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.TAN))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ASIN))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ACOS))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.ATAN))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.CUBE))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.CUBERT))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.TENX))
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             #endregion
@@ -350,12 +350,12 @@ namespace CalNew
             {
                 LastSummation = SettingsUtil.ToNoThousandSeparator(TextViewMain.Text, HomeActivity.configApp);
                 LastOp = op;
-                DigitsAddedCurrenOp = 0;
+                DigitsAddedCurrentOp = 0;
                 ComputedVal = true;
             }
             else if (LastOp.Equals(CurrentOperation.BRACKETCLOSE))
             {
-                // Only the pending op changes here; DigitsAddedCurrenOp and ComputedVal keep the
+                // Only the pending op changes here; DigitsAddedCurrentOp and ComputedVal keep the
                 // values they had.
                 LastOp = op;
             }
@@ -394,9 +394,9 @@ namespace CalNew
             // and reads apart from the minus operator.
             if ((textMain.IndexOf('-') >= 0)) textMain = "(" + textMain + ")";
 
-            // When WSquareExists reports an index in StandardExpression, what sits there is
+            // When EmptySquareIndex reports an index in StandardExpression, what sits there is
             // removed and this value is inserted in its place as a 0.75-size superscript.
-            int power2Index = CalculationUtil.WSquareExists(StandardExpression);
+            int power2Index = CalculationUtil.EmptySquareIndex(StandardExpression);
             if (power2Index >= 0)
             {
                 SpannableString powerVal = new SpannableString(textMain);
@@ -431,7 +431,7 @@ namespace CalNew
             return SpannableStringUtil.ToSpannableString(origin, s);
         }
 
-        private bool IsLastClossingBracket(SpannableString expression)
+        private bool IsLastClosingBracket(SpannableString expression)
         {
             // Compares plain text only; spans play no part.
             return expression.ToString().EndsWith(")");
@@ -560,7 +560,7 @@ namespace CalNew
         private void InitializeFormulaCalc()
         {
             CurrSumOpp = CurrentOperation.FORMULA;
-            DigitsAddedCurrenOp = 0;
+            DigitsAddedCurrentOp = 0;
         }
 
 

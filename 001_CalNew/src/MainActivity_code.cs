@@ -108,11 +108,11 @@ namespace CalNew
                     // back to "0" and resets the digit count for the current operand.
                     if (del.Length == 0) {
                         TextViewMain.Text = "0";
-                        DigitsAddedCurrenOp = 0;
+                        DigitsAddedCurrentOp = 0;
                         }
                     else if (del.Length == 1 && Convert.ToDecimal(TextViewMain.Text) < 0) {
                         TextViewMain.Text = "0";
-                        DigitsAddedCurrenOp = 0;
+                        DigitsAddedCurrentOp = 0;
                         }
                     else
                         TextViewMain.Text = del;
