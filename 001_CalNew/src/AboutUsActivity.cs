@@ -10,7 +10,6 @@ using Android.Content.PM;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
-using Android.Provider;
 using Android.Net;
 
 namespace CalNew
