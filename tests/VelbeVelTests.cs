@@ -147,7 +147,7 @@ namespace Tests
         {
             var bond = new BondCalculation
             {
-                SettelementDate = new DateTime(2020, 1, 1),
+                SettlementDate = new DateTime(2020, 1, 1),
                 RedemptionDate = new DateTime(2030, 1, 1),
                 CouponRate = 6m,
                 Yield = 6m,
@@ -158,7 +158,7 @@ namespace Tests
             Assert.Equal(0m, R(bond.AccruedInterest));
             Assert.Equal(7.44m, R(bond.ModifiedDuration));
             // Redeemed on a month end, so a coupon falls on 28 February 2100, not a leap year.
-            bond.SettelementDate = new DateTime(2020, 8, 31);
+            bond.SettlementDate = new DateTime(2020, 8, 31);
             bond.RedemptionDate = new DateTime(2100, 8, 31);
             bond.CalculateBondFigures();
             Assert.Equal(100.00m, R(bond.Price));
@@ -169,7 +169,7 @@ namespace Tests
         {
             var bond = new BondCalculation
             {
-                SettelementDate = new DateTime(2020, 4, 1),
+                SettlementDate = new DateTime(2020, 4, 1),
                 RedemptionDate = new DateTime(2030, 1, 1),
                 CouponRate = 6m,
                 Yield = 8m,

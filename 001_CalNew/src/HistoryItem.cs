@@ -728,7 +728,7 @@ namespace CalNew
             // yield is the result.
             if (x.Variable.Equals(EnumFinFunctions.BondYield.ToString()) || x.Variable.Equals(EnumFinFunctions.BondPri.ToString()) || x.Variable.Equals(EnumFinFunctions.BondAI.ToString()) || x.Variable.Equals(EnumFinFunctions.BondDur.ToString()))
             {
-                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondSDT.GetHashCode().ToString()] + HISTORYEQUAL + x.BondCal.SettelementDate.ToString() + " ,  \n ";
+                statement = FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondSDT.GetHashCode().ToString()] + HISTORYEQUAL + x.BondCal.SettlementDate.ToString() + " ,  \n ";
                 statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondCPN.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.CouponRate.ToString(), HomeActivity.configApp) + " ,  \n ";
                 statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondRDT.GetHashCode().ToString()] + HISTORYEQUAL + x.BondCal.RedemptionDate.ToString() + " ,  \n ";
                 statement += FinTeleTextStatements.HistoryStatements[EnumFinFunctions.BondRV.GetHashCode().ToString()] + HISTORYEQUAL + SettingsUtil.ToDisplayableResultStringTeleFin(x.BondCal.RedemptionValue.ToString(), HomeActivity.configApp) + " ,  \n ";

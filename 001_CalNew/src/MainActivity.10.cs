@@ -58,7 +58,7 @@ namespace CalNew
             {
                 switch (i)
                 {
-                    case 0: RecordEntry(EnumFinFunctions.BondSDT.GetHashCode().ToString(), BondCal.SettelementDate.ToString("dd.MM.yyyy")); break;
+                    case 0: RecordEntry(EnumFinFunctions.BondSDT.GetHashCode().ToString(), BondCal.SettlementDate.ToString("dd.MM.yyyy")); break;
                     case 1: RecordEntry(EnumFinFunctions.BondCPN.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultString(BondCal.CouponRate.ToString(), HomeActivity.configApp)); break;
                     case 2: RecordEntry(EnumFinFunctions.BondRDT.GetHashCode().ToString(), BondCal.RedemptionDate.ToString("dd.MM.yyyy")); break;
                     case 3: RecordEntry(EnumFinFunctions.BondRV.GetHashCode().ToString(), SettingsUtil.ToDisplayableResultString(BondCal.RedemptionValue.ToString(), HomeActivity.configApp)); break;

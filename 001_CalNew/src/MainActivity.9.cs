@@ -746,7 +746,7 @@ namespace CalNew
                 else if (FinFunction == EnumFinFunctions.BondSDT || FinFunction == EnumFinFunctions.BondRDT || FinFunction == EnumFinFunctions.DeprDateOfPurchase)
                 {
                     DateTime date = DateTime.ParseExact(TextViewMain.Text, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                    if (FinFunction == EnumFinFunctions.BondSDT) BondCal.SettelementDate = date;
+                    if (FinFunction == EnumFinFunctions.BondSDT) BondCal.SettlementDate = date;
                     else if (FinFunction == EnumFinFunctions.BondRDT) BondCal.RedemptionDate = date;
                     else DeprecCal.DeprDateOfPurchase = date;
                     value = shown = date.ToString("dd.MM.yyyy");

@@ -5,11 +5,11 @@ namespace VelbeVel
 {
     public class BondCalculation:ICloneable
     {
-        private DateTime settelementDate;
-        public DateTime SettelementDate
+        private DateTime settlementDate;
+        public DateTime SettlementDate
         {
-            get { return settelementDate; }
-            set { settelementDate = value; }
+            get { return settlementDate; }
+            set { settlementDate = value; }
         }
         private decimal couponRate;
         public decimal CouponRate
@@ -336,16 +336,16 @@ namespace VelbeVel
             if(CompoundingType==EnumBondCompunding.SemiAnnual)
             {
                 if(PeriodType==EnumBondPeriod.ActualCountYear)
-                    return GetACTBondPeriods(SettelementDate,RedemptionDate,6);
+                    return GetACTBondPeriods(SettlementDate,RedemptionDate,6);
                 else
-                    return Get360BondPeriods(SettelementDate, RedemptionDate, 6);
+                    return Get360BondPeriods(SettlementDate, RedemptionDate, 6);
             }
             else
             {
                 if (PeriodType == EnumBondPeriod.ActualCountYear)
-                    return GetACTBondPeriods(SettelementDate, RedemptionDate, 12);
+                    return GetACTBondPeriods(SettlementDate, RedemptionDate, 12);
                 else
-                    return Get360BondPeriods(SettelementDate, RedemptionDate, 12);
+                    return Get360BondPeriods(SettlementDate, RedemptionDate, 12);
             }
         }
 
@@ -360,7 +360,7 @@ namespace VelbeVel
             cloneRecord.Price = Price;
             cloneRecord.RedemptionDate = RedemptionDate;
             cloneRecord.RedemptionValue = RedemptionValue;
-            cloneRecord.SettelementDate = SettelementDate;
+            cloneRecord.SettlementDate = SettlementDate;
             cloneRecord.Yield = Yield;
             return cloneRecord;
 
