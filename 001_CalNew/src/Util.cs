@@ -18,40 +18,31 @@ namespace CalNew
             switch (name)
             {
                 case "MAINACTIVITY":
-                    // An instance is built only so its runtime type can be read for the Intent.
-                    // typeof on the class would give the same type without running its
-                    // constructor.
-                    var mainActClass = new MainActivity();
-                    launchIntent = new Intent(activity, mainActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(MainActivity));
                     // NewTask makes the started screen begin a task of its own. Only the main,
                     // settings and payment keys set it.
                     launchIntent.SetFlags(ActivityFlags.NewTask);
                     activity.StartActivity(launchIntent);
                     break;
                 case "SETTINGSACTIVITY":
-                    var settingsActClass = new SettingsActivity();
-                    launchIntent = new Intent(activity, settingsActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(SettingsActivity));
                     launchIntent.SetFlags(ActivityFlags.NewTask);
                     activity.StartActivity(launchIntent);
                     break;
                 case "ABOUTACTIVITY":
-                    var aboutusActClass = new AboutUsActivity();
-                    launchIntent = new Intent(activity, aboutusActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(AboutUsActivity));
                     activity.StartActivity(launchIntent);
                     break;
                 case "HISTORYACTIVITY":
-                    var historyActClass = new HistoryActivity();
-                    launchIntent = new Intent(activity, historyActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(HistoryActivity));
                     activity.StartActivity(launchIntent);
                     break;
                 case "DECIMALACTIVITY":
-                    var decimalActClass = new DecimalActivity();
-                    launchIntent = new Intent(activity, decimalActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(DecimalActivity));
                     activity.StartActivity(launchIntent);
                     break;
                 case "PAYMENTACTIVITY":
-                    var paymentActClass = new PaymentActivity();
-                    launchIntent = new Intent(activity, paymentActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(PaymentActivity));
                     launchIntent.SetFlags(ActivityFlags.NewTask);
                     // Finish is called before StartActivity. The switch happens either way,
                     // because Finish only queues the current screen's teardown and the start
@@ -60,38 +51,32 @@ namespace CalNew
                     activity.StartActivity(launchIntent);
                     break;
                 case "COMPOUNDACTIVITY":
-                    var compoundActClass = new CompoundActivity();
-                    launchIntent = new Intent(activity, compoundActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(CompoundActivity));
                     activity.Finish();
                     activity.StartActivity(launchIntent);
                     break;
                 case "THEMEACTIVITY":
-                    var themeActClass = new ThemeActivity();
-                    launchIntent = new Intent(activity, themeActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(ThemeActivity));
                     activity.Finish();
                     activity.StartActivity(launchIntent);
                     break;
                 case "FONTACTIVITY":
-                    var fontActClass = new FontActivity();
-                    launchIntent = new Intent(activity, fontActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(FontActivity));
                     activity.Finish();
                     activity.StartActivity(launchIntent);
                     break;
                 case "SCROLLTHUMBACTIVITY":
-                    var scrollThumbActClass = new ScrollThumbActivity();
-                    launchIntent = new Intent(activity, scrollThumbActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(ScrollThumbActivity));
                     activity.Finish();
                     activity.StartActivity(launchIntent);
                     break;
                 case "DEPRECIATIONACTIVITY":
-                    var depactClass = new DepreciationActivity();
-                    launchIntent = new Intent(activity, depactClass.GetType());
+                    launchIntent = new Intent(activity, typeof(DepreciationActivity));
                     activity.Finish();
                     activity.StartActivity(launchIntent);
                     break;
                 case "ACCOUNTINGYEARACTIVITY":
-                    var accountingyearActClass = new AccountingYearActivity();
-                    launchIntent = new Intent(activity, accountingyearActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(AccountingYearActivity));
                     activity.Finish();
                     activity.StartActivity(launchIntent);
                     break;
@@ -108,8 +93,7 @@ namespace CalNew
             switch (name)
             {
                 case "MAINACTIVITY":
-                    var mainActClass = new MainActivity();
-                    launchIntent = new Intent(activity, mainActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(MainActivity));
                     // Only SettingsActivity starts MainActivity. Any other caller is closed
                     // instead, which returns to whatever lies below it on the back stack.
                     if (activity.GetType() == typeof(SettingsActivity))
@@ -118,15 +102,12 @@ namespace CalNew
                         activity.Finish();
                     break;
                 case "SETTINGSACTIVITY":
-                    var settingsActClass = new SettingsActivity();
-                    launchIntent = new Intent(activity, settingsActClass.GetType());
+                    launchIntent = new Intent(activity, typeof(SettingsActivity));
                     break;
                 case "ABOUTACTIVITY":
-                    var aboutusActClass = new AboutUsActivity();
                     activity.Finish();
                     break;
                 case "HISTORYACTIVITY":
-                    var historyActClass = new HistoryActivity();
                     activity.Finish();
                     break;
             }
