@@ -22,7 +22,7 @@ namespace CalNew
         public static int BracketPairBackward(string expression, int startindex)
         {
             int m = 0;
-            string root = Char.ConvertFromUtf32(0x221A);
+            string root = MainActivity.ROOT;
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
@@ -185,7 +185,7 @@ namespace CalNew
         {
             int m = 0;
             int count2 = 0;
-            string root = Char.ConvertFromUtf32(0x221A);
+            string root = MainActivity.ROOT;
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
@@ -396,7 +396,7 @@ namespace CalNew
         public static int BracketPairBackwardCopied1(string expression, int startindex)
         {
             int m = 0;
-            string root = Char.ConvertFromUtf32(0x221A);
+            string root = MainActivity.ROOT;
             var backIndex = startindex;
             for (; backIndex >= 0; backIndex--)
             {
@@ -616,7 +616,7 @@ namespace CalNew
             {
                 int start;
                 int end;
-                string root = Char.ConvertFromUtf32(0x221A);
+                string root = MainActivity.ROOT;
                 // NextSpanTransition gives the next start or end of a SuperscriptSpan. start and
                 // end therefore bound one superscript run, and start equals Length when none
                 // remains.
@@ -675,7 +675,7 @@ namespace CalNew
             {
                 int start;
                 int end;
-                string root = Char.ConvertFromUtf32(0x221A);
+                string root = MainActivity.ROOT;
                 start = s.NextSpanTransition(current, s.Length(), new SuperscriptSpan().Class);
                 end = s.NextSpanTransition(start, s.Length(), new SuperscriptSpan().Class);
                 if (start <= s.Length() - 1)
@@ -807,7 +807,7 @@ namespace CalNew
                     }
                 }
             }
-            string sqrt = Char.ConvertFromUtf32(0x221A);
+            string sqrt = MainActivity.ROOT;
             for (int j = 0; j <= sn.Length - 1; j++)
             {
                 // A √ with no digit right before it is a square root and is recoded as Sqrt. A √

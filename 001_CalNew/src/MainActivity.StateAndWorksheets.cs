@@ -12,8 +12,8 @@ namespace CalNew
     {
         #region Privates
         VelbeVel.FinancialCalulation FinanceCal = new VelbeVel.FinancialCalulation();
-        public static string EMPTYSQUARE = (new string(new[] { char.ConvertFromUtf32(0x25A1)[0] }));
-        public static string ROOT = (new string(new[] { char.ConvertFromUtf32(0x221A)[0] }));
+        public static string EMPTYSQUARE = char.ConvertFromUtf32(0x25A1);
+        public static string ROOT = char.ConvertFromUtf32(0x221A);
         CurrentOperation CurrSumOpp = CurrentOperation.NULL, LastOp = CurrentOperation.NULL, PresentOp = CurrentOperation.NULL;
         int DigitsAddedCurrentOp = 0;
         string LastSummation = string.Empty;

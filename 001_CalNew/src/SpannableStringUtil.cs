@@ -16,15 +16,15 @@ namespace CalNew
             SpannableString enclose;
             int index;
             //Show sign of some square and cube etc etc 
-            string square_root = char.ConvertFromUtf32(0x221A);
-            string cube_root = $"3{char.ConvertFromUtf32(0x221A)}";
+            string square_root = MainActivity.ROOT;
+            string cube_root = $"3{MainActivity.ROOT}";
             SpannableString square = new SpannableString("2");
             square.SetSpan(new SuperscriptSpan(), 0, square.Length(), SpanTypes.ExclusiveExclusive);
             square.SetSpan(new RelativeSizeSpan(0.75f), 0, square.Length(), SpanTypes.ExclusiveExclusive);
             SpannableString cube = new SpannableString("3");
             cube.SetSpan(new SuperscriptSpan(), 0, cube.Length(), SpanTypes.ExclusiveExclusive);
             cube.SetSpan(new RelativeSizeSpan(0.75f), 0, cube.Length(), SpanTypes.ExclusiveExclusive);
-            string xy = char.ConvertFromUtf32(0x25a1);
+            string xy = MainActivity.EMPTYSQUARE;
             SpannableString close_bracket = new SpannableString(")");
 
             if (c == CurrentOperation.E)
